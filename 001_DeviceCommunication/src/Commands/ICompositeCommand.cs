@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+namespace DeviceCommunication.Commands
+{
+    /// <summary>
+    /// Groups several commands under one completion event.
+    /// </summary>
+    public interface ICompositeCommand : IRootCommand
+    {
+        List<ICommand> CommandList { get; }
+    }
+}

@@ -1,0 +1,19 @@
+using DeviceCommunication.Commands.Requests.Inputs;
+
+namespace DeviceCommunication.Commands.Requests
+{
+    /// <summary>
+    /// The request carries no payload, so the base header alone makes up the frame.
+    /// </summary>
+    class CmdRequestScopeGetSupport2 : CmdRequest
+    {
+        public CmdRequestScopeGetSupport2(ICommandInput commandInput)
+            : base(commandInput)
+        {
+        }
+
+        protected override void FillRequestData(ref byte[] TempData)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace DeviceCommunication.Commands.Requests.Inputs
+{
+    /// <summary>
+    /// Carries no fields; only the command type identifies the request.
+    /// </summary>
+    public class CmdInputCPUNameGet : CommandInput
+    {
+
+    }
+}

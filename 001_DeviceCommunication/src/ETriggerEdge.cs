@@ -1,0 +1,12 @@
+namespace DeviceCommunication
+{
+    /// <summary>
+    /// Trigger edge, stored as a byte.
+    /// </summary>
+    public enum ETriggerEdge :byte
+    {
+        Rise,
+        Fall,
+        Both
+    }
+}

@@ -1,0 +1,12 @@
+namespace DeviceCommunication
+{
+    /// <summary>
+    /// Scope trigger mode, stored as a byte.
+    /// </summary>
+    public enum ETriggerMode :byte
+    {
+        Single,
+        Normal,
+        Auto
+    }
+}

@@ -1,0 +1,7 @@
+namespace IncircuitScope
+{
+    /// <summary>
+    /// Takes nothing and returns nothing, so callers get no result back.
+    /// </summary>
+    internal delegate void DelFocusDefault();
+}

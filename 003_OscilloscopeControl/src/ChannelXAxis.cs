@@ -1,0 +1,65 @@
+using System.Drawing;
+using System.Windows.Forms.Design;
+
+namespace OscilloscopeControl
+{
+    public static class GraphSoomthing
+    {
+        /// <summary>
+        /// A process-wide flag shared by every control, kept separate from the per-channel
+        /// Channel.GraphSmoothing.
+        /// </summary>
+        public static bool GrapSmoothingCHK { get; set; }
+    }
+
+    /// <summary>
+    /// Draws a channel's horizontal cursor line across the plotting area at the cursor offset from
+    /// the vertical centre.
+    /// </summary>
+    internal class ChannelXAxis
+    {
+        Rectangle oscilloscopeArea;
+
+        Channel channel;
+       
+        public Rectangle OscilloscopeArea
+        {
+            get { return oscilloscopeArea; }
+            set
+            {
+                oscilloscopeArea = value;
+            }
+        }
+
+        public ChannelXAxis(Channel channel)
+        {
+            this.channel = channel;
+        }
+
+        /// <summary>
+        /// OscilloscopeArea must be set before calling this method, because an empty rectangle
+        /// draws a zero-length line at the origin.
+        /// </summary>
+        public void Draw(Graphics graphics)
+        {
+            int centerTraceRightPixel;
+            float highLowDiff;
+            int cursorOffsetPixel;
+            Point cursorStartPoint, cursorEndPoint;
+
+            centerTraceRightPixel = OscilloscopeArea.Height / 2;
+            highLowDiff = channel.MaximumValue - channel.MinimumValue;
+            // Converts the cursor offset from channel units to pixels using area height over
+            // range. With height 400, range 200 and offset 10, this gives 20 pixels below centre.
+            // A zero range divides by zero and gives infinity before the int cast.
+            cursorOffsetPixel = (int)((OscilloscopeArea.Height / highLowDiff) * channel.CursorOffset);
+
+            cursorStartPoint = new Point();
+            cursorStartPoint.X = OscilloscopeArea.Left;
+            cursorStartPoint.Y = OscilloscopeArea.Bottom - centerTraceRightPixel + cursorOffsetPixel;
+            cursorEndPoint = new Point(OscilloscopeArea.Right, cursorStartPoint.Y);
+            // A new Pen is created on each call and never disposed.
+            graphics.DrawLine(new Pen(channel.ChannelColor), cursorStartPoint, cursorEndPoint);
+        }
+    }
+}
