@@ -71,7 +71,12 @@ namespace DeviceCommunication
             // Note: We want to control how many bytes we read
             // Default is 1
             // int.MaxValue prevents serial port from triggering ReceivedTriggered event
+            // (Mono's SerialPort has no such setting and throws NotImplementedException.)
+            try
+            {
             _SerialCommunication.SerialPort.ReceivedBytesThreshold = int.MaxValue;
+            }
+            catch (NotImplementedException) { }
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 namespace DeviceCommunication.Commands.Responses
 {
    using System;
-   using DeviceCommunication.Commands.Responses.ResponseData;
+   using global::DeviceCommunication.Commands.Responses.ResponseData;
 
    internal class CmdResponseRead8 : CmdResponseHandler
    {

@@ -1,7 +1,7 @@
 namespace DeviceCommunication.Commands.Responses
 {
     using System;
-   using DeviceCommunication.Commands.Responses.ResponseData;
+   using global::DeviceCommunication.Commands.Responses.ResponseData;
     /// <summary>
     /// This class Handles Response for Scope Version.
     /// </summary>

@@ -1,6 +1,6 @@
 namespace DeviceCommunication.Commands.Requests.Inputs
 {
-    using DeviceCommunication.Union;
+    using global::DeviceCommunication.Union;
 
     public class CmdInputWrite32 : CommandInput
     {

@@ -1,6 +1,6 @@
 namespace DeviceCommunication.Commands.Responses.ResponseData
 {
-   using DeviceCommunication.Union;
+   using global::DeviceCommunication.Union;
 
    /// <summary>
    /// Reply data for a 32-bit read, held in a union.

@@ -1,6 +1,6 @@
 namespace DeviceCommunication.Commands.Responses.ResponseData
 {
-   using DeviceCommunication.Union;
+   using global::DeviceCommunication.Union;
 
    /// <summary>
    /// Reply data for an 8-bit read; the reply handler stores the byte taken from reply offset 4.

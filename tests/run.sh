@@ -1,0 +1,18 @@
+#!/bin/bash
+# Builds the solution and runs the xunit tests under mono (inside xvfb-run when there is no display).
+# Prints the closing line "N passed, N failed"; exits non-zero when a test fails.
+set -u
+cd "$(dirname "$0")/.."
+dotnet build IncircuitScope.sln -nologo -v q || exit 1
+gcc -shared -fPIC -o stubs/ptyshim.so stubs/ptyshim.c -ldl || exit 1
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+log=$(mktemp)
+xvfb=(); [ -z "${DISPLAY:-}" ] && xvfb=(xvfb-run -a -s "-screen 0 1280x1024x24")
+MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/ptyshim.so "${xvfb[@]}" mono "$runner" tests/IncircuitScope.Tests/bin/Debug/net48/IncircuitScope.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$log"
+rc=${PIPESTATUS[0]}
+line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
+if [ -z "$line" ]; then echo "0 passed, 1 failed"; exit 1; fi
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
+failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
+echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
+[ "$rc" -eq 0 ] && [ $((failed + errors)) -eq 0 ]
