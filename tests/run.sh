@@ -3,12 +3,17 @@
 # Prints the closing line "N passed, N failed"; exits non-zero when a test fails.
 set -u
 cd "$(dirname "$0")/.."
-dotnet build IncircuitScope.sln -nologo -v q || exit 1
-gcc -shared -fPIC -o stubs/ptyshim.so stubs/ptyshim.c -ldl || exit 1
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+dotnet build IncircuitScope.sln -nologo -v q -clp:ErrorsOnly || exit 1
+mkdir -p stubs/bin && gcc -shared -fPIC -o stubs/bin/ptyshim.so stubs/ptyshim.c -ldl || exit 1
+# The runner is copied beside the tests so that Application.StartupPath is the folder that holds
+# the program's Errorxml.xml.
+out=tests/IncircuitScope.Tests/bin/Debug/net48
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$out"/ || exit 1
 log=$(mktemp)
+# The program keeps its INI and default project under HOME: the tests start as a new user.
+home=$(mktemp -d)
 xvfb=(); [ -z "${DISPLAY:-}" ] && xvfb=(xvfb-run -a -s "-screen 0 1280x1024x24")
-MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/ptyshim.so "${xvfb[@]}" mono "$runner" tests/IncircuitScope.Tests/bin/Debug/net48/IncircuitScope.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$log"
+HOME="$home" MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/bin/ptyshim.so "${xvfb[@]}" mono "$out/xunit.console.exe" "$out/IncircuitScope.Tests.dll" -noshadow -noappdomain -parallel none "$@" 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
 if [ -z "$line" ]; then echo "0 passed, 1 failed"; exit 1; fi
