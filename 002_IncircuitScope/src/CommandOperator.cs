@@ -31,12 +31,12 @@ namespace IncircuitScope
         }
 
         /// <summary>
-        /// Returns Uninitialized without contacting the device when StopExecution is set or
+        /// Returns None without contacting the device when StopExecution is set or
         /// CommandInput is null, because no command is then queued.
         /// </summary>
         public EExecutionStatus ExecuteCommand(ICommandInput CommandInput, ref CommunicationHandler communicationHandler)
         {
-            EExecutionStatus ExecutionReturnValue = EExecutionStatus.Uninitialized;
+            EExecutionStatus ExecutionReturnValue = EExecutionStatus.None;
 
             if (!StopExecution)
             {
@@ -55,7 +55,7 @@ namespace IncircuitScope
                     // Subscribed before Execute is called, so a completion raised during that call
                     // still reaches the handler.
                     cmds.CommandExecutionFinished_Event += new EventHandler(CommandExecutionFinished_Event);
-                    ExecutionReturnValue = communicationHandler.Execute(cmds, EPriority.Critical);
+                    ExecutionReturnValue = communicationHandler.Execute(cmds, EPriority.High);
                 }
             }
 

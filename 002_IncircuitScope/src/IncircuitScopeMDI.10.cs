@@ -14,13 +14,13 @@ using DeviceCommunication.Commands.Requests.Inputs;
 using System.Resources;
 using IncircuitScope.Properties;
 using IncircuitScope.Settings;
-using DeviceCommunication.Protocol;
 using System.Drawing;
 
 using OscilloscopeControl;
 
 
 
+using SerializableColor = OscilloscopeControl.Oscilloscope.SerializableColor;
 namespace IncircuitScope
 {
     public partial class IncircuitScopeMDI : Form
@@ -171,13 +171,13 @@ namespace IncircuitScope
         {
             
             ICompositeCommand command = DeviceCommunication.DeviceCommunication.GetCompositeCommand();
-            ICommandInput input = this.CommandInputFactory.GetCommandInputData(ECommandType.SetTriggerPrameter);
+            ICommandInput input = this.CommandInputFactory.GetCommandInputData(ECommandType.TriggerSet);
             
             // If the factory returns any other input type, nothing is added and nothing is sent.
             if (input is CmdInputTriggerSet)
             {
                 CmdInputTriggerSet setinput = input as CmdInputTriggerSet;
-                setinput.CHNumber = AWatcherPlusSettings.Settings.TriggerSettings.TriggerSource;
+                setinput.CHNumber = (byte)AWatcherPlusSettings.Settings.TriggerSettings.TriggerSource;
                 setinput.Edge = Convert.ToByte(AWatcherPlusSettings.Settings.TriggerSettings.TriggerEdge);
                 setinput.Mode = Convert.ToByte(AWatcherPlusSettings.Settings.TriggerSettings.TriggerMode);
                 double triggerlevel = AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
@@ -186,13 +186,13 @@ namespace IncircuitScope
                 // type.
                 switch (TriggerLevelValidationForGraph())
                 {
-                    case EDataTypes.UInt32:
+                    case EDataTypes.UINT32:
                         setinput.TriggerLevel.UInt32 = (uint)(triggerlevel);
                         break;
-                    case EDataTypes.Single:
+                    case EDataTypes.FLOAT:
                         setinput.TriggerLevel.Single = (float)(triggerlevel);
                         break;
-                    case EDataTypes.Int32:
+                    case EDataTypes.INT32:
                     default:
                         setinput.TriggerLevel.Int32 = (int)(triggerlevel);
                         break;
@@ -215,7 +215,7 @@ namespace IncircuitScope
                 ICommandInput commandInput = null;
 
                 ICompositeCommand command = DeviceCommunication.DeviceCommunication.GetCompositeCommand();
-                commandInput = this.CommandInputFactory.GetCommandInputData(ECommandType.SetTriggerPreCount);
+                commandInput = this.CommandInputFactory.GetCommandInputData(ECommandType.TriggerPreCountSet);
 
                 if (commandInput != null)
                 {
@@ -242,7 +242,7 @@ namespace IncircuitScope
             if (clrPicker.ShowDialog() == DialogResult.OK)
             {
                 AWatcherPlusSettings.Settings.ChannelSettings[0].ChannelColor = SerializableColor.FromColor(clrPicker.Color);
-                AWatcherPlusSettings.Settings.DataAquisitionSettings.BackColor = SerializableColor1.FromColor(clrPicker.Color);
+                AWatcherPlusSettings.Settings.DataAquisitionSettings.BackColor = SerializableColor.FromColor(clrPicker.Color);
                 _RoughScopeWindow.Oscilloscope.SetColor(AWatcherPlusSettings.Settings.DataAquisitionSettings.BackColor.ToColor());
                 _MainScopeWindow[0].Oscilloscope.SetColor(AWatcherPlusSettings.Settings.DataAquisitionSettings.BackColor.ToColor());
                 _MainScopeWindow[1].Oscilloscope.SetColor(AWatcherPlusSettings.Settings.DataAquisitionSettings.BackColor.ToColor());

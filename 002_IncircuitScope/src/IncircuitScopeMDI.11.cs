@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using FrameWork;
 using DeviceCommunication;
 using OscilloscopeControl;
-using AWatcherPlusSettings.Settings;
 
 namespace IncircuitScope
 {
@@ -24,7 +22,7 @@ namespace IncircuitScope
             _VariableList.ClearVariableData();//Clear all the variablelist
 
             //Apply the loaded settings to the application
-            tsComboSerialPorts.Name = AWatcherPlusSettings.Settings.PortSettings.PortName;
+            tsComboSerialPorts.Text = AWatcherPlusSettings.Settings.PortSettings.PortName;
             toolStripComboBoxAutoReadInterval.Text = AWatcherPlusSettings.Settings.PortSettings.TimeInteval;
             OscilloscopeControl.GraphSoomthing.GrapSmoothingCHK = AWatcherPlusSettings.Settings.AppSettings.GraphSmoothing;
             optionsToolStripMenuItem.Checked = AWatcherPlusSettings.Settings.AppSettings.GraphSmoothing;

@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DeviceCommunication;
 using OscilloscopeControl;
-using UpdownControl;
-using NewUpDownControl;
 
-using FrameWork;
 
 using AWatcherPlusSettings;
 
@@ -426,10 +423,10 @@ namespace IncircuitScope
                 wsVariableDataTypes[ix].ValueMember = dtDatatypesColID.ColumnName;
                 wsVariableDataTypes[ix].DisplayMember = dtDatatypesColName.ColumnName;
 
-                VariableList.VariableData vd = _VariableList.GetVariableData((uint)wsVariable[ix].SelectedValue);
+                VariableList.VariableData vd = wsVariable[ix].SelectedValue is uint ? _VariableList.GetVariableData((uint)wsVariable[ix].SelectedValue) : null;
                 if (null != vd)
                 {
-                    wsVariableDataTypes[ix].SelectedValue = vd.DataType;
+                    wsVariableDataTypes[ix].SelectedValue = (sbyte)vd.DataType;
                 }
             }
         }
@@ -472,11 +469,11 @@ namespace IncircuitScope
             {
                 // This overwrites each channel's VariableType with the variable's own data type,
                 // so choices made in the data-type combos are replaced.
-                VariableList.VariableData vd = _VariableList.GetVariableData(Settings.ChannelSettings[ix].VariableAddress);
+                VariableList.VariableData vd = _VariableList.GetVariableData(AWatcherPlusSettings.Settings.ChannelSettings[ix].VariableAddress);
 
-                Settings.ChannelSettings[ix].VariableType = vd.DataType;
+                AWatcherPlusSettings.Settings.ChannelSettings[ix].VariableType = vd.DataType;
 
-                wsVariableDataTypes[ix].SelectedValue = vd.DataType;
+                wsVariableDataTypes[ix].SelectedValue = (sbyte)vd.DataType;
                 wsVariableDataTypes[ix].Tag = ix;
             }
         }
@@ -484,8 +481,8 @@ namespace IncircuitScope
         private void UpdateWSChannelVariable(int channelNo, uint address)
         {
             VariableList.VariableData vd = _VariableList.GetVariableData(address);
-            Settings.ChannelSettings[channelNo].VariableAddress = address;
-            Settings.ChannelSettings[channelNo].VariableName = vd.VariableName;
+            AWatcherPlusSettings.Settings.ChannelSettings[channelNo].VariableAddress = address;
+            AWatcherPlusSettings.Settings.ChannelSettings[channelNo].VariableName = vd.VariableName;
         }
 
         /// <summary>
@@ -496,7 +493,7 @@ namespace IncircuitScope
         {
             for (int ix = 0; ix < wsVariableDataTypes.Length; ix++)
             {
-                dataTypes[ix] = Settings.ChannelSettings[ix].VariableType;
+                dataTypes[ix] = AWatcherPlusSettings.Settings.ChannelSettings[ix].VariableType;
             }
         }
 
@@ -504,7 +501,7 @@ namespace IncircuitScope
         {
             for (int ix = 0; ix < wsVariableDataTypes.Length; ix++)
             {
-                Settings.ChannelSettings[ix].VariableType = dataTypes[ix];
+                AWatcherPlusSettings.Settings.ChannelSettings[ix].VariableType = dataTypes[ix];
             }
         }
 
@@ -512,7 +509,7 @@ namespace IncircuitScope
         {
             for (int ix = 0; ix < wsVariableDataTypes.Length; ix++)
             {
-                wsVariableDataTypes[ix].SelectedValue = Settings.ChannelSettings[ix].VariableType;
+                wsVariableDataTypes[ix].SelectedValue = (sbyte)AWatcherPlusSettings.Settings.ChannelSettings[ix].VariableType;
             }
         }
 
@@ -520,13 +517,13 @@ namespace IncircuitScope
         {
             for (int ix = 0; ix < wsVariableScale.Length; ix++)
             {
-                wsVariableScale[ix].SelectedValue = Settings.ChannelSettings[ix].Scale;
+                wsVariableScale[ix].SelectedValue = (sbyte)AWatcherPlusSettings.Settings.ChannelSettings[ix].Scale;
                 // The scale is pushed to the rough window and to all four main windows so every
                 // view plots a channel the same way.
-                _RoughScopeWindow.Oscilloscope.Channels[ix].Scale = Settings.ChannelSettings[ix].Scale;
+                _RoughScopeWindow.Oscilloscope.Channels[ix].Scale = AWatcherPlusSettings.Settings.ChannelSettings[ix].Scale;
                 for (int jx = 0; jx < 4; jx++)
                 {
-                    _MainScopeWindow[jx].Oscilloscope.Channels[ix].Scale = Settings.ChannelSettings[ix].Scale;
+                    _MainScopeWindow[jx].Oscilloscope.Channels[ix].Scale = AWatcherPlusSettings.Settings.ChannelSettings[ix].Scale;
                 }
             }
         }
@@ -565,12 +562,12 @@ namespace IncircuitScope
 
         private void SetVariableDataType(int channelNo, EDataTypes varDataType)
         {
-            Settings.ChannelSettings[channelNo].VariableType = varDataType;
+            AWatcherPlusSettings.Settings.ChannelSettings[channelNo].VariableType = varDataType;
         }
 
         private void SetVariableScale(int channelNo, double scale)
         {
-            Settings.ChannelSettings[channelNo].Scale = scale;
+            AWatcherPlusSettings.Settings.ChannelSettings[channelNo].Scale = scale;
         }
 
         private void cmb_CH1_DataType_SelectedIndexChanged(object sender, EventArgs e)
@@ -1050,7 +1047,7 @@ namespace IncircuitScope
       
         private bool VerifyRoughTimeDivValue(string timeDiv)
         {
-            double inputScale = ConvterCS.GetDoubleSI(timeDiv);
+            double inputScale = WDataParse.GetDoubleSI(timeDiv);
             double min = UD_Rough_TimeDiv.Minimum;
             double max = UD_Rough_TimeDiv.Maximum;
 
@@ -1085,7 +1082,7 @@ namespace IncircuitScope
                 return;
             }
 
-            double doubleValue = ConvterCS.GetDoubleSI(newValue);
+            double doubleValue = WDataParse.GetDoubleSI(newValue);
             UD_Rough_TimeDiv.Value = doubleValue;
             // The up-button handler applies the new value and is called with null sender and args,
             // so it must not use them.
@@ -1096,7 +1093,7 @@ namespace IncircuitScope
 
         private bool VerifyScaleValue(string timeDiv)
         {
-            double inputScale = ConvterCS.GetDoubleSI(timeDiv);
+            double inputScale = WDataParse.GetDoubleSI(timeDiv);
             double min = UD_Rough_Sample.Minimum;
             double max = UD_Rough_Sample.Maximum;
 
@@ -1127,7 +1124,7 @@ namespace IncircuitScope
                 return;
             }
 
-            double doubleValue = ConvterCS.GetDoubleSI(newValue);
+            double doubleValue = WDataParse.GetDoubleSI(newValue);
 
             // An unchanged sample time, compared at 10 decimals, returns early. Time-per-division
             // bounds and record counts are all derived from this value.

@@ -2,17 +2,11 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using FrameWork.View.MDIForm;
 using OscilloscopeControl;
-using OscilloscopeControl.Strategy;
 using UpDownControl;
 using DeviceCommunication;
-using FrameWork;
-using FrameWork.Controller;
 using System.Globalization;
-using OscilloscopeControl.Strategy.DisplayIntensityMode;
 using IncircuitScope.Properties;
-using Enums = FrameWork.Model.Enums;
 
 
 namespace IncircuitScope
@@ -60,7 +54,7 @@ namespace IncircuitScope
                 _MainScopeWindow[j].SetTakeSampleControl(0);
                 // All four zoom windows go back to taking every sample, both in the view and in
                 // the stored channel settings.
-                AWatcherPlusSettings.Settings.ChannelSettings[j].ESamplePoints = ETakeSample.E0;
+                AWatcherPlusSettings.Settings.ChannelSettings[j].ESamplePoints = ETakeSample.All;
             }
         }
 

@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.ComponentModel;
 using System.Windows.Forms;
 using IncircuitScope.Properties;
-using Communication;
 
 namespace IncircuitScope
 {

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Drawing.Drawing2D;
-using FrameWork;
-using AWatcherPlusSettings.Settings;
 using System.Drawing.Printing;
 using DeviceCommunication;
 using OscilloscopeControl;

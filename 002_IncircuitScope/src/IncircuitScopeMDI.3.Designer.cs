@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using UpDownControl;
 using OscilloscopeControl;
 using DeviceCommunication;
-using StrclassFunctions;
-using Debugger;
 
 
 namespace IncircuitScope

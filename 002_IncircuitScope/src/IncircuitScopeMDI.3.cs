@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using IncircuitScope;
-using Framework.Files;
 
 namespace IncircuitScope
 {

@@ -9,10 +9,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 
-using OscilloscopeControl.ObjectModel.DataStructures;
 using Framework.Utilities;
 
-using IncircuitScope.ScopeWindows;
 
 
 namespace IncircuitScope
@@ -42,12 +40,12 @@ namespace IncircuitScope
                     {
                         switch (cmdItem.CommandType)
                         {
-                            case DeviceCommunication.Commands.ECommandType.CMDCPUNAME:
+                            case DeviceCommunication.Commands.ECommandType.CPUNameGet:
                                 DeviceCommunication.Commands.Responses.ResponseData.CmdCPUNameData
                                     cpuName = cmdItem.Response.ResponseData as DeviceCommunication.Commands.Responses.ResponseData.CmdCPUNameData;
                                 toolStripCPUName.Text = "CPU : " + cpuName.CPUName;
                                 break;
-                            case DeviceCommunication.Commands.ECommandType.CMDSCOPE_SUPPORT_2:
+                            case DeviceCommunication.Commands.ECommandType.ScopeGetSupport2:
                                 var temp2 = cmdItem.Response.ResponseData as DeviceCommunication.Commands.Responses.ResponseData.CmdScopeSupport2Data;
                                 // An unchanged or missing support block is skipped, so repeated
                                 // status polls do not rebind combos or reset the time division.
@@ -62,7 +60,7 @@ namespace IncircuitScope
                                 // the time division for the new support data.
                                 UD_Rough_TimeDiv_UpButtonclick(null, null);
                                 break;
-                            case DeviceCommunication.Commands.ECommandType.CMDSCOPE_SUPPORT_1:
+                            case DeviceCommunication.Commands.ECommandType.ScopeGetSupport1:
 
                                 var temp1 = cmdItem.Response.ResponseData as DeviceCommunication.Commands.Responses.ResponseData.CmdScopeSupport1Data;
                                 if (temp1 == null || temp1.Equals(_CmdScopeSupport1Data)) break;
@@ -90,7 +88,7 @@ namespace IncircuitScope
                                     }
                                 }
                                 break;
-                            case DeviceCommunication.Commands.ECommandType.CMDPFC_VERSION:
+                            case DeviceCommunication.Commands.ECommandType.ScopeVersionGet:
                                 var temp = cmdItem.Response.ResponseData as DeviceCommunication.Commands.Responses.ResponseData.CmdScopeVersionData;
                                 // Major and minor are compared separately, and 100.20 also counts
                                 // as old. So 1.26 and 0.5 count as old, while 1.27 and 0.30 do
@@ -258,17 +256,17 @@ namespace IncircuitScope
                     DeviceCommunication.Commands.Requests.Inputs.ICommandInput cmdData = null;
                     DeviceCommunication.Commands.ICompositeCommand compCmd = DeviceCommunication.DeviceCommunication.GetCompositeCommand();
 
-                    cmdData = CommandInputFactory.GetCommandInputData(DeviceCommunication.Commands.ECommandType.CMDPFC_VERSION);
+                    cmdData = CommandInputFactory.GetCommandInputData(DeviceCommunication.Commands.ECommandType.ScopeVersionGet);
                     DeviceCommunication.Commands.ICommand cmd = CommandFactory.GetCommand(cmdData);
                     compCmd.CommandList.Add(cmd);
                     cmd = null;
 
-                    cmdData = CommandInputFactory.GetCommandInputData(DeviceCommunication.Commands.ECommandType.CMDCPUNAME);
+                    cmdData = CommandInputFactory.GetCommandInputData(DeviceCommunication.Commands.ECommandType.CPUNameGet);
                     cmd = CommandFactory.GetCommand(cmdData);
                     compCmd.CommandList.Add(cmd);
                     cmd = null;
 
-                    cmdData = CommandInputFactory.GetCommandInputData(DeviceCommunication.Commands.ECommandType.CMDLIBVERSION);
+                    cmdData = CommandInputFactory.GetCommandInputData(DeviceCommunication.Commands.ECommandType.LibVersionGet);
                     cmd = CommandFactory.GetCommand(cmdData);
                     compCmd.CommandList.Add(cmd);
                     if (compCmd.CommandList.Count > 0)
@@ -276,7 +274,7 @@ namespace IncircuitScope
                         // Each click builds a new composite command, so the handler is never
                         // attached twice to the same command.
                         compCmd.CommandExecutionFinished_Event += new EventHandler(BoardInformation_CommandExecutionFinished_Event);
-                        _CommunicationHandler.Execute(compCmd, DeviceCommunication.EPriority.BackgroundPriority);
+                        _CommunicationHandler.Execute(compCmd, DeviceCommunication.EPriority.Low);
                     }
                 }
             }
@@ -319,14 +317,14 @@ namespace IncircuitScope
                             case DeviceCommunication.Commands.EResponse.Success:
                                 switch (cmdItem.CommandType)
                                 {
-                                    case DeviceCommunication.Commands.ECommandType.CMDCPUNAME:
+                                    case DeviceCommunication.Commands.ECommandType.CPUNameGet:
                                         DeviceCommunication.Commands.Responses.ResponseData.CmdCPUNameData
                                             cpuName = (DeviceCommunication.Commands.Responses.ResponseData.CmdCPUNameData)cmdItem.Response.ResponseData;
                                         strMsg += "\r\n\r\nTarget CPU name:";
                                         // An empty CPU name is shown as "No Connection".
                                         strMsg += cpuName.CPUName == string.Empty ? "No Connection" : cpuName.CPUName;
                                         break;
-                                    case DeviceCommunication.Commands.ECommandType.CMDPFC_VERSION:
+                                    case DeviceCommunication.Commands.ECommandType.ScopeVersionGet:
                                         DeviceCommunication.Commands.Responses.ResponseData.CmdScopeVersionData
                                             sWInformation = (DeviceCommunication.Commands.Responses.ResponseData.CmdScopeVersionData)cmdItem.Response.ResponseData;
                                         strMsg += "\r\nICS S/W Version  : ";
@@ -336,7 +334,7 @@ namespace IncircuitScope
                                         strMsg += "\r\nICS H/W Model No : ";
                                         strMsg += sWInformation.HWModelNumber.ToString();
                                         break;
-                                    case DeviceCommunication.Commands.ECommandType.CMDLIBVERSION:
+                                    case DeviceCommunication.Commands.ECommandType.LibVersionGet:
                                         DeviceCommunication.Commands.Responses.ResponseData.CmdLibVersionData
                                             libVersion = (DeviceCommunication.Commands.Responses.ResponseData.CmdLibVersionData)cmdItem.Response.ResponseData;
                                         strMsg += "\r\nTarget CPU Lib Version  : ";
@@ -350,15 +348,15 @@ namespace IncircuitScope
                                 break;
                             // A failed version command adds no S/W or H/W lines. Only the CPU name
                             // and library lines get a "No Connection" entry.
-                            case DeviceCommunication.Commands.EResponse.Failed:
-                            case DeviceCommunication.Commands.EResponse.Error:
+                            case DeviceCommunication.Commands.EResponse.NAK:
+                            case DeviceCommunication.Commands.EResponse.CommunicationError:
                             case DeviceCommunication.Commands.EResponse.Timeout:
                                 switch (cmdItem.CommandType)
                                 {
-                                    case DeviceCommunication.Commands.ECommandType.CMDCPUNAME:
+                                    case DeviceCommunication.Commands.ECommandType.CPUNameGet:
                                         strMsg += "\r\n\r\nTarget CPU name: No Connection";
                                         break;
-                                    case DeviceCommunication.Commands.ECommandType.CMDLIBVERSION:
+                                    case DeviceCommunication.Commands.ECommandType.LibVersionGet:
                                         strMsg += "\r\nTarget Lib Version  : No Connection";
                                         break;
                                     default:
@@ -375,7 +373,7 @@ namespace IncircuitScope
                     strMsg += "\r\n\r\nTarget CPU name: No Connection";
                     strMsg += "\r\nTarget CPU Lib Version  : No Connection";
                     break;
-                case DeviceCommunication.Commands.EResponse.Failed:
+                case DeviceCommunication.Commands.EResponse.NAK:
                     strMsg += "\r\nICS S/W Version  : No Connection";
                     strMsg += "\r\nICS H/W Version  : No Connection";
                     strMsg += "\r\nICS H/W Model No : No Connection";
@@ -586,7 +584,7 @@ namespace IncircuitScope
                         var oldData = datagridControlVariable.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[variableNameDataGridViewTextBoxColumn2.Index].FormattedValue).ToArray();
                         // A null result means the whole file was rejected, and strMessage holds
                         // the reason. In that case the old list is left untouched.
-                        System.Data.DataTable VariableData = Framweork.Utilities.CSVFileParser.ParserCSV(openFileDialog.FileName, 3, ref strMessage);
+                        System.Data.DataTable VariableData = Framework.Utilities.CSVFileParser.ParserCSV(openFileDialog.FileName, 3, ref strMessage);
                         if (VariableData != null)
                         {
                             // The parser may have written to strMessage. It is cleared so that

@@ -7,15 +7,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using IncircuitScope.Settings;
-using Oscilloscope;
 using DeviceCommunication;
 using DeviceCommunication.Commands;
 using DeviceCommunication.Commands.Requests.Inputs;
-using DeviceCommunication.Commands.Requests.Outputs;
-using DeviceCommunication.DataHandler;
-using SerialCommunication;
-using VariableList;
 
+using SerializableColor = OscilloscopeControl.Oscilloscope.SerializableColor;
 namespace IncircuitScope
 {
     public partial class IncircuitScopeMDI : Form
@@ -803,31 +799,31 @@ namespace IncircuitScope
                                 switch ((EDataTypes)Convert.ToByte(datagridControlVariable.Rows[rIndex].Cells[DataGridColumns.DataTypeValue].Value))
                                 {
                                     //8 bit
-                                    case EDataTypes.Int8:
-                                    case EDataTypes.Reverse:
-                                    case EDataTypes.UInt8:
-                                    case EDataTypes.BitM:
+                                    case EDataTypes.INT8:
+                                    case EDataTypes.BOOL:
+                                    case EDataTypes.UINT8:
+                                    case EDataTypes.LOGIC:
                                         {
-                                            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CommandReadByte);
+                                            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.Read8);
                                             CmdInputRead ReadCmdInput = (CmdInputRead)cmdInput;
                                             ReadCmdInput.Address = vAddress;
                                         }
                                         break;
                                     //16 bit
-                                    case EDataTypes.Int16:
-                                    case EDataTypes.UInt16:
+                                    case EDataTypes.INT16:
+                                    case EDataTypes.UINT16:
                                         {
-                                            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CommandReadShort);
+                                            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.Read16);
                                             CmdInputRead ReadCmdInput = (CmdInputRead)cmdInput;
                                             ReadCmdInput.Address = vAddress;
                                         }
                                         break;
                                     //32 bit
-                                    case EDataTypes.Float32:
-                                    case EDataTypes.Int32:
-                                    case EDataTypes.UInt32:
+                                    case EDataTypes.FLOAT:
+                                    case EDataTypes.INT32:
+                                    case EDataTypes.UINT32:
                                         {
-                                            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CommandReadLong);
+                                            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.Read32);
                                             CmdInputRead ReadCmdInput = (CmdInputRead)cmdInput;
                                             ReadCmdInput.Address = vAddress;
                                         }

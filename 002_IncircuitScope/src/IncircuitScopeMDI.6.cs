@@ -30,16 +30,16 @@ namespace IncircuitScope
         {
             CommandArgs Args = e as CommandArgs;
             ICompositeCommand RootCommand = Args.RootCommand as ICompositeCommand;
-            if (RootCommand.ResponseType != EResponse.SUCCESSFUL)
+            if (RootCommand.ResponseType != EResponse.Success)
                 return;
 
             foreach (DeviceCommunication.Commands.ICommand C in RootCommand.CommandList)
             {
-                if (C.ResponseType != EResponse.SUCCESSFUL)
+                if (C.ResponseType != EResponse.Success)
                     continue;
-                if ((C.CommandType != ECommandType.CMD_READ8) &&
-                    (C.CommandType != ECommandType.CMD_READ16) &&
-                    (C.CommandType != ECommandType.CMD_READ32))
+                if ((C.CommandType != ECommandType.Read8) &&
+                    (C.CommandType != ECommandType.Read16) &&
+                    (C.CommandType != ECommandType.Read32))
                     continue;
 
                 // The tag is the RowData that was attached when the read was queued. It holds the
@@ -87,7 +87,7 @@ namespace IncircuitScope
                     // bytes.
                     switch (C.CommandType)
                     {
-                        case ECommandType.CMD_READ8:
+                        case ECommandType.Read8:
                             CmdRead8Data C8 = (CmdRead8Data)C.Response.ResponseData;
                             switch (DataType)
                             {
@@ -101,7 +101,7 @@ namespace IncircuitScope
                                     break;
                             }
                             break;
-                        case ECommandType.CMD_READ16:
+                        case ECommandType.Read16:
                             CmdRead16Data C16 = (CmdRead16Data)C.Response.ResponseData;
                             switch (DataType)
                             {
@@ -113,7 +113,7 @@ namespace IncircuitScope
                                     break;
                             }
                             break;
-                        case ECommandType.CMD_READ32:
+                        case ECommandType.Read32:
                             CmdRead32Data C32 = (CmdRead32Data)C.Response.ResponseData;
                             switch (DataType)
                             {
@@ -222,24 +222,24 @@ namespace IncircuitScope
                         // CPUName_CommandExecutionFinished_Event.
                         ICompositeCommand CompositeCommand = DeviceCommunication.DeviceCommunication.GetCompositeCommand();
 
-                        Input = CommandInputFactory.GetCommandInputData(ECommandType.CMD_GET_NAME);
+                        Input = CommandInputFactory.GetCommandInputData(ECommandType.CPUNameGet);
                         ICommand Command = CommandFactory.GetCommand(Input);
                         CompositeCommand.CommandList.Add(Command);
 
                         Command = null;
-                        Input = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SUPPORT1_DATA);
+                        Input = CommandInputFactory.GetCommandInputData(ECommandType.ScopeGetSupport2);
                         Command = CommandFactory.GetCommand(Input);
                         CompositeCommand.CommandList.Add(Command);
 
                         Command = null;
 
-                        Input = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SUPPORT1);
+                        Input = CommandInputFactory.GetCommandInputData(ECommandType.ScopeGetSupport1);
                         Command = CommandFactory.GetCommand(Input);
                         CompositeCommand.CommandList.Add(Command);
 
                         Command = null;
 
-                        Input = CommandInputFactory.GetCommandInputData(ECommandType.CMD_ECHO);
+                        Input = CommandInputFactory.GetCommandInputData(ECommandType.ScopeVersionGet);
                         Command = CommandFactory.GetCommand(Input);
                         CompositeCommand.CommandList.Add(Command);
 
@@ -247,7 +247,7 @@ namespace IncircuitScope
                         if (CompositeCommand.CommandList.Count > 0)
                         {
                             CompositeCommand.CommandExecutionFinished_Event += new EventHandler(CPUName_CommandExecutionFinished_Event);
-                            _CommunicationHandler.Execute(CompositeCommand, EPriority.VERY_HIGH);
+                            _CommunicationHandler.Execute(CompositeCommand, EPriority.High);
                         }
                         
                     }
@@ -482,7 +482,7 @@ namespace IncircuitScope
                                     case EDataTypes.LOGIC:
                                         try
                                         {
-                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.CMD_WRITE8);
+                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.Write8);
                                             CmdInputWrite8 CW8 = Input as CmdInputWrite8;
                                             CW8.Address = Address;
                                             // Convert rounds to the nearest integer, with halves
@@ -501,7 +501,7 @@ namespace IncircuitScope
                                     case EDataTypes.INT8:
                                         try
                                         {
-                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.CMD_WRITE8);
+                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.Write8);
                                             CmdInputWrite8 CW8 = Input as CmdInputWrite8;
                                             CW8.Address = Address;
                                             CW8.DataToWrite.SByte = Convert.ToSByte(DataToWrite);
@@ -515,7 +515,7 @@ namespace IncircuitScope
                                     case EDataTypes.UINT16:
                                         try
                                         {
-                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.CMD_WRITE16);
+                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.Write16);
                                             CmdInputWrite16 CW16 = Input as CmdInputWrite16;
                                             CW16.Address = Address;
                                             CW16.DataToWrite.UInt16 = Convert.ToUInt16(DataToWrite);
@@ -529,7 +529,7 @@ namespace IncircuitScope
                                     case EDataTypes.INT16:
                                         try
                                         {
-                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.CMD_WRITE16);
+                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.Write16);
                                             CmdInputWrite16 CW16 = Input as CmdInputWrite16;
                                             CW16.Address = Address;
                                             CW16.DataToWrite.Int16 = Convert.ToInt16(DataToWrite);
@@ -543,7 +543,7 @@ namespace IncircuitScope
                                     case EDataTypes.UINT32:
                                         try
                                         {
-                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.CMD_WRITE32);
+                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.Write32);
                                             CmdInputWrite32 CW32 = Input as CmdInputWrite32;
                                             CW32.Address = Address;
                                             CW32.DataToWrite.UInt32 = Convert.ToUInt32(DataToWrite);
@@ -557,7 +557,7 @@ namespace IncircuitScope
                                     case EDataTypes.INT32:
                                         try
                                         {
-                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.CMD_WRITE32);
+                                            Input = CommandInputFactory.GetCommandInputData(ECommandType.Write32);
                                             CmdInputWrite32 CW32 = Input as CmdInputWrite32;
                                             CW32.Address = Address;
                                             CW32.DataToWrite.Int32 = Convert.ToInt32(DataToWrite);
@@ -572,7 +572,7 @@ namespace IncircuitScope
                                     // precision, and a value beyond the float range becomes
                                     // infinity.
                                     case EDataTypes.FLOAT:
-                                        Input = CommandInputFactory.GetCommandInputData(ECommandType.CMD_WRITE32);
+                                        Input = CommandInputFactory.GetCommandInputData(ECommandType.Write32);
                                         CmdInputWrite32 CW32_1 = Input as CmdInputWrite32;
                                         CW32_1.Address = Address;
                                         CW32_1.DataToWrite.Single = (float)DataToWrite;
@@ -598,7 +598,7 @@ namespace IncircuitScope
                     if (CompositeCommand.CommandList.Count > 0)
                     {
                         CompositeCommand.CommandExecutionFinished_Event += new EventHandler(VariableDataWrite_CommandExecutionFinished_Event);
-                        _CommunicationHandler.Execute(CompositeCommand, EPriority.VERY_HIGH);
+                        _CommunicationHandler.Execute(CompositeCommand, EPriority.High);
                     }
                 }
             }

@@ -20,7 +20,7 @@ namespace IncircuitScope
             // The window title shows the project file path from the session.
             this.Text = "Incircuit Scope Software : " + AWatcherPlusSettings.Settings.AppSettings.ProjectFile;
 
-            tsComboSerialPorts.Name = AWatcherPlusSettings.Settings.PortSettings.PortName;
+            tsComboSerialPorts.Text = AWatcherPlusSettings.Settings.PortSettings.PortName;
             toolStripComboBoxAutoReadInterval.Text = AWatcherPlusSettings.Settings.PortSettings.TimeInteval;
             // The smoothing flag drives both the graph option and the menu tick, so the two always
             // agree after loading.
@@ -74,7 +74,7 @@ namespace IncircuitScope
 
             // The level range is set before the saved level is assigned on the next line. It uses
             // the unsigned long type whatever data types the channels have.
-            TriggerLevelMinMax(DeviceCommunication.EDataTypes.UnsignedLongInt);
+            TriggerLevelMinMax(DeviceCommunication.EDataTypes.UINT32);
             DUD_Rough_Level.Value = (double)AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
             _Changelevel = true;
 
@@ -93,7 +93,7 @@ namespace IncircuitScope
 
             ScaleChannelSettingsToUIControls();
 
-            int triggerSource = AWatcherPlusSettings.Settings.TriggerSettings.TriggerSource;
+            int triggerSource = (int)AWatcherPlusSettings.Settings.TriggerSettings.TriggerSource;
 
             // The source index allows 0 to 8 inclusive. Any other value leaves the current source
             // selection unchanged.

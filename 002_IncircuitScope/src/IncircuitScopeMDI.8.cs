@@ -5,20 +5,13 @@ using System.Windows.Forms;
 
 using IncircuitScope;
 using IncircuitScope.Settings;
-using IncircuitScope.OverRange;
 
-using FrameWork;
-using FrameWork.DeviceCommunicationHandling;
-using DebugUtilities;
 using DeviceCommunication;
-using DeviceCommunication.Errors;
 using DeviceCommunication.Commands;
-using DeviceCommunication.Models.ExtendLink3;
 using DeviceCommunication.Commands.Requests;
 using DeviceCommunication.Commands.Requests.Inputs;
-using DeviceCommunication.Commands.Responses.Output;
-using DeviceCommunication.Logging;
 
+using SerializableColor = OscilloscopeControl.Oscilloscope.SerializableColor;
 namespace IncircuitScope
 {
     public partial class IncircuitScopeMDI : Form
@@ -76,10 +69,10 @@ namespace IncircuitScope
             // If none of the three edge buttons is checked, the saved TriggerEdge keeps its old
             // value.
             if (RB_Rough_Rise.Checked)
-                AWatcherPlusSettings.Settings.TriggerSettings.TriggerEdge = ETriggerEdge.Rising;
+                AWatcherPlusSettings.Settings.TriggerSettings.TriggerEdge = ETriggerEdge.Rise;
 
             else if (RB_Rough_Fall.Checked)
-                AWatcherPlusSettings.Settings.TriggerSettings.TriggerEdge = ETriggerEdge.Falling;
+                AWatcherPlusSettings.Settings.TriggerSettings.TriggerEdge = ETriggerEdge.Fall;
 
             else if (RB_Rough_Both.Checked)
                 AWatcherPlusSettings.Settings.TriggerSettings.TriggerEdge = ETriggerEdge.Both;
@@ -565,7 +558,7 @@ namespace IncircuitScope
 
                         // Each case asks the factory for the default input of one command type. No
                         // addresses or values are filled in here.
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeName_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeName);
 
 
 
@@ -575,7 +568,7 @@ namespace IncircuitScope
                 case "toolStripMenuItem_ScopeVer":
                     {
 
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeVer_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeVersionGet);
 
                         break;
                     }
@@ -583,14 +576,14 @@ namespace IncircuitScope
                 case "toolStripMenuItem_CpuName":
                     {
 
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.CpuName_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.CPUNameGet);
 
                         break;
                     }
 
                 case "toolStripMenuItem_LibVer":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.LibVer_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.LibVersionGet);
 
 
                         break;
@@ -598,7 +591,7 @@ namespace IncircuitScope
 
                 case "toolStripMenuItem_Read8bit":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Read8bit_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Read8);
 
 
                        
@@ -607,7 +600,7 @@ namespace IncircuitScope
 
                 case "toolStripMenuItem_Read16bit":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Read16bit_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Read16);
 
 
 
@@ -616,7 +609,7 @@ namespace IncircuitScope
 
                 case "toolStripMenuItem_Read32bit":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Read32bit_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Read32);
 
 
                         break;
@@ -625,7 +618,7 @@ namespace IncircuitScope
                 case "write8bitToolStripMenuItem":
                     {
 
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Write8bit_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Write8);
 
 
 
@@ -635,7 +628,7 @@ namespace IncircuitScope
                 case "write16bitToolStripMenuItem":
                     {
 
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Write16bit_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Write16);
 
 
 
@@ -645,7 +638,7 @@ namespace IncircuitScope
                 case "write32bitToolStripMenuItem":
                     {
 
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Write32bit_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.Write32);
 
 
 
@@ -654,14 +647,14 @@ namespace IncircuitScope
 
                 case "scopeSupport1ToolStripMenuItem":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeSuppoert1_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeGetSupport1);
 
                         break;
                     }
 
                 case "scopeSupport2ToolStripMenuItem":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeSuppoert2_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeGetSupport2);
 
 
                         break;
@@ -671,62 +664,62 @@ namespace IncircuitScope
                 case "scopeChannelToolStripMenuItem":
                     {
 
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeChannel_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeChannelSet);
                         break;
                     }
 
                 case "setTrigerToolStripMenuItem":
                     {
 
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.SetTrigger_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.TriggerSet);
                         break;
                     }
                 case "setTriggerPerCountToolStripMenuItem":
                     {
 
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.SetTriggerPerCount_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.TriggerPreCountSet);
                         break;
                     }
 
                 case "askTriggerPerCountToolStripMenuItem":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.AskTriggerPerCount_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.TriggerPreCountGet);
                         break;
                     }
 
                 case "startScopeToolStripMenuItem":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.StartScope_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeStart);
                         break;
                     }
 
                 case "stopScopeToolStripMenuItem":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.StopScope_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeStop);
                         break;
                     }
 
                 case "requestDataTransferToolStripMenuItem":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.RequestData_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.DataTransferRequest);
                         break;
                     }
 
                 case "askScopeConditionToolStripMenuItem":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeCondition_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.ScopeConditionGet);
                         break;
                     }
 
                 case "setRecordToolStripMenuItem":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.SetRecordLength_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.RecordLengthSet);
                         break;
                     }
 
                 case "setSamplingTimeToolStripMenuItem":
                     {
-                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.SetSamplingTime_Ext);
+                        CommandInputdata = CommandInputFactory.GetCommandInputData(ECommandType.SamplingTimeSet);
                         break;
                     }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using OscilloscopeControl;
-using FrameWork;
 using DeviceCommunication;
 using DeviceCommunication.Commands;
 using DeviceCommunication.Commands.Requests.Inputs;
@@ -39,12 +38,12 @@ namespace IncircuitScope
                             EDataTypes chData = AWatcherPlusSettings.Settings.ChannelSettings[index].VariableType;
                             switch (chData)
                             {
-                                case EDataTypes.LOGIC:
+                                case EDataTypes.BOOL:
                                     if (!_CmdScopeSupport1Data.DoesSupportBOOL)
                                         message += "Channel " + (index+1).ToString() + ": " + chData.ToString() + " Datatype not Supported\n";
                                     break;
 
-                                case EDataTypes.TRIGGER:
+                                case EDataTypes.LOGIC:
                                     if (!_CmdScopeSupport1Data.DoesSupportLOGIC)
                                         message += "Channel " + (index + 1).ToString() + ": " + chData.ToString() + " Datatype not Supported\n";
                                     break;
@@ -146,7 +145,7 @@ namespace IncircuitScope
             ICommandInput cmdInput = null;
             ICompositeCommand compositeCmd = DeviceCommunication.DeviceCommunication.GetCompositeCommand();
 
-            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_STOP);
+            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.ScopeStop);
             if (cmdInput != null)
             {
                 ICommand cmd = CommandFactory.GetCommand(cmdInput);
@@ -157,7 +156,7 @@ namespace IncircuitScope
             // handler.
             compositeCmd.CommandExecutionFinished_Event += 
                 new EventHandler(ScopeStop_CommandExecutionFinishedEvent);
-            _CommunicationHandler.Execute(compositeCmd, EPriority.NORMAL);
+            _CommunicationHandler.Execute(compositeCmd, EPriority.Normal);
         }
 
         void ScopeStop_CommandExecutionFinishedEvent(object sender, EventArgs e)
@@ -240,7 +239,7 @@ namespace IncircuitScope
             ICommandInput cmdInput = null;
             ICompositeCommand compositeCmd = DeviceCommunication.DeviceCommunication.GetCompositeCommand();
 
-            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_CONDITION_GET);
+            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.ScopeConditionGet);
             if (cmdInput != null)
             {
                 ICommand cmd = CommandFactory.GetCommand(cmdInput);
@@ -248,7 +247,7 @@ namespace IncircuitScope
             }
 
             compositeCmd.CommandExecutionFinished_Event += new EventHandler(ScopeConditionGet_CommandExecutionFinished_Event);
-            _CommunicationHandler.Execute(compositeCmd, EPriority.NORMAL);
+            _CommunicationHandler.Execute(compositeCmd, EPriority.Normal);
         }
 
         private void ConfigureHardwareForDataAquisition()
@@ -260,14 +259,14 @@ namespace IncircuitScope
             #region Scope Settings
             // STOP is listed first and RUN last, so the settings between them are sent while the
             // scope is stopped.
-            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_STOP);
+            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.ScopeStop);
             if (cmdInput != null)
             {
                 ICommand cmd = CommandFactory.GetCommand(cmdInput);
                 compositeCmd.CommandList.Add(cmd);
             }
 
-            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_SAMPLING_TIME_SET);
+            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.SamplingTimeSet);
             if (cmdInput != null)
             {
                 CmdInputSamplingTimeSet scopeSPTime = (CmdInputSamplingTimeSet)cmdInput;
@@ -280,7 +279,7 @@ namespace IncircuitScope
 
             #region Setting Pre-trigger Count
             
-            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_TRIGGER_PRE_COUNT_SET);
+            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.TriggerPreCountSet);
             if (cmdInput != null)
             {
                 CmdInputTriggerPreCountSet scopeTrgPreCount = (CmdInputTriggerPreCountSet)cmdInput;
@@ -290,7 +289,7 @@ namespace IncircuitScope
             }
             #endregion
 
-            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_RECORD_LENGTH_SET);
+            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.RecordLengthSet);
             if (cmdInput != null)
             {
                 CmdInputRecordLengthSet scopeRecLen = (CmdInputRecordLengthSet)cmdInput;
@@ -305,7 +304,7 @@ namespace IncircuitScope
             // keeps whatever setting it already had for them.
             for (byte ch = 0; ch < _availableWaveChannelCount; ++ch)
             {
-                cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_CHANNEL_SET);
+                cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.ScopeChannelSet);
                 if (cmdInput != null)
                 {
                     VariableList.VariableData varInfo = null;
@@ -327,7 +326,7 @@ namespace IncircuitScope
             #endregion
 
             #region Trigger Settings
-            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_TRIGGER_SET);
+            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.TriggerSet);
             if (cmdInput != null)
             {
                 CmdInputTriggerSet scopeTrg = (CmdInputTriggerSet)cmdInput;
@@ -339,7 +338,7 @@ namespace IncircuitScope
                 }
                 else
                 {
-                    scopeTrg.CHNumber = AWatcherPlusSettings.Settings.TriggerSettings.TriggerSource;
+                    scopeTrg.CHNumber = (byte)AWatcherPlusSettings.Settings.TriggerSettings.TriggerSource;
                 }
                 scopeTrg.Edge = Convert.ToByte(AWatcherPlusSettings.Settings.TriggerSettings.TriggerEdge);
                 scopeTrg.Mode = Convert.ToByte(AWatcherPlusSettings.Settings.TriggerSettings.TriggerMode);
@@ -366,7 +365,7 @@ namespace IncircuitScope
             }
             #endregion
 
-            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_TRIGGER_PRE_COUNT_SET);
+            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.TriggerPreCountSet);
             if (cmdInput != null)
             {
                 CmdInputTriggerPreCountSet scopeTrgPreCount = (CmdInputTriggerPreCountSet)cmdInput;
@@ -375,7 +374,7 @@ namespace IncircuitScope
                 compositeCmd.CommandList.Add(cmd);
             }
 
-            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_RUN);
+            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.ScopeStart);
             if (cmdInput != null)
             {
                 ICommand cmd = CommandFactory.GetCommand(cmdInput);
@@ -385,7 +384,7 @@ namespace IncircuitScope
 			if (compositeCmd.CommandList.Count > 0)
 			{
                 compositeCmd.CommandExecutionFinished_Event += new EventHandler(ScopeStart_CommandExecutionFinished_Event);
-                _CommunicationHandler.Execute(compositeCmd, EPriority.NORMAL);
+                _CommunicationHandler.Execute(compositeCmd, EPriority.Normal);
 			}
         }
 
@@ -403,7 +402,7 @@ namespace IncircuitScope
             // descriptions are appended as two lines.
             foreach (ICommand childCmd in cmd.CommandList)
             {
-                if (EResponse.RESPONSE_SUCCESS != childCmd.ResponseType)
+                if (EResponse.Success != childCmd.ResponseType)
                 {
                     result = false;
                     string errorEmbeddedDescription = "";
@@ -421,7 +420,7 @@ namespace IncircuitScope
                 ICommandInput cmdInput = null;
                 ICompositeCommand compositeCmd = DeviceCommunication.DeviceCommunication.GetCompositeCommand();
         
-                cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_CONDITION_GET);
+                cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.ScopeConditionGet);
                 if (cmdInput != null)
                 {
                     ICommand cmdd = CommandFactory.GetCommand(cmdInput);
@@ -429,7 +428,7 @@ namespace IncircuitScope
                 }
 
                 compositeCmd.CommandExecutionFinished_Event += new EventHandler(ScopeConditionGet_CommandExecutionFinished_Event);
-                _CommunicationHandler.Execute(compositeCmd, EPriority.NORMAL); 
+                _CommunicationHandler.Execute(compositeCmd, EPriority.Normal); 
             }
             else
             {
@@ -452,7 +451,7 @@ namespace IncircuitScope
             ICompositeCommand cmd = (ICompositeCommand)args.RootCommand;
             // A failure of the whole batch ends the run. Unchecking the box re-enters
             // chkRun_CheckedChanged, which sends STOP.
-            if (EResponse.RESPONSE_SUCCESS != cmd.ResponseType)
+            if (EResponse.Success != cmd.ResponseType)
             {
                 MessageBox.Show("Communication Error");
                 RunStarted = false;
@@ -464,7 +463,7 @@ namespace IncircuitScope
                 CmdScopeConditionGetData scopeCondition = null;
                 foreach (ICommand childCmd in cmd.CommandList)
                 {
-                    if (EResponse.RESPONSE_SUCCESS != childCmd.ResponseType)
+                    if (EResponse.Success != childCmd.ResponseType)
                     {
                         result = false;
                         break;
@@ -472,7 +471,7 @@ namespace IncircuitScope
 
                     switch (childCmd.CommandType)
                     {
-                        case ECommandType.CMD_SCOPE_CONDITION_GET:
+                        case ECommandType.ScopeConditionGet:
                             // scopeCondition stays null unless the batch contains a CONDITION_GET
                             // response. The RunStarted branch below dereferences it.
                             scopeCondition = (CmdScopeConditionGetData)childCmd.Response.ResponseData;
@@ -497,7 +496,7 @@ namespace IncircuitScope
                         for (byte i = 0; i < _availableWaveChannelCount; ++i)
                         {
                             ICommandInput cmdInput = null;
-                            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_CHANNEL_DATA_GET);
+                            cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.DataTransferRequest);
                             if (cmdInput != null)
                             {
                                 // Each channel is read for its whole record length, starting from
@@ -512,7 +511,7 @@ namespace IncircuitScope
                         }
 
                         compositeCmd.CommandExecutionFinished_Event += new EventHandler(DataRequest_CommandExecutionFinished_Event);
-                        _CommunicationHandler.Execute(compositeCmd, EPriority.NORMAL);
+                        _CommunicationHandler.Execute(compositeCmd, EPriority.Normal);
                         return;
                     }
                     else
@@ -520,7 +519,7 @@ namespace IncircuitScope
                         ICommandInput cmdInput = null;
                         ICompositeCommand comCmd = DeviceCommunication.DeviceCommunication.GetCompositeCommand();
 
-                        cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_CONDITION_GET);
+                        cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.ScopeConditionGet);
                         if (cmdInput != null)
                         {
                             ICommand cmd1 = CommandFactory.GetCommand(cmdInput);
@@ -528,7 +527,7 @@ namespace IncircuitScope
                         }
 
                         comCmd.CommandExecutionFinished_Event += new EventHandler(ScopeConditionGet_CommandExecutionFinished_Event);
-                        _CommunicationHandler.Execute(comCmd, EPriority.NORMAL);
+                        _CommunicationHandler.Execute(comCmd, EPriority.Normal);
                     }
                 }
             }
@@ -539,7 +538,7 @@ namespace IncircuitScope
             CommandArgs args = (CommandArgs)e;
             ICompositeCommand cmd = (ICompositeCommand)args.RootCommand;
             // A failure of the whole batch ends the run without plotting anything.
-            if (EResponse.RESPONSE_SUCCESS != cmd.ResponseType)
+            if (EResponse.Success != cmd.ResponseType)
             {
                 MessageBox.Show("Communication Error");
                 RunStarted = false;
@@ -587,8 +586,8 @@ namespace IncircuitScope
                                     temp = (sbyte)response.RawData[(int)response.ActualDataStart + i];
                                     break;
                                 case EDataTypes.UINT8:
+                                case EDataTypes.BOOL:
                                 case EDataTypes.LOGIC:
-                                case EDataTypes.TRIGGER:
                                     temp = response.RawData[(int)response.ActualDataStart + i];
                                     break;
                                 case EDataTypes.INT16:
@@ -627,22 +626,22 @@ namespace IncircuitScope
                 // One redraw after all channels are filled, not one per sample.
                 InvalidateOscilloscope();
 
-                // ALLOF stops after one capture. NORMAL and SINGLE both re-arm with CMD_SCOPE_RUN,
+                // Single stops after one capture. Normal and Auto both re-arm with ScopeStart,
                 // whose completion goes back to ScopeStart_CommandExecutionFinished_Event and so
                 // to condition polling again. Any other mode neither stops nor re-arms here.
                 switch (AWatcherPlusSettings.Settings.TriggerSettings.TriggerMode)
                 {
-                    case ETriggerMode.ALLOF:
+                    case ETriggerMode.Single:
                         StopScope();
                         RunStarted = false;
                         chkRun.Checked = RunStarted;
                         break;
-                    case ETriggerMode.NORMAL:
-                    case ETriggerMode.SINGLE:
+                    case ETriggerMode.Normal:
+                    case ETriggerMode.Auto:
                         if (RunStarted)
                         {
                             ICompositeCommand compositeCmd = DeviceCommunication.DeviceCommunication.GetCompositeCommand();
-                            ICommandInput cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.CMD_SCOPE_RUN);
+                            ICommandInput cmdInput = CommandInputFactory.GetCommandInputData(ECommandType.ScopeStart);
                             if (cmdInput != null)
                             {
                                 ICommand cmdd = CommandFactory.GetCommand(cmdInput);
@@ -651,7 +650,7 @@ namespace IncircuitScope
                             if (compositeCmd.CommandList.Count > 0)
                             {
                                 compositeCmd.CommandExecutionFinished_Event += new EventHandler(ScopeStart_CommandExecutionFinished_Event);
-                                _CommunicationHandler.Execute(compositeCmd, EPriority.NORMAL);
+                                _CommunicationHandler.Execute(compositeCmd, EPriority.Normal);
                             }
                         }
                         break;
@@ -670,8 +669,8 @@ namespace IncircuitScope
             {
                 case EDataTypes.INT8:
                 case EDataTypes.UINT8:
+                case EDataTypes.BOOL:
                 case EDataTypes.LOGIC:
-                case EDataTypes.TRIGGER:
                     return 1;
                 case EDataTypes.INT16:
                 case EDataTypes.UINT16:

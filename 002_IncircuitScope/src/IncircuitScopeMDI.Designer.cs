@@ -6,12 +6,8 @@ namespace IncircuitScope {
     using System.Data;
     using System.Linq;
     using System.Windows.Forms;
-    using DataAccess;
     using DevComp = DeviceCommunication;
-    using xAXmlParser;
     using DeviceCommunication;
-    using FrameWork;
-    using xFDataGridControl;
 
     public partial class IncircuitScopeMDI : Form {
         private void ChannelSettingCheckBox(System.Windows.Forms.CheckBox chkboxname) {
@@ -512,11 +508,11 @@ namespace IncircuitScope {
                 }
 
                 if(!isNull) {
-                    DeviceCommunication.EDataTypes eType = (DevComp.EDataTypes)(byte)(sbyte)datagridControlVariable.Rows[e.RowIndex].Cells[this.dataTypeDataGridViewTextBoxColumn2.Index].Value;
-                    if(eType == EDataTypes.DTYPE_BOOL) {
+                    DevComp.EDataTypes eType = (DevComp.EDataTypes)(byte)(sbyte)datagridControlVariable.Rows[e.RowIndex].Cells[this.dataTypeDataGridViewTextBoxColumn2.Index].Value;
+                    if(eType == EDataTypes.BOOL) {
                         e.Value = (val.Equals(0)) ? "false" : "true";
                         e.FormattingApplied = true;
-                    } else if(eType == EDataTypes.DTYPE_BINARY) {
+                    } else if(eType == EDataTypes.LOGIC) {
                         e.Value = Convert.ToString((byte)val, 2).PadLeft(8, '0');
                         e.FormattingApplied = true;
                     }
@@ -529,13 +525,13 @@ namespace IncircuitScope {
                 string strval = e.Value as string;
 
                 if(!string.IsNullOrWhiteSpace(strval)) {
-                    DeviceCommunication.EDataTypes eType = (DevComp.EDataTypes)(byte)(sbyte)datagridControlVariable.Rows[e.RowIndex].Cells[this.dataTypeDataGridViewTextBoxColumn2.Index].Value;
+                    DevComp.EDataTypes eType = (DevComp.EDataTypes)(byte)(sbyte)datagridControlVariable.Rows[e.RowIndex].Cells[this.dataTypeDataGridViewTextBoxColumn2.Index].Value;
 
-                    if(eType == EDataTypes.DTYPE_BOOL) {
+                    if(eType == EDataTypes.BOOL) {
                         string[] bvals = { "0", "f", "false" };
                         e.Value = bvals.Contains(strval.ToLower()) ? (double)0d : (double)1d;
                         e.ParsingApplied = true;
-                    } else if(eType == EDataTypes.DTYPE_BINARY) {
+                    } else if(eType == EDataTypes.LOGIC) {
                         try {
                             e.Value = (double)Convert.ToByte(strval, 2);
                             e.ParsingApplied = true;

@@ -1,5 +1,3 @@
-using Communication;
-using FrameWork;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using DeviceCommunication;
 using DeviceCommunication.Commands.Responses;
-using FrameWork;
 using OscilloscopeControl;
 
 #endregion
@@ -13,6 +12,11 @@ namespace IncircuitScope
 {
     public partial class IncircuitScopeMDI
     {
+        /// <summary>
+        /// Number of zoom (main) scope windows.
+        /// </summary>
+        private const int MainWindowCount = 4;
+
         /// <summary>
         /// The four main windows are indexed directly, so _MainScopeWindow must always hold at
         /// least four entries.
@@ -568,7 +572,7 @@ namespace IncircuitScope
 #pragma warning disable 162
             switch (variableData)
             {
-                case EDataTypes.Bit:
+                case EDataTypes.BOOL:
                 {
                     // Bit accepts only 0 and 1.
                     if (Colvalue >= 0 && Colvalue <= 1)
@@ -578,8 +582,8 @@ namespace IncircuitScope
                 }
                     break;
 
-                case EDataTypes.UInt8:
-                case EDataTypes.Char:
+                case EDataTypes.UINT8:
+                case EDataTypes.LOGIC:
                 {
                     if ((int)Colvalue >= byte.MinValue && (int)Colvalue <= byte.MaxValue)
                     {
@@ -588,7 +592,7 @@ namespace IncircuitScope
                 }
                     break;
 
-                case EDataTypes.Int8:
+                case EDataTypes.INT8:
                 {
                     if ((int)Colvalue >= sbyte.MinValue && (int)Colvalue <= sbyte.MaxValue)
                     {
@@ -597,7 +601,7 @@ namespace IncircuitScope
                 }
                     break;
 
-                case EDataTypes.UInt16:
+                case EDataTypes.UINT16:
                 {
                     if ((int)Colvalue >= ushort.MinValue && (int)Colvalue <= ushort.MaxValue)
                     {
@@ -606,7 +610,7 @@ namespace IncircuitScope
                 }
                     break;
 
-                case EDataTypes.Int16:
+                case EDataTypes.INT16:
                 {
                     if ((int)Colvalue >= short.MinValue && (int)Colvalue <= short.MaxValue)
                     {
@@ -615,7 +619,7 @@ namespace IncircuitScope
                 }
                     break;
 
-                case EDataTypes.UInt32:
+                case EDataTypes.UINT32:
                 {
                     if (Colvalue >= uint.MinValue && Colvalue <= uint.MaxValue)
                     {
@@ -624,7 +628,7 @@ namespace IncircuitScope
                 }
                     break;
 
-                case EDataTypes.Int32:
+                case EDataTypes.INT32:
                 {
                     if (Colvalue >= int.MinValue && Colvalue <= int.MaxValue)
                     {
@@ -633,7 +637,7 @@ namespace IncircuitScope
                 }
                     break;
 
-                case EDataTypes.Float:
+                case EDataTypes.FLOAT:
                 {
                     if (Colvalue >= float.MinValue && Colvalue <= float.MaxValue)
                     {
@@ -706,29 +710,28 @@ namespace IncircuitScope
         {
             if (RB_Rough_Rise.Checked)
             {
-                _RoughScopeWindow.Oscilloscope.TriggerEdge = (byte)TriggerEdge.Rising;
+                _RoughScopeWindow.Oscilloscope.TriggerEdge = (byte)ETriggerEdge.Rise;
                 for (int i = 0; i < MainWindowCount; i++)
                 {
-                    _MainScopeWindow[i].Oscilloscope.TriggerEdge = (byte)TriggerEdge.Rising;
+                    _MainScopeWindow[i].Oscilloscope.TriggerEdge = (byte)ETriggerEdge.Rise;
                 }
             }
 
             if (RB_Rough_Fall.Checked)
             {
-                _RoughScopeWindow.Oscilloscope.TriggerEdge = (byte)TriggerEdge.Falling;
+                _RoughScopeWindow.Oscilloscope.TriggerEdge = (byte)ETriggerEdge.Fall;
                 for (int i = 0; i < MainWindowCount; i++)
                 {
-                    _MainScopeWindow[i].Oscilloscope.TriggerEdge = (byte)TriggerEdge.Falling;
+                    _MainScopeWindow[i].Oscilloscope.TriggerEdge = (byte)ETriggerEdge.Fall;
                 }
             }
 
             if (RB_Rough_Both.Checked)
             {
-                // Both edges map to Dual.
-                _RoughScopeWindow.Oscilloscope.TriggerEdge = (byte)TriggerEdge.Dual;
+                _RoughScopeWindow.Oscilloscope.TriggerEdge = (byte)ETriggerEdge.Both;
                 for (int i = 0; i < MainWindowCount; i++)
                 {
-                    _MainScopeWindow[i].Oscilloscope.TriggerEdge = (byte)TriggerEdge.Dual;
+                    _MainScopeWindow[i].Oscilloscope.TriggerEdge = (byte)ETriggerEdge.Both;
                 }
             }
             InvalidateOscilloscope();
@@ -753,7 +756,7 @@ namespace IncircuitScope
         /// </summary>
         private void TimeDivChanged(double newTimeDiv, bool chaining = true)
         {
-            ResponseData.CmdScopeSupport2Data supportData = _CmdScopeSupport2Data;
+            DeviceCommunication.Commands.Responses.ResponseData.CmdScopeSupport2Data supportData = _CmdScopeSupport2Data;
 
             // Ten divisions span the screen. The smallest setting shows 100 samples at MinSample,
             // and the largest shows a full MaxRecordLength record at MaxSample, both with the
@@ -785,7 +788,7 @@ namespace IncircuitScope
         {
             // determine bounds from time div and length controls
             double range = UD_Rough_TimeDiv.Value * 10.0;
-            ResponseData.CmdScopeSupport2Data supportData = _CmdScopeSupport2Data;
+            DeviceCommunication.Commands.Responses.ResponseData.CmdScopeSupport2Data supportData = _CmdScopeSupport2Data;
             // The lower bound keeps range / sample at or below MaxRecordLength. The upper bound
             // keeps it at or above the length control's minimum, so the derived length always fits
             // LengthChanged's clamp.
@@ -818,7 +821,7 @@ namespace IncircuitScope
         /// </summary>
         private void LengthChanged(uint newLength, bool chaining = true)
         {
-            ResponseData.CmdScopeSupport2Data supportData = _CmdScopeSupport2Data;
+            DeviceCommunication.Commands.Responses.ResponseData.CmdScopeSupport2Data supportData = _CmdScopeSupport2Data;
 
             UD_Rough_Length.Minimum = 50;
             UD_Rough_Length.Maximum = supportData.MaxRecordLength;
@@ -937,7 +940,7 @@ namespace IncircuitScope
         /// </summary>
         private EDataTypes TriggerLevelValidationForGraph()
         {
-            EDataTypes triggerDataType = EDataTypes.UInt8;
+            EDataTypes triggerDataType = EDataTypes.UINT8;
             int tValue = cmb_R_Source.SelectedIndex;
             if (tValue >= 0 && tValue < wsVariableDataTypes.Length)
             {
@@ -956,51 +959,51 @@ namespace IncircuitScope
         {
             switch (dataType)
             {
-                case EDataTypes.Bit:
-                case EDataTypes.UInt8:
-                case EDataTypes.Char:
+                case EDataTypes.BOOL:
+                case EDataTypes.UINT8:
+                case EDataTypes.LOGIC:
                 {
                     DUD_Rough_Level.Minimum = Byte.MinValue;
                     DUD_Rough_Level.Maximum = Byte.MaxValue;
                 }
                     break;
 
-                case EDataTypes.Int8:
+                case EDataTypes.INT8:
                 {
                     DUD_Rough_Level.Minimum = SByte.MinValue;
                     DUD_Rough_Level.Maximum = SByte.MaxValue;
                 }
                     break;
 
-                case EDataTypes.UInt16:
+                case EDataTypes.UINT16:
                 {
                     DUD_Rough_Level.Minimum = UInt16.MinValue;
                     DUD_Rough_Level.Maximum = UInt16.MaxValue;
                 }
                     break;
 
-                case EDataTypes.Int16:
+                case EDataTypes.INT16:
                 {
                     DUD_Rough_Level.Minimum = Int16.MinValue;
                     DUD_Rough_Level.Maximum = Int16.MaxValue;
                 }
                     break;
 
-                case EDataTypes.UInt32:
+                case EDataTypes.UINT32:
                 {
                     DUD_Rough_Level.Minimum = UInt32.MinValue;
                     DUD_Rough_Level.Maximum = UInt32.MaxValue;
                 }
                     break;
 
-                case EDataTypes.Int32:
+                case EDataTypes.INT32:
                 {
                     DUD_Rough_Level.Minimum = Int32.MinValue;
                     DUD_Rough_Level.Maximum = Int32.MaxValue;
                 }
                     break;
 
-                case EDataTypes.Float:
+                case EDataTypes.FLOAT:
                 {
                     DUD_Rough_Level.Minimum = float.MinValue;
                     DUD_Rough_Level.Maximum = float.MaxValue;
@@ -1033,7 +1036,7 @@ namespace IncircuitScope
                         // the new type's range.
                         TriggerLevelMinMax(dataType);
 
-                        if (dataType != EDataTypes.Float)
+                        if (dataType != EDataTypes.FLOAT)
                         {
                             minStep = Math.Max(minStep, 1.0);
                             DUD_Rough_Level.Value = Math.Round(DUD_Rough_Level.Value);

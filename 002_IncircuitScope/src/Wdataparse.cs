@@ -257,7 +257,7 @@ namespace IncircuitScope
             }
             return v;
         }
-        private double GetDoubleSI(string svalue) //GetDoubleNormal()调用。
+        internal static double GetDoubleSI(string svalue) //GetDoubleNormal()调用。
         {
             // Checked in this order, and the first character found anywhere in the text wins.
             // Matching is case-sensitive: 'm' is milli and 'M' is mega.

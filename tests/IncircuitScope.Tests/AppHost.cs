@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IncircuitScope.Tests
+{
+    /// <summary>
+    /// Runs the program the way Program.Main runs it, on a thread of its own, and lets a test act
+    /// on its forms on that thread and wait for results.
+    /// </summary>
+    public sealed class AppHost : IDisposable
+    {
+        /// <summary>
+        /// Every start runs on this one thread: Mono's WindowsFormsSynchronizationContext posts to
+        /// a control of the first thread that used Windows Forms, so completions of the
+        /// communication worker would never arrive on a later thread.
+        /// </summary>
+        static readonly BlockingCollection<Action> UiWork = StartUiThread();
+        readonly ManualResetEvent _ended = new ManualResetEvent(false);
+        public IncircuitScopeMDI Main { get; private set; }
+
+        static BlockingCollection<Action> StartUiThread()
+        {
+            BlockingCollection<Action> work = new BlockingCollection<Action>();
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            return work;
+        }
+
+        /// <summary>
+        /// Starts the program; with newUser its per-user folder (INI, default project) is removed first.
+        /// </summary>
+        public static AppHost Start(bool newUser)
+        {
+            if (newUser && Directory.Exists(UserFolder))
+            {
+                Directory.Delete(UserFolder, true);
+            }
+            AppHost host = new AppHost();
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            MethodInfo main = typeof(IncircuitScopeMDI).Assembly.GetType("IncircuitScope.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            UiWork.Add(() =>
+            {
+                try
+                {
+                    main.Invoke(null, null);
+                }
+                finally
+                {
+                    host._ended.Set();
+                }
+            });
+            host.Main = Until(() => Application.OpenForms.OfType<IncircuitScopeMDI>().FirstOrDefault(f => f.IsHandleCreated && !before.Contains(f)), 60);
+            return host;
+        }
+
+        public static string UserFolder
+        {
+            get { return Path.GetDirectoryName(Settings.ApplicationSettingsData.UserAppINIFile); }
+        }
+
+        /// <summary>
+        /// Runs the action on the program's thread.
+        /// </summary>
+        public void Do(Action action)
+        {
+            Main.Invoke(action);
+        }
+
+        public T Get<T>(Func<T> func)
+        {
+            return (T)Main.Invoke(func);
+        }
+
+        /// <summary>
+        /// A field of the main form (its controls, windows and state), read on the program's thread.
+        /// </summary>
+        public T Field<T>(string name)
+        {
+            FieldInfo field = typeof(IncircuitScopeMDI).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            Assert.True(field != null, "no field " + name);
+            return Get(() => (T)field.GetValue(Main));
+        }
+
+        /// <summary>
+        /// Calls a method of the main form (an event handler, say) on the program's thread.
+        /// </summary>
+        public object Call(string name, params object[] args)
+        {
+            MethodInfo method = typeof(IncircuitScopeMDI).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            Assert.True(method != null, "no method " + name);
+            return Get(() => method.Invoke(Main, args));
+        }
+
+        /// <summary>
+        /// Waits, pumping nothing itself, until the condition (checked on the program's thread)
+        /// holds.
+        /// </summary>
+        public void Until(Func<bool> condition, string what, int seconds = 20)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!Get(condition))
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting for " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        static T Until<T>(Func<T> find, int seconds) where T : class
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            T found;
+            while ((found = find()) == null)
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "the program did not start");
+                Thread.Sleep(100);
+            }
+            return found;
+        }
+
+        /// <summary>
+        /// The modal dialogs that are open, e.g. message boxes.
+        /// </summary>
+        public Form[] Dialogs()
+        {
+            return Get(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray());
+        }
+
+        /// <summary>
+        /// Closes the message box that is open and returns its text.
+        /// </summary>
+        public string CloseMessageBox(int seconds = 20)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            Form box;
+            while ((box = Dialogs().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"))) == null)
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "no message box");
+                Thread.Sleep(50);
+            }
+            string text = Get(() => MessageText(box));
+            Do(() => box.Close());
+            return text;
+        }
+
+        static string MessageText(Form box)
+        {
+            FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return field == null ? "" : (string)field.GetValue(box);
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                // The handler outlives the form: its port is closed so that the next start
+                // has the board to itself.
+                DeviceCommunication.CommunicationHandler handler = Field<DeviceCommunication.CommunicationHandler>("_CommunicationHandler");
+                Do(() =>
+                {
+                    foreach (Form dialog in Dialogs())
+                    {
+                        dialog.Close();
+                    }
+                    Main.Close();
+                });
+                _ended.WaitOne(30000);
+                handler.DisConnect();
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+    }
+}
