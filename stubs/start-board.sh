@@ -19,7 +19,8 @@ if [ -z "$n" ]; then
 fi
 port="/dev/ttyUSB${n#/dev/ttyUSB}"
 name=$(basename "$port")
-socat "pty,raw,echo=0,link=$port" EXEC:"mono $exe" </dev/null >/dev/null 2>"$out/board-$name.log" &
+# (fds 3-9 closed: a lock that the caller holds, e.g. flock, is not kept by socat)
+socat "pty,raw,echo=0,link=$port" EXEC:"mono $exe" </dev/null >/dev/null 2>"$out/board-$name.log" 3>&- 4>&- 5>&- 6>&- 7>&- 8>&- 9>&- &
 pid=$!
 echo "$pid" >"$out/board-$name.pid"
 i=0
