@@ -14,10 +14,11 @@ log=$(mktemp)
 home=$(mktemp -d)
 xvfb=(); [ -z "${DISPLAY:-}" ] && xvfb=(xvfb-run -a -s "-screen 0 1280x1024x24")
 HOME="$home" MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/bin/ptyshim.so "${xvfb[@]}" mono "$out/xunit.console.exe" "$out/IncircuitScope.Tests.dll" -noshadow -noappdomain -parallel none "$@" 2>&1 | tee "$log"
-rc=${PIPESTATUS[0]}
 line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
 if [ -z "$line" ]; then echo "0 passed, 1 failed"; exit 1; fi
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
 failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
 echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
-[ "$rc" -eq 0 ] && [ $((failed + errors)) -eq 0 ]
+# The runner's totals decide, not mono's exit code: at exit, Mono's Windows Forms finalizers may
+# still touch the closed X display and end the process with an error after the last test.
+[ "$total" -gt 0 ] && [ $((failed + errors)) -eq 0 ]
