@@ -52,7 +52,15 @@ namespace DeviceCommunication
          {
             return;
          }
-         string[] lines = { title, "Sent:     " + sent, "Received: " + received, "Error code: " + errorCode };
+         string error = "Error code: " + errorCode;
+         if (errorCode != 0)
+         {
+            // A refusal carries its code; its text comes from the table loaded from Errorxml.xml.
+            string description1, description2;
+            CommunicationErrorHandler.ErrorTable.GetErrorDescriptionFromID(errorCode, out description1, out description2);
+            error += " " + (description1 + " " + description2).Trim();
+         }
+         string[] lines = { title, "Sent:     " + sent, "Received: " + received, error };
          try
          {
             form.BeginInvoke((MethodInvoker)delegate
