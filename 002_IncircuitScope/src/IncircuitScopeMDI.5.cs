@@ -592,15 +592,9 @@ namespace IncircuitScope
                     // The current project is cleared before loading, so settings from it are not
                     // mixed into the new one.
                     ClearExistingPreject();
+                    // The channel data types come back as saved (LoadApplicationSettings), not
+                    // as the variables' own types. Errors from LoadProject are not caught here.
                     LoadProject(tmpOpenFileDialog.FileName);
-                    // Failures while refreshing the data-type controls are swallowed so the loaded
-                    // project stays open. Errors from LoadProject itself are not caught here.
-                    try
-                    {
-                        SetWSDataTypeControls();
-                    }
-                    catch 
-                    { }
                 }
                 else
                     MessageBox.Show("Invalid File Extension", Application.ProductName);

@@ -74,6 +74,7 @@ namespace IncircuitScope
 
             // The level range is set before the saved level is assigned on the next line. It uses
             // the unsigned long type whatever data types the channels have.
+            double triggerLevel = AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
             TriggerLevelMinMax(DeviceCommunication.EDataTypes.UINT32);
             DUD_Rough_Level.Value = (double)AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
             _Changelevel = true;
@@ -311,6 +312,12 @@ namespace IncircuitScope
             Chk_Main4_CH7_Display.Checked = Chk_Ch7_MW4.Checked = AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[3];
             Chk_Main4_CH8_Display.Checked = Chk_Ch8_MW4.Checked = AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[3];
 
+
+            // Selecting the variables above checked the level against the source selected then,
+            // within the range above, so the saved level is set again for its own source.
+            TriggerLevelValidation();
+            DUD_Rough_Level.Value = triggerLevel;
+            TriggerLevelChanged();
 
             // The sample-point enum is passed to the rough window as its integer value.
             _RoughScopeWindow.SetTakeSampleControl((int)AWatcherPlusSettings.Settings.DataAquisitionSettings.ESamplePoints);
