@@ -50,6 +50,12 @@ namespace IncircuitScope.Tests
             {
                 Directory.Delete(UserFolder, true);
             }
+            if (newUser)
+            {
+                // The settings are static: a new user starts from the program's first ones, not
+                // from those an earlier start in this process left.
+                typeof(AWatcherPlusSettings.Settings).GetField("_Data", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new AWatcherPlusSettings.Settings.SettingsFile());
+            }
             AppHost host = new AppHost();
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             MethodInfo main = typeof(IncircuitScopeMDI).Assembly.GetType("IncircuitScope.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
@@ -104,6 +110,42 @@ namespace IncircuitScope.Tests
             MethodInfo method = typeof(IncircuitScopeMDI).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             Assert.True(method != null, "no method " + name);
             return Get(() => method.Invoke(Main, args));
+        }
+
+        /// <summary>
+        /// Starts a method of the main form on the program's thread without waiting for it, for
+        /// handlers that open a modal dialog.
+        /// </summary>
+        public void Post(string name, params object[] args)
+        {
+            MethodInfo method = typeof(IncircuitScopeMDI).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            Assert.True(method != null, "no method " + name);
+            Main.BeginInvoke((Action)(() => method.Invoke(Main, args)));
+        }
+
+        /// <summary>
+        /// Waits for the open or save file dialog, types the path into it and presses its
+        /// Open/Save button.
+        /// </summary>
+        public void FileDialog(string path, int seconds = 20)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            Control[] parts = null;
+            while ((parts = Dialogs().Select(f => Get(() => Descendants(f).ToArray())).FirstOrDefault(c => c.Any(x => x is Button && (x.Text == "Open" || x.Text == "Save")))) == null)
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "no file dialog");
+                Thread.Sleep(50);
+            }
+            Do(() =>
+            {
+                parts.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                parts.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            });
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         /// <summary>
