@@ -1171,6 +1171,8 @@ namespace IncircuitScope
             {
                 spinMainSecPerDiv[currWindow].Value += txTime;
             }
+            // As in MoveZoomWindow, the zoom view follows the new width only through this call.
+            MainSecPerDivChanged(currWindow, spinMainSecPerDiv[currWindow].Value);
         }
     }
 }
