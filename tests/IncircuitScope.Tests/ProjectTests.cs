@@ -205,6 +205,10 @@ namespace IncircuitScope.Tests
                     Assert.Equal("sine_wave", app.Field<ComboBox>("cmb_CH1_Variable").Text);
                     Assert.True(app.Get(() => rough.OscilloscopeZoomingPanel.Chk_Zoom2.Checked), "zoom 2 flag");
                 }
+                // A plain CSV cannot be loaded back.
+                Click(app, zoom, "toolStripButtonLoad");
+                app.FileDialog(Path.Combine(dir, "zoom.csv"));
+                Assert.Equal("Invalid File Extension", app.CloseMessageBox());
             }
         }
     }
