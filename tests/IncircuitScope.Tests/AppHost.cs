@@ -207,25 +207,34 @@ namespace IncircuitScope.Tests
 
         public void Dispose()
         {
-            try
+            // The handler outlives the form: its port is closed so that the next start has the
+            // board to itself.
+            DeviceCommunication.CommunicationHandler handler = Field<DeviceCommunication.CommunicationHandler>("_CommunicationHandler");
+            Main.BeginInvoke((Action)(() => Main.Close()));
+            // Dialogs left open, and those that closing itself opens, are closed until the
+            // program has ended: the next start runs on the same thread.
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!_ended.WaitOne(100) && watch.Elapsed.TotalSeconds < 20)
             {
-                // The handler outlives the form: its port is closed so that the next start
-                // has the board to itself.
-                DeviceCommunication.CommunicationHandler handler = Field<DeviceCommunication.CommunicationHandler>("_CommunicationHandler");
-                Do(() =>
+                try
                 {
-                    foreach (Form dialog in Dialogs())
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                     {
-                        dialog.Close();
+                        dialog.BeginInvoke((Action)dialog.Close);
                     }
-                    Main.Close();
-                });
-                _ended.WaitOne(30000);
-                handler.DisConnect();
+                }
+                catch (InvalidOperationException)
+                {
+                    // the list changed while it was read; the next round reads it again
+                }
             }
-            catch (InvalidOperationException)
+            if (!_ended.WaitOne(0))
             {
+                // The main form did not end its message loop: end it, or no later start could run.
+                Main.BeginInvoke((Action)Application.ExitThread);
+                _ended.WaitOne(10000);
             }
+            handler.DisConnect();
         }
     }
 }
