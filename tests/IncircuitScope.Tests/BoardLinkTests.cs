@@ -210,9 +210,13 @@ namespace IncircuitScope.Tests
                 Click(app, "toolStripButtonWrite");
                 Thread.Sleep(500);
                 Assert.Empty(app.Dialogs());
-                app.Do(() => app.Field<ToolStripButton>("toolStripButtonReadData").PerformClick());
-                app.Until(() => Shown(app, 2) != "", "the read values");
-                Assert.Equal("200", Shown(app, 0));
+                // The write is queued behind whatever the program still has to send: read until
+                // the written value shows.
+                app.Until(() =>
+                {
+                    app.Field<ToolStripButton>("toolStripButtonReadData").PerformClick();
+                    return Shown(app, 0) == "200";
+                }, "the written value");
                 Assert.Equal("true", Shown(app, 1));
                 Assert.Equal("00000101", Shown(app, 2));
 
