@@ -300,5 +300,34 @@ namespace IncircuitScope.Tests
                 }
             }
         }
+
+        [Fact]
+        public void SingleCapturesOnceWithTheTriggerAtItsPosition()
+        {
+            using (AppHost app = StartWithLogger())
+            {
+                SetTimebase(app, 0.0002, 0.00002);
+                SelectVariable(app, 1, Ramp);
+                app.Do(() => app.Field<ComboBox>("cmb_R_Source").SelectedIndex = 0);
+                app.Do(() => app.Field<RadioButton>("RB_Rough_Single").Checked = true);
+                app.Do(() => app.Field<RadioButton>("RB_Rough_Rise").Checked = true);
+                UpDownControl.DUDControl level = app.Field<UpDownControl.DUDControl>("DUD_Rough_Level");
+                app.Do(() => level.Value = 5);
+                app.Call("DUD_Rough_Level_TextBoxTextLeave", level, EventArgs.Empty);
+                UpDownControl.DUDControl position = app.Field<UpDownControl.DUDControl>("spinTriggerPosition");
+                app.Do(() => position.Value = 30 * 0.00002);
+                app.Call("DUD_Triger_Position_TextBoxTextLeave", position, EventArgs.Empty);
+                Assert.Equal(30u, app.Field<uint>("g_TrgPosition"));
+                // The logger keeps the commands of earlier starts: count from here.
+                int transfers = Sent(ECommandType.DataTransferRequest).Length, starts = Sent(ECommandType.ScopeStart).Length;
+                app.Do(() => app.Field<CheckBox>("chkRun").Checked = true);
+                // One capture, then the run stops by itself.
+                app.Until(() => !app.Main.RunStarted && Sent(ECommandType.DataTransferRequest).Length == transfers + 8, "the single capture", 30);
+                Assert.Equal(starts + 1, Sent(ECommandType.ScopeStart).Length);
+                float[] ramp = app.Get(() => app.Field<List<float>[]>("_ChannelDataList")[0].ToArray());
+                Assert.True(ramp[29] < 5 && ramp[30] >= 5, ramp[29] + " " + ramp[30]);
+                Assert.False(app.Get(() => app.Field<CheckBox>("chkRun").Checked));
+            }
+        }
     }
 }
