@@ -74,6 +74,18 @@ namespace IncircuitScope.Tests
             return host;
         }
 
+        /// <summary>
+        /// Starts the program as a new user (who is told there are no settings yet) and waits
+        /// until it is connected to the board.
+        /// </summary>
+        public static AppHost StartConnected()
+        {
+            AppHost app = Start(true);
+            Assert.Equal("Unable to Load Application Settings", app.CloseMessageBox());
+            app.Until(() => app.Field<ToolStripStatusLabel>("toolStripStatusConnection").Text == "Ready", "Ready");
+            return app;
+        }
+
         public static string UserFolder
         {
             get { return Path.GetDirectoryName(Settings.ApplicationSettingsData.UserAppINIFile); }
@@ -141,6 +153,14 @@ namespace IncircuitScope.Tests
                 parts.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 parts.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             });
+        }
+
+        /// <summary>
+        /// The controls of a type inside a form or control, at any depth.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<T> Find<T>(Control parent) where T : Control
+        {
+            return Descendants(parent).OfType<T>();
         }
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)

@@ -22,14 +22,6 @@ namespace IncircuitScope.Tests
             _board = board;
         }
 
-        static AppHost StartConnected()
-        {
-            AppHost app = AppHost.Start(true);
-            Assert.Equal("Unable to Load Application Settings", app.CloseMessageBox());
-            app.Until(() => app.Field<ToolStripStatusLabel>("toolStripStatusConnection").Text == "Ready", "Ready");
-            return app;
-        }
-
         static string Status(AppHost app)
         {
             return app.Field<ToolStripStatusLabel>("toolStripStatusConnection").Text;
@@ -38,7 +30,7 @@ namespace IncircuitScope.Tests
         [Fact]
         public void PortListConnectCheckAndReconnect()
         {
-            using (AppHost app = StartConnected())
+            using (AppHost app = AppHost.StartConnected())
             {
                 ToolStripComboBox ports = app.Field<ToolStripComboBox>("tsComboSerialPorts");
                 app.Call("tsComboSerialPorts_DropDown", ports, EventArgs.Empty);
@@ -66,40 +58,10 @@ namespace IncircuitScope.Tests
             }
         }
 
-        static T Find<T>(Control parent, Func<T, bool> match) where T : Control
-        {
-            foreach (Control child in parent.Controls)
-            {
-                T found = child as T;
-                if (found != null && match(found))
-                    return found;
-                found = Find(child, match);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
-
-        static object Private(object owner, Type type, string name)
-        {
-            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        /// <summary>
-        /// Opens the file dialog of the handler (on the program's thread, without waiting), types
-        /// the path into Mono's dialog and presses Open.
-        /// </summary>
         static void ChooseFile(AppHost app, Action open, string path)
         {
             app.Do(() => app.Main.BeginInvoke(open));
-            Form form = null;
-            app.Until(() => (form = app.Dialogs().FirstOrDefault(f => f.GetType().Name == "DialogForm")) != null, "the file dialog");
-            app.Do(() =>
-            {
-                object dialog = Private(form, form.GetType(), "owner");
-                ((ComboBox)Private(dialog, typeof(FileDialog), "fileNameComboBox")).Text = path;
-                ((Button)Private(dialog, typeof(FileDialog), "openSaveButton")).PerformClick();
-            });
+            app.FileDialog(path);
         }
 
         static string WriteCsv(string text)
@@ -123,7 +85,7 @@ namespace IncircuitScope.Tests
         [Fact]
         public void LoadVariablesFillsListAndCombosRefusesWrongColumnsAndClears()
         {
-            using (AppHost app = StartConnected())
+            using (AppHost app = AppHost.StartConnected())
             {
                 DataTable list = app.Field<DataTable>("dtVariableList");
                 LoadVariables(app, Path.Combine(Board.Root, "stubs", "ScopeBoard", "variables.csv"));
@@ -140,7 +102,7 @@ namespace IncircuitScope.Tests
                 app.Do(() => app.Main.BeginInvoke((Action)(() => app.Field<ToolStripMenuItem>("clearVariableListToolStripMenuItem").PerformClick())));
                 Form box = null;
                 app.Until(() => (box = app.Dialogs().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"))) != null, "the question");
-                app.Do(() => Find<Button>(box, b => b.Text.Replace("&", "") == "Yes").PerformClick());
+                app.Do(() => AppHost.Find<Button>(box).First(b => b.Text.Replace("&", "") == "Yes").PerformClick());
                 app.Until(() => list.Rows.Count == 0, "an empty list");
                 Assert.Equal(0, ComboCount(app));
             }
@@ -149,13 +111,13 @@ namespace IncircuitScope.Tests
         [Fact]
         public void AboutShowsTheBoardInformation()
         {
-            using (AppHost app = StartConnected())
+            using (AppHost app = AppHost.StartConnected())
             {
                 ToolStripMenuItem about = app.Field<ToolStripMenuItem>("aboutToolStripMenuItem");
                 app.Do(() => app.Main.BeginInvoke((Action)(() => about.PerformClick())));
                 AboutIncircuitScope dialog = app.Field<AboutIncircuitScope>("_AboutIncircuitScope");
-                app.Until(() => dialog.Visible && Find<TextBox>(dialog, t => true).Text.Contains("SIM-CPU32"), "the board information");
-                string text = app.Get(() => Find<TextBox>(dialog, t => true).Text);
+                app.Until(() => dialog.Visible && AppHost.Find<TextBox>(dialog).First().Text.Contains("SIM-CPU32"), "the board information");
+                string text = app.Get(() => AppHost.Find<TextBox>(dialog).First().Text);
                 Assert.Contains("ICS S/W Version  : 2.5", text);
                 Assert.Contains("ICS H/W Model No : 3", text);
                 Assert.Contains("Target CPU Lib Version  : 1.4", text);
@@ -195,7 +157,7 @@ namespace IncircuitScope.Tests
         [Fact]
         public void WatchGridReadsWritesAutoReadsAndDeletesRows()
         {
-            using (AppHost app = StartConnected())
+            using (AppHost app = AppHost.StartConnected())
             {
                 DataGridView grid = app.Field<DataGridView>("datagridControlVariable");
                 LoadVariables(app, WriteCsv("20000008,sine_amplitude,3\n20000004,counter,2\n20001000,flag,7\n20001001,bits,8\n"));
@@ -254,7 +216,7 @@ namespace IncircuitScope.Tests
         [Fact]
         public void CommandLoggerListsCommandsAndRefusalTexts()
         {
-            using (AppHost app = StartConnected())
+            using (AppHost app = AppHost.StartConnected())
             {
             }
             new Framework.Utilities.IniFileHandler(Settings.ApplicationSettingsData.UserAppINIFile).WriteValue("AWatcherPlusSettings", "Debug", "1");
@@ -265,7 +227,7 @@ namespace IncircuitScope.Tests
                 app.Do(() => app.Field<ToolStripMenuItem>("showCommandLoggerToolStripMenuItem").PerformClick());
                 Form logger = app.Get(() => Application.OpenForms["CommandLogger"]);
                 Assert.True(app.Get(() => logger.Visible));
-                ListBox lines = app.Get(() => Find<ListBox>(logger, l => true));
+                ListBox lines = app.Get(() => AppHost.Find<ListBox>(logger).First());
 
                 // The program's debug command handler sends a sampling time of 0, which the board
                 // refuses with code 16.

@@ -33,9 +33,7 @@ namespace IncircuitScope.Tests
         {
             string csv = Path.Combine(dir, "vars.csv");
             File.WriteAllText(csv, "20000006,sine_wave,3\n2000000C,ramp,6\n20000004,counter,2\n");
-            AppHost app = AppHost.Start(true);
-            Assert.Equal("Unable to Load Application Settings", app.CloseMessageBox());
-            app.Until(() => app.Field<ToolStripStatusLabel>("toolStripStatusConnection").Text == "Ready", "Ready");
+            AppHost app = AppHost.StartConnected();
             app.Post("loadVariablesToolStripMenuItem_Click", null, EventArgs.Empty);
             app.FileDialog(csv);
             Assert.Equal("Variable List Loaded Successfully", app.CloseMessageBox());

@@ -31,35 +31,11 @@ namespace IncircuitScope.Tests
         /// </summary>
         static AppHost StartWithVariables()
         {
-            AppHost app = AppHost.Start(true);
-            app.CloseMessageBox();
-            app.Until(() => app.Field<ToolStripStatusLabel>("toolStripCPUName").Text == "CPU : SIM-CPU32", "the board");
-            MethodInfo load = typeof(IncircuitScopeMDI).GetMethod("loadVariablesToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-            app.Main.BeginInvoke((Action)(() => load.Invoke(app.Main, new object[] { null, EventArgs.Empty })));
-            Form dialog = null;
-            app.Until(() => (dialog = app.Dialogs().FirstOrDefault(f => Find<ComboBox>(f).Any())) != null, "the file dialog");
-            app.Do(() =>
-            {
-                Find<ComboBox>(dialog).First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")).Text = Path.Combine(Board.Root, "stubs", "ScopeBoard", "variables.csv");
-                Find<Button>(dialog).First(b => b.Text.Contains("Open")).PerformClick();
-            });
+            AppHost app = AppHost.StartConnected();
+            app.Post("loadVariablesToolStripMenuItem_Click", null, EventArgs.Empty);
+            app.FileDialog(Path.Combine(Board.Root, "stubs", "ScopeBoard", "variables.csv"));
             Assert.Equal("Variable List Loaded Successfully", app.CloseMessageBox());
             return app;
-        }
-
-        static IEnumerable<T> Find<T>(Control parent) where T : Control
-        {
-            foreach (Control child in parent.Controls)
-            {
-                if (child is T)
-                {
-                    yield return (T)child;
-                }
-                foreach (T found in Find<T>(child))
-                {
-                    yield return found;
-                }
-            }
         }
 
         static void SelectVariable(AppHost app, int channel, uint address)
@@ -83,7 +59,7 @@ namespace IncircuitScope.Tests
                         ((TabControl)c.Parent).SelectedTab = (TabPage)c;
                     }
                 }
-                Find<Button>(spin).Where(b => b.Text == "").ElementAt(up ? 1 : 0).PerformClick();
+                AppHost.Find<Button>(spin).Where(b => b.Text == "").ElementAt(up ? 1 : 0).PerformClick();
             });
         }
 
@@ -92,7 +68,7 @@ namespace IncircuitScope.Tests
         /// </summary>
         static byte[][] Sent(ECommandType type)
         {
-            ListBox list = Find<ListBox>(Application.OpenForms["CommandLogger"]).First();
+            ListBox list = AppHost.Find<ListBox>(Application.OpenForms["CommandLogger"]).First();
             string[] lines = (string[])list.Invoke((Func<string[]>)(() => list.Items.Cast<string>().ToArray()));
             return lines.Select((line, i) => new { line, i }).Where(x => x.line == "-----" + type + "-----")
                 .Select(x => lines[x.i + 1].Substring(10).Split('-').Select(h => Convert.ToByte(h, 16)).ToArray()).ToArray();
@@ -100,7 +76,7 @@ namespace IncircuitScope.Tests
 
         static ECommandType[] Titles()
         {
-            ListBox list = Find<ListBox>(Application.OpenForms["CommandLogger"]).First();
+            ListBox list = AppHost.Find<ListBox>(Application.OpenForms["CommandLogger"]).First();
             string[] lines = (string[])list.Invoke((Func<string[]>)(() => list.Items.Cast<string>().ToArray()));
             return lines.Where(line => line.StartsWith("-----")).Select(line => (ECommandType)Enum.Parse(typeof(ECommandType), line.Trim('-'))).ToArray();
         }
@@ -154,7 +130,7 @@ namespace IncircuitScope.Tests
                 Form dialog = null;
                 app.Until(() => (dialog = app.Dialogs().FirstOrDefault()) != null, "the colour dialog");
                 app.Do(() => app.Field<ColorDialog>("clrPicker").Color = Color.Orange);
-                app.Do(() => Find<Button>(dialog).First(b => b.Text == "OK").PerformClick());
+                app.Do(() => AppHost.Find<Button>(dialog).First(b => b.Text == "OK").PerformClick());
                 app.Until(() => scope.Channels[1].ChannelColor.ToArgb() == Color.Orange.ToArgb(), "the colour");
                 Assert.Equal(Color.Orange.ToArgb(), app.Get(() => colour.BackColor.ToArgb()));
                 // Value/div and offset.

@@ -20,9 +20,7 @@ namespace IncircuitScope.Tests
 
         static AppHost StartWithCapture()
         {
-            AppHost app = AppHost.Start(true);
-            app.CloseMessageBox();
-            app.Until(() => app.Field<ToolStripStatusLabel>("toolStripStatusConnection").Text == "Ready", "Ready");
+            AppHost app = AppHost.StartConnected();
             // What a Run does before and while it captures: the scopes are configured and each
             // sample goes into the channel data (a ramp 0..999 on channel 1).
             MethodInfo set = typeof(IncircuitScopeMDI).GetMethod("SetOscilloscopeChannelValue", BindingFlags.NonPublic | BindingFlags.Instance);
