@@ -363,6 +363,7 @@ public partial class IncircuitScopeMDI : System.Windows.Forms.Form
             // variableNameDataGridViewTextBoxColumn2
             // 
             this.variableNameDataGridViewTextBoxColumn2.DataPropertyName = "Variable Name";
+            this.variableNameDataGridViewTextBoxColumn2.CellTemplate = new ListComboBoxCell();
             this.variableNameDataGridViewTextBoxColumn2.DataSource = this.dsAwatcherPlus;
             this.variableNameDataGridViewTextBoxColumn2.DisplayMember = "VariableList.Variable Name";
             this.variableNameDataGridViewTextBoxColumn2.DropDownWidth = 5;
@@ -376,6 +377,7 @@ public partial class IncircuitScopeMDI : System.Windows.Forms.Form
             // dataTypeDataGridViewTextBoxColumn2
             // 
             this.dataTypeDataGridViewTextBoxColumn2.DataPropertyName = "Data Type Value";
+            this.dataTypeDataGridViewTextBoxColumn2.CellTemplate = new ListComboBoxCell();
             this.dataTypeDataGridViewTextBoxColumn2.DataSource = this.dsAwatcherPlus;
             this.dataTypeDataGridViewTextBoxColumn2.DisplayMember = "Datatypes.DataType";
             this.dataTypeDataGridViewTextBoxColumn2.FlatStyle = FlatStyle.Popup;
@@ -389,6 +391,7 @@ public partial class IncircuitScopeMDI : System.Windows.Forms.Form
             // scaleDataGridViewTextBoxColumn
             // 
             this.scaleDataGridViewTextBoxColumn.DataPropertyName = "Scale";
+            this.scaleDataGridViewTextBoxColumn.CellTemplate = new ListComboBoxCell();
             this.scaleDataGridViewTextBoxColumn.DataSource = this.dsAwatcherPlus;
             this.scaleDataGridViewTextBoxColumn.DisplayMember = "Scale.Scale";
             this.scaleDataGridViewTextBoxColumn.FlatStyle = FlatStyle.Popup;
@@ -434,6 +437,7 @@ public partial class IncircuitScopeMDI : System.Windows.Forms.Form
             this.writeDataGridViewTextBoxColumn.Name = "writeDataGridViewTextBoxColumn";
             this.writeDataGridViewTextBoxColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.writeDataGridViewTextBoxColumn.Width = 55;
+            this.writeDataGridViewTextBoxColumn.CellTemplate = new ParsingTextBoxCell(datagridControlVariable_CellParsing);
             // 
             // tabPageVariableList
             // 

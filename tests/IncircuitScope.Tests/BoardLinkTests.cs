@@ -140,6 +140,21 @@ namespace IncircuitScope.Tests
         }
 
         /// <summary>
+        /// Types a text into a cell as the user does: edit, then leave the cell.
+        /// </summary>
+        static void Type(AppHost app, int row, int column, string text)
+        {
+            DataGridView grid = app.Field<DataGridView>("datagridControlVariable");
+            Assert.True(app.Get(() =>
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[column];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = text;
+                return grid.EndEdit();
+            }), "the grid takes " + text);
+        }
+
+        /// <summary>
         /// Clicks a tool strip button without waiting, so that a message box cannot block the test.
         /// </summary>
         static void Click(AppHost app, string button)
@@ -165,8 +180,10 @@ namespace IncircuitScope.Tests
 
                 // Write: value * 2^Q goes to the board, and a read shows it / 2^Q.
                 Pick(app, 0, 0x20000008, 2, true, true, 200);
-                Pick(app, 1, 0x20001000, 0, true, true, 1);
-                Pick(app, 2, 0x20001001, 0, true, true, 5);
+                Pick(app, 1, 0x20001000, 0, true, true, null);
+                Pick(app, 2, 0x20001001, 0, true, true, null);
+                Type(app, 1, DataGridColumns.Write, "true");
+                Type(app, 2, DataGridColumns.Write, "00000101");
                 // picking a variable sets the row's data type
                 Assert.Equal((sbyte)8, app.Get(() => grid.Rows[2].Cells[DataGridColumns.DataTypeValue].Value));
                 Click(app, "toolStripButtonWrite");
@@ -188,7 +205,9 @@ namespace IncircuitScope.Tests
                 Assert.Equal("Value was either too large or too small for an int16.", app.CloseMessageBox());
 
                 // Auto read at 200 ms: the counter changes between reads until switched off.
-                Pick(app, 3, 0x20000004, 0, true, false, null);
+                // Picking a name sets the row's address and type, and checks R?.
+                Type(app, 3, DataGridColumns.VariableAddress, "counter");
+                Assert.Equal((uint)0x20000004, app.Get(() => grid.Rows[3].Cells[DataGridColumns.VariableAddress].Value));
                 ToolStripComboBox interval = app.Field<ToolStripComboBox>("toolStripComboBoxAutoReadInterval");
                 app.Do(() => interval.SelectedItem = "200 msec");
                 app.Do(() => app.Field<ToolStripButton>("toolStripButtonAutoRead").PerformClick());
