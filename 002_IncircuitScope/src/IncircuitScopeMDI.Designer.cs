@@ -486,16 +486,7 @@ namespace IncircuitScope {
         }
 
         private void datagridControlVariable_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
-            DataGridViewComboBoxColumn comboColumn = datagridControlVariable.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
-            if(comboColumn != null && e.Value != null && e.Value != DBNull.Value) {
-                // Mono's combo cell shows its raw value: the name is looked up in the column's list.
-                string[] display = comboColumn.DisplayMember.Split('.');
-                DataRow[] found = dsAwatcherPlus.Tables[display[0]].Select("[" + comboColumn.ValueMember.Split('.')[1] + "] = " + e.Value);
-                if(found.Length > 0) {
-                    e.Value = found[0][display[1]].ToString();
-                    e.FormattingApplied = true;
-                }
-            } else if(e.ColumnIndex == this.readDataGridViewTextBoxColumn.Index ||
+            if(e.ColumnIndex == this.readDataGridViewTextBoxColumn.Index ||
                 e.ColumnIndex == this.writeDataGridViewTextBoxColumn.Index) {
 
                 double val = 0;

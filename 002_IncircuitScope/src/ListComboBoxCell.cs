@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -7,7 +8,8 @@ namespace IncircuitScope
     /// <summary>
     /// Combo cell whose DataSource is a DataSet and whose DisplayMember and ValueMember are
     /// "Table.Column". Mono's combo cell lists such rows by their type name and keeps the text
-    /// picked as the value: this cell lists the table's names and parses a name to its value.
+    /// picked as the value: this cell shows and lists the table's names and parses a name to its
+    /// value.
     /// </summary>
     public class ListComboBoxCell : DataGridViewComboBoxCell
     {
@@ -21,6 +23,19 @@ namespace IncircuitScope
             return member.Substring(member.IndexOf('.') + 1);
         }
 
+        /// <summary>
+        /// The column named by toMember of the first row whose column named by fromMember reads
+        /// as text, or null.
+        /// </summary>
+        object Lookup(string fromMember, string text, string toMember)
+        {
+            foreach(DataRow row in Table.Rows) {
+                if(row[Column(fromMember)].ToString() == text)
+                    return row[Column(toMember)];
+            }
+            return null;
+        }
+
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
@@ -31,13 +46,15 @@ namespace IncircuitScope
             cb.SelectedIndex = cb.FindStringExact(initialFormattedValue as string);
         }
 
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            object name = Lookup(ValueMember, Convert.ToString(value), DisplayMember);
+            return name != null ? name.ToString() : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
-            foreach(DataRow row in Table.Rows) {
-                if(row[Column(DisplayMember)].ToString() == formattedValue as string)
-                    return row[Column(ValueMember)];
-            }
-            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            return Lookup(DisplayMember, formattedValue as string, ValueMember) ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 }
