@@ -21,15 +21,26 @@ namespace IncircuitScope.Tests
         /// a control of the first thread that used Windows Forms, so completions of the
         /// communication worker would never arrive on a later thread.
         /// </summary>
-        static readonly BlockingCollection<Action> UiWork = StartUiThread();
+        static readonly BlockingCollection<Action> UiWork = new BlockingCollection<Action>();
+        /// <summary>
+        /// A control made on that thread: what it is given to invoke runs there in whatever
+        /// message loop runs, also before the main form is found and after it has closed.
+        /// </summary>
+        static readonly Control Ui = StartUiThread(UiWork);
         readonly ManualResetEvent _ended = new ManualResetEvent(false);
+        Exception _error;
+        Form[] _before;
         public IncircuitScopeMDI Main { get; private set; }
 
-        static BlockingCollection<Action> StartUiThread()
+        static Control StartUiThread(BlockingCollection<Action> work)
         {
-            BlockingCollection<Action> work = new BlockingCollection<Action>();
+            Control ui = null;
+            ManualResetEvent made = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
+                ui = new Control();
+                _ = ui.Handle; // made now, on this thread
+                made.Set();
                 foreach (Action action in work.GetConsumingEnumerable())
                 {
                     action();
@@ -38,7 +49,8 @@ namespace IncircuitScope.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            return work;
+            made.WaitOne();
+            return ui;
         }
 
         /// <summary>
@@ -57,21 +69,60 @@ namespace IncircuitScope.Tests
                 typeof(AWatcherPlusSettings.Settings).GetField("_Data", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new AWatcherPlusSettings.Settings.SettingsFile());
             }
             AppHost host = new AppHost();
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             MethodInfo main = typeof(IncircuitScopeMDI).Assembly.GetType("IncircuitScope.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             UiWork.Add(() =>
             {
+                host._before = Application.OpenForms.Cast<Form>().ToArray();
                 try
                 {
                     main.Invoke(null, null);
+                    // What the program left open goes with it, as at the end of its process.
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Except(host._before).ToArray())
+                    {
+                        form.Dispose();
+                    }
+                }
+                catch (Exception e)
+                {
+                    host._error = e;
                 }
                 finally
                 {
                     host._ended.Set();
                 }
             });
-            host.Main = Until(() => Application.OpenForms.OfType<IncircuitScopeMDI>().FirstOrDefault(f => f.IsHandleCreated && !before.Contains(f)), 60);
-            return host;
+            IncircuitScopeMDI found = null;
+            // A start that fails closes what it started, so the next start has the thread.
+            return host.Then(app =>
+            {
+                app.Until(() => (found = Application.OpenForms.OfType<IncircuitScopeMDI>().FirstOrDefault(f => f.IsHandleCreated && host._before != null && !host._before.Contains(f))) != null, "the program to start", 60);
+                app.Main = found;
+            });
+        }
+
+        /// <summary>
+        /// Runs the steps that follow a start; when one fails, the program is closed before the
+        /// failure is passed on.
+        /// </summary>
+        public AppHost Then(Action<AppHost> steps)
+        {
+            try
+            {
+                steps(this);
+                return this;
+            }
+            catch
+            {
+                try
+                {
+                    Dispose();
+                }
+                catch (Exception)
+                {
+                    // the first failure is the one reported
+                }
+                throw;
+            }
         }
 
         /// <summary>
@@ -80,10 +131,11 @@ namespace IncircuitScope.Tests
         /// </summary>
         public static AppHost StartConnected()
         {
-            AppHost app = Start(true);
-            Assert.Equal("Unable to Load Application Settings", app.CloseMessageBox());
-            app.Until(() => app.Field<ToolStripStatusLabel>("toolStripStatusConnection").Text == "Ready", "Ready");
-            return app;
+            return Start(true).Then(app =>
+            {
+                Assert.Equal("Unable to Load Application Settings", app.CloseMessageBox());
+                app.Until(() => app.Field<ToolStripStatusLabel>("toolStripStatusConnection").Text == "Ready", "Ready");
+            });
         }
 
         public static string UserFolder
@@ -96,12 +148,23 @@ namespace IncircuitScope.Tests
         /// </summary>
         public void Do(Action action)
         {
-            Main.Invoke(action);
+            Get(() => { action(); return true; });
         }
 
-        public T Get<T>(Func<T> func)
+        /// <summary>
+        /// Runs the function on the program's thread and returns its result, failing when the
+        /// program has ended or its thread does not answer.
+        /// </summary>
+        public T Get<T>(Func<T> func, int seconds = 60)
         {
-            return (T)Main.Invoke(func);
+            if (!Ui.InvokeRequired)
+            {
+                return func();
+            }
+            IAsyncResult call = Ui.BeginInvoke(func);
+            int which = WaitHandle.WaitAny(new[] { call.AsyncWaitHandle, _ended }, seconds * 1000);
+            Assert.True(which == 0, which == 1 ? "the program ended: " + _error : "the program's thread did not answer");
+            return (T)Ui.EndInvoke(call);
         }
 
         /// <summary>
@@ -163,6 +226,14 @@ namespace IncircuitScope.Tests
             return Descendants(parent).OfType<T>();
         }
 
+        /// <summary>
+        /// A private field of an object of the program.
+        /// </summary>
+        public static T Private<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
@@ -180,18 +251,6 @@ namespace IncircuitScope.Tests
                 Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting for " + what);
                 Thread.Sleep(50);
             }
-        }
-
-        static T Until<T>(Func<T> find, int seconds) where T : class
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            T found;
-            while ((found = find()) == null)
-            {
-                Assert.True(watch.Elapsed.TotalSeconds < seconds, "the program did not start");
-                Thread.Sleep(100);
-            }
-            return found;
         }
 
         /// <summary>
@@ -229,32 +288,52 @@ namespace IncircuitScope.Tests
         {
             // The handler outlives the form: its port is closed so that the next start has the
             // board to itself.
-            DeviceCommunication.CommunicationHandler handler = Field<DeviceCommunication.CommunicationHandler>("_CommunicationHandler");
-            Main.BeginInvoke((Action)(() => Main.Close()));
+            DeviceCommunication.CommunicationHandler handler = Main == null ? null : (DeviceCommunication.CommunicationHandler)typeof(IncircuitScopeMDI).GetField("_CommunicationHandler", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main);
+            Post(() => Main?.Close());
             // Dialogs left open, and those that closing itself opens, are closed until the
-            // program has ended: the next start runs on the same thread.
+            // program has ended; a loop that does not end is ended: the next start runs on the
+            // same thread.
             Stopwatch watch = Stopwatch.StartNew();
-            while (!_ended.WaitOne(100) && watch.Elapsed.TotalSeconds < 20)
+            while (!_ended.WaitOne(200))
             {
-                try
+                Assert.True(watch.Elapsed.TotalSeconds < 120, "the program did not end");
+                if (watch.Elapsed.TotalSeconds < 60)
                 {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    Post(() =>
                     {
-                        dialog.BeginInvoke((Action)dialog.Close);
-                    }
+                        Form[] dialogs = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray();
+                        foreach (Form dialog in dialogs)
+                        {
+                            dialog.Close();
+                        }
+                        // a close asked while a dialog was open is ignored: it is asked again
+                        if (dialogs.Length == 0 && Main != null && !Main.IsDisposed)
+                        {
+                            Main.Close();
+                        }
+                    });
                 }
-                catch (InvalidOperationException)
+                else
                 {
-                    // the list changed while it was read; the next round reads it again
+                    Post(Application.ExitThread);
                 }
             }
-            if (!_ended.WaitOne(0))
+            handler?.DisConnect();
+        }
+
+        /// <summary>
+        /// Runs the action on the program's thread, later, unless the program has ended by then
+        /// (the next start would otherwise get it).
+        /// </summary>
+        void Post(Action action)
+        {
+            Ui.BeginInvoke((Action)(() =>
             {
-                // The main form did not end its message loop: end it, or no later start could run.
-                Main.BeginInvoke((Action)Application.ExitThread);
-                _ended.WaitOne(10000);
-            }
-            handler.DisConnect();
+                if (!_ended.WaitOne(0))
+                {
+                    action();
+                }
+            }));
         }
     }
 }

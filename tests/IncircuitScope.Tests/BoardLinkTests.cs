@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,7 +23,7 @@ namespace IncircuitScope.Tests
 
         static string Status(AppHost app)
         {
-            return app.Field<ToolStripStatusLabel>("toolStripStatusConnection").Text;
+            return app.Get(() => app.Field<ToolStripStatusLabel>("toolStripStatusConnection").Text);
         }
 
         [Fact]
@@ -37,7 +36,7 @@ namespace IncircuitScope.Tests
                 Assert.Contains(_board.Port, app.Get(() => ports.Items.Cast<string>().ToArray()));
                 app.Do(() => ports.SelectedIndex = ports.Items.IndexOf(_board.Port));
                 app.Until(() => Status(app) == "Ready", "Ready after choosing the port");
-                Assert.Equal("CPU : SIM-CPU32", app.Field<ToolStripStatusLabel>("toolStripCPUName").Text);
+                Assert.Equal("CPU : SIM-CPU32", app.Get(() => app.Field<ToolStripStatusLabel>("toolStripCPUName").Text));
                 Assert.Equal(_board.Port, AWatcherPlusSettings.Settings.PortSettings.PortName);
 
                 app.Call("tsButtonCheckConnection_Click", null, EventArgs.Empty);
@@ -48,12 +47,19 @@ namespace IncircuitScope.Tests
                 Assert.Equal("Variable List Loaded Successfully", app.CloseMessageBox());
                 Pick(app, 0, 0x20000004, 0, true, false, null);
                 _board.Stop();
-                app.Do(() => app.Field<ToolStripButton>("toolStripButtonReadData").PerformClick());
-                // "No Connection", then "Connecting" while the 3 s timer probes the port
-                app.Until(() => app.Field<ToolStripStatusLabel>("toolStripCPUName").Text == "CPU : -- ", "the disconnected state", 30);
-                Assert.NotEqual("Ready", Status(app));
-                Assert.True(app.Get(() => !app.Field<ToolStripButton>("toolStripButtonReadData").Enabled));
-                _board.Start(_board.Port);
+                try
+                {
+                    app.Do(() => app.Field<ToolStripButton>("toolStripButtonReadData").PerformClick());
+                    // "No Connection", then "Connecting" while the 3 s timer probes the port
+                    app.Until(() => app.Field<ToolStripStatusLabel>("toolStripCPUName").Text == "CPU : -- ", "the disconnected state", 30);
+                    Assert.NotEqual("Ready", Status(app));
+                    Assert.True(app.Get(() => !app.Field<ToolStripButton>("toolStripButtonReadData").Enabled));
+                }
+                finally
+                {
+                    // the later tests need the board
+                    _board.Start(_board.Port);
+                }
                 app.Until(() => Status(app) == "Ready", "the reconnect", 30);
             }
         }
@@ -187,8 +193,6 @@ namespace IncircuitScope.Tests
                 // picking a variable sets the row's data type
                 Assert.Equal((sbyte)8, app.Get(() => grid.Rows[2].Cells[DataGridColumns.DataTypeValue].Value));
                 Click(app, "toolStripButtonWrite");
-                Thread.Sleep(500);
-                Assert.Empty(app.Dialogs());
                 // The write is queued behind whatever the program still has to send: read until
                 // the written value shows.
                 app.Until(() =>
@@ -196,6 +200,7 @@ namespace IncircuitScope.Tests
                     app.Field<ToolStripButton>("toolStripButtonReadData").PerformClick();
                     return Shown(app, 0) == "200";
                 }, "the written value");
+                Assert.Empty(app.Dialogs());
                 Assert.Equal("true", Shown(app, 1));
                 Assert.Equal("00000101", Shown(app, 2));
 
@@ -218,7 +223,10 @@ namespace IncircuitScope.Tests
                 Assert.Equal("200", Shown(app, 0));
                 app.Do(() => app.Field<ToolStripButton>("toolStripButtonAutoRead").PerformClick());
                 Assert.False(app.Get(() => app.Field<System.Windows.Forms.Timer>("_AutoReadTimer").Enabled));
-                Thread.Sleep(500); // the last automatic read comes back before the program closes
+                // The last automatic read comes back before the program closes.
+                DeviceCommunication.CommunicationHandler handler = app.Field<DeviceCommunication.CommunicationHandler>("_CommunicationHandler");
+                app.Until(() => !AppHost.Private<System.ComponentModel.BackgroundWorker>(handler, "_BackgroundWorker").IsBusy
+                    && new[] { "High", "Normal", "Low" }.All(list => AppHost.Private<System.Collections.IList>(handler, "UnHandledCommandList" + list).Count == 0), "the last automatic read");
 
                 // Delete Row from the context menu empties the selected row.
                 app.Do(() =>

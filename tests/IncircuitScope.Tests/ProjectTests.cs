@@ -33,16 +33,17 @@ namespace IncircuitScope.Tests
         {
             string csv = Path.Combine(dir, "vars.csv");
             File.WriteAllText(csv, "20000006,sine_wave,3\n2000000C,ramp,6\n20000004,counter,2\n");
-            AppHost app = AppHost.StartConnected();
-            app.Post("loadVariablesToolStripMenuItem_Click", null, EventArgs.Empty);
-            app.FileDialog(csv);
-            Assert.Equal("Variable List Loaded Successfully", app.CloseMessageBox());
-            app.Do(() =>
+            return AppHost.StartConnected().Then(app =>
             {
-                app.Field<ComboBox>("cmb_CH1_Variable").SelectedValue = 0x20000006u;
-                app.Field<ComboBox>("cmb_CH2_Variable").SelectedValue = 0x2000000Cu;
+                app.Post("loadVariablesToolStripMenuItem_Click", null, EventArgs.Empty);
+                app.FileDialog(csv);
+                Assert.Equal("Variable List Loaded Successfully", app.CloseMessageBox());
+                app.Do(() =>
+                {
+                    app.Field<ComboBox>("cmb_CH1_Variable").SelectedValue = 0x20000006u;
+                    app.Field<ComboBox>("cmb_CH2_Variable").SelectedValue = 0x2000000Cu;
+                });
             });
-            return app;
         }
 
         static void Click(AppHost app, object window, string button)

@@ -31,11 +31,12 @@ namespace IncircuitScope.Tests
         /// </summary>
         static AppHost StartWithVariables()
         {
-            AppHost app = AppHost.StartConnected();
-            app.Post("loadVariablesToolStripMenuItem_Click", null, EventArgs.Empty);
-            app.FileDialog(Path.Combine(Board.Root, "stubs", "ScopeBoard", "variables.csv"));
-            Assert.Equal("Variable List Loaded Successfully", app.CloseMessageBox());
-            return app;
+            return AppHost.StartConnected().Then(app =>
+            {
+                app.Post("loadVariablesToolStripMenuItem_Click", null, EventArgs.Empty);
+                app.FileDialog(Path.Combine(Board.Root, "stubs", "ScopeBoard", "variables.csv"));
+                Assert.Equal("Variable List Loaded Successfully", app.CloseMessageBox());
+            });
         }
 
         static void SelectVariable(AppHost app, int channel, uint address)
@@ -66,26 +67,27 @@ namespace IncircuitScope.Tests
         /// <summary>
         /// The bytes of every request of that type listed so far by Debug > Show Command Logger.
         /// </summary>
-        static byte[][] Sent(ECommandType type)
+        static byte[][] Sent(AppHost app, ECommandType type)
         {
-            ListBox list = AppHost.Find<ListBox>(Application.OpenForms["CommandLogger"]).First();
-            string[] lines = (string[])list.Invoke((Func<string[]>)(() => list.Items.Cast<string>().ToArray()));
+            string[] lines = Logged(app);
             return lines.Select((line, i) => new { line, i }).Where(x => x.line == "-----" + type + "-----")
                 .Select(x => lines[x.i + 1].Substring(10).Split('-').Select(h => Convert.ToByte(h, 16)).ToArray()).ToArray();
         }
 
-        static ECommandType[] Titles()
+        static ECommandType[] Titles(AppHost app)
         {
-            ListBox list = AppHost.Find<ListBox>(Application.OpenForms["CommandLogger"]).First();
-            string[] lines = (string[])list.Invoke((Func<string[]>)(() => list.Items.Cast<string>().ToArray()));
+            string[] lines = Logged(app);
             return lines.Where(line => line.StartsWith("-----")).Select(line => (ECommandType)Enum.Parse(typeof(ECommandType), line.Trim('-'))).ToArray();
+        }
+
+        static string[] Logged(AppHost app)
+        {
+            return app.Get(() => AppHost.Find<ListBox>(Application.OpenForms["CommandLogger"]).First().Items.Cast<string>().ToArray());
         }
 
         static AppHost StartWithLogger()
         {
-            AppHost app = StartWithVariables();
-            app.Call("showCommandLoggerToolStripMenuItem_Click", null, EventArgs.Empty);
-            return app;
+            return StartWithVariables().Then(app => app.Call("showCommandLoggerToolStripMenuItem_Click", null, EventArgs.Empty));
         }
 
         /// <summary>
@@ -105,7 +107,7 @@ namespace IncircuitScope.Tests
         static void Stop(AppHost app)
         {
             app.Call("ProcessKeyStroke", Keys.S);
-            app.Until(() => !app.Main.RunStarted && Sent(ECommandType.ScopeStop).Length > 0, "the stop");
+            app.Until(() => !app.Main.RunStarted && Sent(app, ECommandType.ScopeStop).Length > 0, "the stop");
         }
 
         [Fact]
@@ -162,7 +164,7 @@ namespace IncircuitScope.Tests
                 UpDownControl.DUDControl level = app.Field<UpDownControl.DUDControl>("DUD_Rough_Level");
                 app.Do(() => level.Value = 4.5);
                 app.Call("DUD_Rough_Level_TextBoxTextLeave", level, EventArgs.Empty);
-                app.Until(() => Sent(ECommandType.TriggerSet).Any(q => BitConverter.ToSingle(q, 8) == 4.5f), "TriggerSet 4.5");
+                app.Until(() => Sent(app, ECommandType.TriggerSet).Any(q => BitConverter.ToSingle(q, 8) == 4.5f), "TriggerSet 4.5");
                 // Level by dragging the marker of the rough window.
                 Oscilloscope scope = app.Field<RoughScopeWindow>("_RoughScopeWindow").Oscilloscope;
                 MethodInfo move = typeof(Oscilloscope).GetMethod("Oscilloscope_MouseMove", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -174,11 +176,11 @@ namespace IncircuitScope.Tests
                 });
                 float top = app.Get(() => scope.Channels[1].MaximumValue);
                 Assert.Equal(top, app.Get(() => level.Value), 3);
-                app.Until(() => Sent(ECommandType.TriggerSet).Any(q => BitConverter.ToSingle(q, 8) == top), "TriggerSet of the dragged level");
+                app.Until(() => Sent(app, ECommandType.TriggerSet).Any(q => BitConverter.ToSingle(q, 8) == top), "TriggerSet of the dragged level");
                 // Position by spinner, then by dragging the marker: TriggerPreCountSet in samples.
                 UpDownControl.DUDControl position = app.Field<UpDownControl.DUDControl>("spinTriggerPosition");
                 Click(app, position, true);
-                app.Until(() => Sent(ECommandType.TriggerPreCountSet).Any(q => BitConverter.ToUInt32(q, 4) == 1), "TriggerPreCountSet 1");
+                app.Until(() => Sent(app, ECommandType.TriggerPreCountSet).Any(q => BitConverter.ToUInt32(q, 4) == 1), "TriggerPreCountSet 1");
                 app.Do(() =>
                 {
                     scope.MoveTrigerPosition = true;
@@ -186,11 +188,11 @@ namespace IncircuitScope.Tests
                     scope.MoveTrigerPosition = false;
                 });
                 uint length = (uint)app.Get(() => app.Field<NumericUpDown>("UD_Rough_Length").Value);
-                app.Until(() => Sent(ECommandType.TriggerPreCountSet).Any(q => BitConverter.ToUInt32(q, 4) == length), "TriggerPreCountSet at the end");
+                app.Until(() => Sent(app, ECommandType.TriggerPreCountSet).Any(q => BitConverter.ToUInt32(q, 4) == length), "TriggerPreCountSet at the end");
                 // The run sends the source, edge and mode chosen: CH2, fall, auto.
                 app.Call("ProcessKeyStroke", Keys.R);
-                app.Until(() => Sent(ECommandType.ScopeStart).Length > 0, "the run");
-                byte[] set = Sent(ECommandType.TriggerSet).Last();
+                app.Until(() => Sent(app, ECommandType.ScopeStart).Length > 0, "the run");
+                byte[] set = Sent(app, ECommandType.TriggerSet).Last();
                 Assert.Equal(new byte[] { 1, (byte)ETriggerEdge.Fall, (byte)ETriggerMode.Auto }, set.Skip(4).Take(3).ToArray());
                 Stop(app);
             }
@@ -252,16 +254,16 @@ namespace IncircuitScope.Tests
                 app.Call("ProcessKeyStroke", Keys.R);
                 Assert.True(app.Get(() => app.Field<CheckBox>("chkRun").Checked));
                 // Normal re-arms: a second capture follows the first.
-                app.Until(() => Sent(ECommandType.DataTransferRequest).Length >= 16 && Sent(ECommandType.ScopeStart).Length >= 2, "two captures", 30);
+                app.Until(() => Sent(app, ECommandType.DataTransferRequest).Length >= 16 && Sent(app, ECommandType.ScopeStart).Length >= 2, "two captures", 30);
                 // The batch of 9.cs: stop, sampling time, pre-count, record length, a channel set
                 // per channel, trigger set, pre-count, start.
-                ECommandType[] sent = Titles();
+                ECommandType[] sent = Titles(app);
                 int start = Array.IndexOf(sent, ECommandType.ScopeStart);
                 Assert.Equal(new[] { ECommandType.ScopeStop, ECommandType.SamplingTimeSet, ECommandType.TriggerPreCountSet, ECommandType.RecordLengthSet }
                     .Concat(Enumerable.Repeat(ECommandType.ScopeChannelSet, 8)).Concat(new[] { ECommandType.TriggerSet, ECommandType.TriggerPreCountSet, ECommandType.ScopeStart }),
                     sent.Skip(start - 14).Take(15));
-                Assert.Equal(new byte[] { 4, 6 }, Sent(ECommandType.ScopeChannelSet).Take(2).Select(q => q[5]).ToArray());
-                Assert.Equal(2u, BitConverter.ToUInt32(Sent(ECommandType.SamplingTimeSet)[0], 4));
+                Assert.Equal(new byte[] { 4, 6 }, Sent(app, ECommandType.ScopeChannelSet).Take(2).Select(q => q[5]).ToArray());
+                Assert.Equal(2u, BitConverter.ToUInt32(Sent(app, ECommandType.SamplingTimeSet)[0], 4));
                 Assert.Equal("Triggered", app.Get(() => rough.toolStripTriggerStatus.Text));
                 Assert.Equal(8, app.Get(() => rough.toolStripProgressBar.Maximum));
                 Stop(app);
@@ -294,12 +296,12 @@ namespace IncircuitScope.Tests
                 app.Do(() => position.Value = 30 * 0.00002);
                 app.Call("DUD_Triger_Position_TextBoxTextLeave", position, EventArgs.Empty);
                 Assert.Equal(30u, app.Field<uint>("g_TrgPosition"));
-                // The logger keeps the commands of earlier starts: count from here.
-                int transfers = Sent(ECommandType.DataTransferRequest).Length, starts = Sent(ECommandType.ScopeStart).Length;
+                // Count from here.
+                int transfers = Sent(app, ECommandType.DataTransferRequest).Length, starts = Sent(app, ECommandType.ScopeStart).Length;
                 app.Do(() => app.Field<CheckBox>("chkRun").Checked = true);
                 // One capture, then the run stops by itself.
-                app.Until(() => !app.Main.RunStarted && Sent(ECommandType.DataTransferRequest).Length == transfers + 8, "the single capture", 30);
-                Assert.Equal(starts + 1, Sent(ECommandType.ScopeStart).Length);
+                app.Until(() => !app.Main.RunStarted && Sent(app, ECommandType.DataTransferRequest).Length == transfers + 8, "the single capture", 30);
+                Assert.Equal(starts + 1, Sent(app, ECommandType.ScopeStart).Length);
                 float[] ramp = app.Get(() => app.Field<List<float>[]>("_ChannelDataList")[0].ToArray());
                 Assert.True(ramp[29] < 5 && ramp[30] >= 5, ramp[29] + " " + ramp[30]);
                 Assert.False(app.Get(() => app.Field<CheckBox>("chkRun").Checked));

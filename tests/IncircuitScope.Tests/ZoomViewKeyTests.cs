@@ -20,37 +20,33 @@ namespace IncircuitScope.Tests
 
         static AppHost StartWithCapture()
         {
-            AppHost app = AppHost.StartConnected();
-            // What a Run does before and while it captures: the scopes are configured and each
-            // sample goes into the channel data (a ramp 0..999 on channel 1).
-            MethodInfo set = typeof(IncircuitScopeMDI).GetMethod("SetOscilloscopeChannelValue", BindingFlags.NonPublic | BindingFlags.Instance);
-            // The user first sets 2 ms/div and 20 µs per sample: a record of 1000 samples.
-            app.Do(() => app.Field<UpDownControl.UpdownBox>("UD_Rough_TimeDiv").Value = 0.002);
-            app.Call("UD_Rough_TimeDiv_UpButtonclick", null, null);
-            app.Do(() => app.Field<UpDownControl.UpdownBox>("UD_Rough_Sample").Value = 0.00002);
-            app.Call("UD_Rough_Sample_UpButtonclick", null, null);
-            app.Do(() => app.Field<CheckBox>("Chk_Rough_CH1_Display").Checked = true);
-            app.Call("SaveApplicationSettings");
-            app.Call("ConfigureOscilloscopeControls");
-            app.Do(() =>
+            return AppHost.StartConnected().Then(app =>
             {
-                for (int i = 0; i < 1000; i++)
+                // What a Run does before and while it captures: the scopes are configured and each
+                // sample goes into the channel data (a ramp 0..999 on channel 1).
+                MethodInfo set = typeof(IncircuitScopeMDI).GetMethod("SetOscilloscopeChannelValue", BindingFlags.NonPublic | BindingFlags.Instance);
+                // The user first sets 2 ms/div and 20 µs per sample: a record of 1000 samples.
+                app.Do(() => app.Field<UpDownControl.UpdownBox>("UD_Rough_TimeDiv").Value = 0.002);
+                app.Call("UD_Rough_TimeDiv_UpButtonclick", null, null);
+                app.Do(() => app.Field<UpDownControl.UpdownBox>("UD_Rough_Sample").Value = 0.00002);
+                app.Call("UD_Rough_Sample_UpButtonclick", null, null);
+                app.Do(() => app.Field<CheckBox>("Chk_Rough_CH1_Display").Checked = true);
+                app.Call("SaveApplicationSettings");
+                app.Call("ConfigureOscilloscopeControls");
+                app.Do(() =>
                 {
-                    set.Invoke(app.Main, new object[] { 0, (float)i });
-                }
+                    for (int i = 0; i < 1000; i++)
+                    {
+                        set.Invoke(app.Main, new object[] { 0, (float)i });
+                    }
+                });
+                app.Call("InvalidateOscilloscope");
             });
-            app.Call("InvalidateOscilloscope");
-            return app;
         }
 
         static MainScopeWindow Zoom(AppHost app, int n)
         {
             return app.Field<MainScopeWindow[]>("_MainScopeWindow")[n];
-        }
-
-        static T Private<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         static void Mouse(AppHost app, Control control, string handler, int x, int y)
@@ -172,7 +168,7 @@ namespace IncircuitScope.Tests
             {
                 RoughScopeWindow roughWindow = app.Field<RoughScopeWindow>("_RoughScopeWindow");
                 Oscilloscope rough = roughWindow.Oscilloscope;
-                app.Do(() => Private<CheckBox>(roughWindow.OscilloscopeZoomingPanel, "Chk_CurSorA").Checked = true);
+                app.Do(() => AppHost.Private<CheckBox>(roughWindow.OscilloscopeZoomingPanel, "Chk_CurSorA").Checked = true);
                 System.Drawing.Rectangle area = app.Get(() => (System.Drawing.Rectangle)rough.GetType().GetProperty("OscilloscopeArea", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(rough));
                 int x = area.Left + area.Width / 2;
                 Mouse(app, rough, "Oscilloscope_MouseDown", x, area.Top + 10);
@@ -181,9 +177,9 @@ namespace IncircuitScope.Tests
                 int index = app.Get(() => rough.CursorARecordIndex);
                 Assert.InRange(index, 400, 600);
                 app.Do(() => rough.Refresh());
-                Label readout = app.Get(() => Private<Label[]>(roughWindow.OscilloscopeChannelDate, "lblChannelCursorAs")[0]);
+                Label readout = app.Get(() => AppHost.Private<Label[]>(roughWindow.OscilloscopeChannelDate, "lblChannelCursorAs")[0]);
                 Assert.Equal("Ver-A : " + string.Format(System.Globalization.CultureInfo.CurrentUICulture, "{0:E}", (double)index), app.Get(() => readout.Text));
-                app.Do(() => Private<CheckBox>(roughWindow.OscilloscopeZoomingPanel, "Chk_CurSorA").Checked = false);
+                app.Do(() => AppHost.Private<CheckBox>(roughWindow.OscilloscopeZoomingPanel, "Chk_CurSorA").Checked = false);
                 app.Do(() => rough.Refresh());
                 Assert.Equal("Ver-A : ", app.Get(() => readout.Text));
             }
