@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,6 +27,8 @@ namespace IncircuitScope.Tests
         {
             using (AppHost app = AppHost.Start(true))
             {
+                // The splash screen closes itself also while the message box is open.
+                app.Until(() => app.Dialogs().Length > 0 && !Application.OpenForms.OfType<Framework.Forms.SplashScreen>().Any(), "the splash screen to close");
                 // A new user has no settings file yet: the program says so and goes on.
                 Assert.Equal("Unable to Load Application Settings", app.CloseMessageBox());
                 AssertStartedAndConnected(app);

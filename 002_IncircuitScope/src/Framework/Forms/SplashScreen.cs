@@ -49,7 +49,8 @@ namespace Framework.Forms
         private void CloseTimer_Tick(object sender, EventArgs e)
         {
             _CloseTimer.Dispose();
-            Close();
+            // Dispose, not Close: a Close asked while a message box is open is ignored.
+            Dispose();
         }
     }
 }
