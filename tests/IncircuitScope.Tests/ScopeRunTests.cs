@@ -298,13 +298,19 @@ namespace IncircuitScope.Tests
                 Assert.Equal(30u, app.Field<uint>("g_TrgPosition"));
                 // Count from here.
                 int transfers = Sent(app, ECommandType.DataTransferRequest).Length, starts = Sent(app, ECommandType.ScopeStart).Length;
-                app.Do(() => app.Field<CheckBox>("chkRun").Checked = true);
+                CheckBox run = app.Field<CheckBox>("chkRun");
+                // as a click on RUN sets it
+                app.Do(() => run.CheckState = CheckState.Checked);
+                Assert.Equal("&STOP", app.Get(() => run.Text));
                 // One capture, then the run stops by itself.
                 app.Until(() => !app.Main.RunStarted && Sent(app, ECommandType.DataTransferRequest).Length == transfers + 8, "the single capture", 30);
                 Assert.Equal(starts + 1, Sent(app, ECommandType.ScopeStart).Length);
                 float[] ramp = app.Get(() => app.Field<List<float>[]>("_ChannelDataList")[0].ToArray());
                 Assert.True(ramp[29] < 5 && ramp[30] >= 5, ramp[29] + " " + ramp[30]);
-                Assert.False(app.Get(() => app.Field<CheckBox>("chkRun").Checked));
+                // The button reads RUN again and the settings can be changed.
+                Assert.False(app.Get(() => run.Checked));
+                Assert.Equal("&RUN", app.Get(() => run.Text));
+                Assert.True(app.Get(() => app.Field<GroupBox>("groupBox3").Enabled));
             }
         }
     }
