@@ -338,6 +338,7 @@ namespace IncircuitScope
             DUD_Rough_Level.Minimum = -5e9;
             DUD_Rough_Level.Maximum = 5e9;
             DUD_Rough_Level.Value = (double)AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
+            TriggerLevelChanged();
             _Changelevel = true;
 
             // Load the new data.

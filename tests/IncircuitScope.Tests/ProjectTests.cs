@@ -173,6 +173,9 @@ namespace IncircuitScope.Tests
                 RoughScopeWindow rough = app.Field<RoughScopeWindow>("_RoughScopeWindow");
                 MainScopeWindow zoom = app.Field<MainScopeWindow[]>("_MainScopeWindow")[0];
                 app.Do(() => rough.OscilloscopeZoomingPanel.Chk_Zoom2.Checked = true);
+                UpDownControl.DUDControl level = app.Field<UpDownControl.DUDControl>("DUD_Rough_Level");
+                app.Do(() => level.Value = 50);
+                app.Call("DUD_Rough_Level_TextBoxTextLeave", level, EventArgs.Empty);
                 Click(app, rough, "toolStripButtonSave");
                 app.FileDialog(Path.Combine(dir, "rough.csv1"));
                 app.Until(() => File.Exists(Path.Combine(dir, "rough.csv")), "rough.csv");
@@ -195,7 +198,9 @@ namespace IncircuitScope.Tests
                         app.Field<ComboBox>("cmb_CH1_Variable").SelectedValue = 0x20000004u;
                         rough.OscilloscopeZoomingPanel.Chk_Zoom2.Checked = false;
                         AWatcherPlusSettings.Settings.AppSettings.LoadCsv1File = false;
+                        level.Value = -200;
                     });
+                    app.Call("DUD_Rough_Level_TextBoxTextLeave", level, EventArgs.Empty);
                     Click(app, file == "rough.csv1" ? (object)rough : zoom, "toolStripButtonLoad");
                     app.FileDialog(Path.Combine(dir, file));
                     app.Until(() => AWatcherPlusSettings.Settings.AppSettings.LoadCsv1File, "the offline view of " + file);
@@ -203,6 +208,8 @@ namespace IncircuitScope.Tests
                     Assert.Equal(new float[] { 0, -250.5f, -501, -751.5f, -1002, -1252.5f, -1503, -1753.5f, -2004, -2254.5f }, app.Get(() => data[1].ToArray()));
                     Assert.Equal("sine_wave", app.Field<ComboBox>("cmb_CH1_Variable").Text);
                     Assert.True(app.Get(() => rough.OscilloscopeZoomingPanel.Chk_Zoom2.Checked), "zoom 2 flag");
+                    // the file's trigger level reaches the scope's header and marker
+                    Assert.Equal(50, app.Get(() => rough.Oscilloscope.TriggerLevel));
                 }
                 // A plain CSV cannot be loaded back.
                 Click(app, zoom, "toolStripButtonLoad");
