@@ -17,6 +17,9 @@ namespace OscilloscopeControl
         public Label[] lblChMin;
         public Label[] lblChMax;
         private Panel[] pnlChannels;
+        // Whether each channel's panel is shown. A panel's Enabled cannot tell it: it reads false
+        // too while the form is disabled, as Mono disables it while a modal dialog is open.
+        private bool[] panelShown = { true, true, true, true, true, true, true, true };
 
         public OscilloscopeChannelData()
         {
@@ -60,6 +63,7 @@ namespace OscilloscopeControl
             // does not force an immediate layout pass.
             this.SuspendLayout();
             pnlChannels[channelNumber].Enabled = enabled;
+            panelShown[channelNumber] = enabled;
             pnlChannels[channelNumber].Visible = enabled;
             UpdateChannelData();
             this.ResumeLayout(false);
@@ -141,9 +145,9 @@ namespace OscilloscopeControl
             int vWidth = this.pnlChannels[0].Size.Width + 6;
             for (int cnt = 0; cnt < 8; cnt++)
             {
-                // Enabled, not Visible, decides whether a panel is placed; Visible is rewritten
+                // panelShown, not Visible, decides whether a panel is placed; Visible is rewritten
                 // from it here.
-                if (this.pnlChannels[cnt].Enabled)
+                if (this.panelShown[cnt])
                 {
                     this.pnlChannels[cnt].Visible = true;
                     this.pnlChannels[cnt].Left = curY;

@@ -244,9 +244,10 @@ namespace IncircuitScope.Tests
             using (AppHost app = StartWithCapture())
             {
                 CheckBox ch2 = app.Field<CheckBox>("Chk_Rough_CH2_Display");
+                app.Do(() => ch2.Checked = app.Field<CheckBox>("Chk_Rough_CH3_Display").Checked = true);
                 bool shown = app.Get(() => ch2.Checked);
                 // D opens the channel display dialog; its box for channel 2 switches the rough
-                // window's channel 2.
+                // window's channel 2 off.
                 app.Main.BeginInvoke(new Action(() => app.Call("ProcessKeyStroke", Keys.D)));
                 Form dialog = null;
                 app.Until(() => (dialog = Application.OpenForms.OfType<DisplayChannelSelection>().FirstOrDefault(f => f.Visible)) != null, "the display dialog");
@@ -254,6 +255,10 @@ namespace IncircuitScope.Tests
                 app.Do(() => dialog.Close());
                 Assert.Equal(!shown, app.Get(() => ch2.Checked));
                 Assert.Equal(!shown, app.Get(() => app.Field<RoughScopeWindow>("_RoughScopeWindow").Oscilloscope.Channels[1].Enabled));
+                // The readouts of channels 1 and 3 stay, side by side.
+                Panel[] readouts = AppHost.Private<Panel[]>(app.Field<RoughScopeWindow>("_RoughScopeWindow").OscilloscopeChannelDate, "pnlChannels");
+                Assert.Equal(new[] { true, false, true }, app.Get(() => readouts.Take(3).Select(p => p.Visible).ToArray()));
+                Assert.Equal(app.Get(() => readouts[0].Right + 6), app.Get(() => readouts[2].Left));
 
                 // Space is taken from the scope window (it hands the focus to the settings).
                 RoughScopeWindow rough = app.Field<RoughScopeWindow>("_RoughScopeWindow");
