@@ -127,6 +127,10 @@ namespace IncircuitScope.Tests
                 Assert.Contains("ICS S/W Version  : 2.5", text);
                 Assert.Contains("ICS H/W Model No : 3", text);
                 Assert.Contains("Target CPU Lib Version  : 1.4", text);
+                // Its product line shows Application.ProductVersion, the program's informational
+                // version when it runs as itself (here the test runner is the entry assembly): the
+                // plain version, without the build's source revision.
+                Assert.Equal("1.0.0", typeof(IncircuitScopeMDI).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion);
             }
         }
 
