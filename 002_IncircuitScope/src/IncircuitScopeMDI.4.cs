@@ -56,9 +56,13 @@ namespace IncircuitScope
                                 _availableWaveChannelCount = Math.Min(_CmdScopeSupport2Data.MaxChannels, (byte)8);
                                 // Variable selection stays disabled while the scope is running.
                                 SetEnableWCSVariable(!chkRun.Checked);
-                                // The up-button handler is reused with null arguments to reapply
-                                // the time division for the new support data.
-                                UD_Rough_TimeDiv_UpButtonclick(null, null);
+                                // The project was loaded within the starting limits: its time
+                                // division, sampling time (and so the record length) and trigger
+                                // position are applied again within the board's.
+                                double sampleTime = AWatcherPlusSettings.Settings.DataAquisitionSettings.SamplingTime * 0.000001;
+                                TimeDivChanged(AWatcherPlusSettings.Settings.DataAquisitionSettings.RoughTimeDiv * 0.000001, false);
+                                SampleChanged(sampleTime);
+                                TriggerPositionChanged(AWatcherPlusSettings.Settings.TriggerSettings.TriggerPosition * sampleTime);
                                 break;
                             case DeviceCommunication.Commands.ECommandType.ScopeGetSupport1:
 

@@ -74,6 +74,7 @@ namespace IncircuitScope.Tests
                 s.Add(app.Field<UpDownControl.DUDControl>("DUD_Rough_Level").Value.ToString());
                 s.Add(((Control)app.Field<UpDownControl.UpdownBox>("UD_Rough_TimeDiv")).Text);
                 s.Add(((Control)app.Field<UpDownControl.UpdownBox>("UD_Rough_Sample")).Text);
+                s.Add(app.Field<NumericUpDown>("UD_Rough_Length").Value + " samples, trigger at " + app.Field<uint>("g_TrgPosition"));
                 s.Add(((Control)app.Field<UpDownControl.UpdownBox>("DUD_Main1_SecDiv")).Text);
                 s.Add(app.Field<DataTable>("dtVariableList").Rows.Count + " variables");
                 s.Add(string.Join(";", app.Field<DataTable>("dtVariableData").Rows[0].ItemArray));
@@ -101,10 +102,13 @@ namespace IncircuitScope.Tests
                     app.Field<RadioButton>("RB_Rough_Single").Checked = true;
                     app.Field<UpDownControl.DUDControl>("DUD_Rough_Level").Value = 2.5;
                     app.Call("DUD_Rough_Level_TextBoxTextLeave", null, EventArgs.Empty);
-                    app.Field<UpDownControl.UpdownBox>("UD_Rough_Sample").Value = 0.00001;
-                    app.Call("UD_Rough_Sample_UpButtonclick", null, EventArgs.Empty);
                     app.Field<UpDownControl.UpdownBox>("UD_Rough_TimeDiv").Value = 0.0005;
                     app.Call("UD_Rough_TimeDiv_UpButtonclick", null, EventArgs.Empty);
+                    // 10 us, below the limit a start begins with (20 us) until the board's come
+                    app.Field<UpDownControl.UpdownBox>("UD_Rough_Sample").Value = 0.00001;
+                    app.Call("UD_Rough_Sample_UpButtonclick", null, EventArgs.Empty);
+                    app.Field<UpDownControl.DUDControl>("spinTriggerPosition").Value = 0.00201;
+                    app.Call("DUD_Triger_Position_TextBoxTextLeave", null, EventArgs.Empty);
                     app.Field<UpDownControl.UpdownBox>("DUD_Main1_SecDiv").Value = 0.0001;
                     app.Call("DUD_Main1_SecDiv_DownButtonclick", null, EventArgs.Empty);
                     DataRow watch = app.Field<DataTable>("dtVariableData").Rows[0];
@@ -122,6 +126,7 @@ namespace IncircuitScope.Tests
                 });
                 app.Until(() => app.Dialogs().Length == 0, "the colour dialog to close");
                 saved = Shown(app);
+                Assert.Contains("| 10.00u | 500 samples, trigger at 201 |", saved);
 
                 app.Post("saveProjectAsToolStripMeniItem_Click", null, EventArgs.Empty);
                 app.FileDialog(project);
