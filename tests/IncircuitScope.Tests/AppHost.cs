@@ -76,10 +76,16 @@ namespace IncircuitScope.Tests
                 try
                 {
                     main.Invoke(null, null);
-                    // What the program left open goes with it, as at the end of its process.
+                    // What the program left open goes with it, as at the end of its process: its
+                    // forms, and its reconnect timer, which would go on ticking in the next
+                    // start's loop and open the same port.
                     foreach (Form form in Application.OpenForms.Cast<Form>().Except(host._before).ToArray())
                     {
                         form.Dispose();
+                    }
+                    if (host.Main != null)
+                    {
+                        Private<System.Windows.Forms.Timer>(host.Main, "connectTimer").Dispose();
                     }
                 }
                 catch (Exception e)

@@ -173,6 +173,16 @@ namespace IncircuitScope.Tests
             app.Do(() => app.Main.BeginInvoke((Action)(() => item.PerformClick())));
         }
 
+        /// <summary>
+        /// Waits until the program has no command queued or on the way to the board.
+        /// </summary>
+        static void UntilAllCommandsAnswered(AppHost app, string what)
+        {
+            DeviceCommunication.CommunicationHandler handler = app.Field<DeviceCommunication.CommunicationHandler>("_CommunicationHandler");
+            app.Until(() => !AppHost.Private<System.ComponentModel.BackgroundWorker>(handler, "_BackgroundWorker").IsBusy
+                && new[] { "High", "Normal", "Low" }.All(list => AppHost.Private<System.Collections.IList>(handler, "UnHandledCommandList" + list).Count == 0), what);
+        }
+
         static string Shown(AppHost app, int row)
         {
             DataGridView grid = app.Field<DataGridView>("datagridControlVariable");
@@ -204,6 +214,7 @@ namespace IncircuitScope.Tests
                     app.Field<ToolStripButton>("toolStripButtonReadData").PerformClick();
                     return Shown(app, 0) == "200";
                 }, "the written value");
+                UntilAllCommandsAnswered(app, "the reads clicked meanwhile");
                 Assert.Empty(app.Dialogs());
                 Assert.Equal("true", Shown(app, 1));
                 Assert.Equal("00000101", Shown(app, 2));
@@ -227,10 +238,7 @@ namespace IncircuitScope.Tests
                 Assert.Equal("200", Shown(app, 0));
                 app.Do(() => app.Field<ToolStripButton>("toolStripButtonAutoRead").PerformClick());
                 Assert.False(app.Get(() => app.Field<System.Windows.Forms.Timer>("_AutoReadTimer").Enabled));
-                // The last automatic read comes back before the program closes.
-                DeviceCommunication.CommunicationHandler handler = app.Field<DeviceCommunication.CommunicationHandler>("_CommunicationHandler");
-                app.Until(() => !AppHost.Private<System.ComponentModel.BackgroundWorker>(handler, "_BackgroundWorker").IsBusy
-                    && new[] { "High", "Normal", "Low" }.All(list => AppHost.Private<System.Collections.IList>(handler, "UnHandledCommandList" + list).Count == 0), "the last automatic read");
+                UntilAllCommandsAnswered(app, "the last automatic read");
 
                 // Delete Row from the context menu empties the selected row.
                 app.Do(() =>
