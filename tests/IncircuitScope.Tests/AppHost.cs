@@ -38,6 +38,9 @@ namespace IncircuitScope.Tests
             ManualResetEvent made = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
+                // The theme is chosen with the first control of the process: visual styles are
+                // enabled first, as Program.Main does.
+                Application.EnableVisualStyles();
                 ui = new Control();
                 _ = ui.Handle; // made now, on this thread
                 made.Set();
