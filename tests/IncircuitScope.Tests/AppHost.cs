@@ -164,14 +164,14 @@ namespace IncircuitScope.Tests
         /// Runs the function on the program's thread and returns its result, failing when the
         /// program has ended or its thread does not answer.
         /// </summary>
-        public T Get<T>(Func<T> func, int seconds = 60)
+        public T Get<T>(Func<T> func)
         {
             if (!Ui.InvokeRequired)
             {
                 return func();
             }
             IAsyncResult call = Ui.BeginInvoke(func);
-            int which = WaitHandle.WaitAny(new[] { call.AsyncWaitHandle, _ended }, seconds * 1000);
+            int which = WaitHandle.WaitAny(new[] { call.AsyncWaitHandle, _ended }, 60000);
             Assert.True(which == 0, which == 1 ? "the program ended: " + _error : "the program's thread did not answer");
             return (T)Ui.EndInvoke(call);
         }
@@ -297,13 +297,12 @@ namespace IncircuitScope.Tests
         {
             // The handler outlives the form: its port is closed so that the next start has the
             // board to itself.
-            DeviceCommunication.CommunicationHandler handler = Main == null ? null : (DeviceCommunication.CommunicationHandler)typeof(IncircuitScopeMDI).GetField("_CommunicationHandler", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main);
-            Post(() => Main?.Close());
-            // Dialogs left open, and those that closing itself opens, are closed until the
-            // program has ended; a loop that does not end is ended: the next start runs on the
-            // same thread.
+            DeviceCommunication.CommunicationHandler handler = Main == null ? null : Private<DeviceCommunication.CommunicationHandler>(Main, "_CommunicationHandler");
+            // The main form is closed, and dialogs left open, and those that closing itself
+            // opens, are closed until the program has ended; a loop that does not end is ended:
+            // the next start runs on the same thread.
             Stopwatch watch = Stopwatch.StartNew();
-            while (!_ended.WaitOne(200))
+            do
             {
                 Assert.True(watch.Elapsed.TotalSeconds < 120, "the program did not end");
                 if (watch.Elapsed.TotalSeconds < 60)
@@ -327,6 +326,7 @@ namespace IncircuitScope.Tests
                     Post(Application.ExitThread);
                 }
             }
+            while (!_ended.WaitOne(200));
             handler?.DisConnect();
         }
 
