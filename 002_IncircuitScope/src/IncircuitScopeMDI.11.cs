@@ -44,8 +44,11 @@ namespace IncircuitScope
                 _RoughScopeWindow.Oscilloscope.Channels[i].VariableName = AWatcherPlusSettings.Settings.ChannelSettings[i].VariableName;
                 _RoughScopeWindow.Oscilloscope.Channels[i].ChannelColor = AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
                 _MainScopeWindow[0].Oscilloscope.Channels[i].VariableName = AWatcherPlusSettings.Settings.ChannelSettings[i].VariableName;
+                _MainScopeWindow[0].Oscilloscope.Channels[i].ChannelColor = AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
                 _MainScopeWindow[1].Oscilloscope.Channels[i].VariableName = AWatcherPlusSettings.Settings.ChannelSettings[i].VariableName;
+                _MainScopeWindow[1].Oscilloscope.Channels[i].ChannelColor = AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
                 _MainScopeWindow[2].Oscilloscope.Channels[i].VariableName = AWatcherPlusSettings.Settings.ChannelSettings[i].VariableName;
+                _MainScopeWindow[2].Oscilloscope.Channels[i].ChannelColor = AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
                 _MainScopeWindow[3].Oscilloscope.Channels[i].VariableName = AWatcherPlusSettings.Settings.ChannelSettings[i].VariableName;
                 _MainScopeWindow[3].Oscilloscope.Channels[i].ChannelColor = AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
             }

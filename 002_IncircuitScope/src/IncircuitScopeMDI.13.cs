@@ -213,7 +213,7 @@ namespace IncircuitScope
                         float variables = ch.Points[k];
                         if (Extention == ".csv")
                         {
-                            string sCountValue = string.Format(CultureInfo.CurrentUICulture, "{0:E}", variables);
+                            string sCountValue = string.Format(CultureInfo.InvariantCulture, "{0:E}", variables);
                             table.Rows[RowCount][i + 1] = sCountValue;
                         }
                         else if (Extention == ".csv1")

@@ -212,41 +212,38 @@ namespace IncircuitScope
                     start = channel.CurrentPixelNumber;
                 if (channel.CurrentPixelNumber < end)
                     end = channel.CurrentPixelNumber;
-                // The row count and time column are set only while handling the first channel.
-                // Time starts at one sampling period, not zero: with ts = 10 the rows read 10, 20,
-                // 30 and so on.
-                if (datatable.Rows.Count == 0)
+                // Rows, with their time, are added while a channel has more points than there are
+                // rows. Time starts at one sampling period, not zero: with ts = 10 the rows read 10,
+                // 20, 30 and so on.
+                for (int x = datatable.Rows.Count; x < end - start; x++)
                 {
-                    for (int x = 0; x < end; x++)
-                    {
-                        DataRow newRow = datatable.NewRow();
-                        time += ts;
-                        datatable.Rows.Add(newRow);
-                        datatable.Rows[x][0] = time;
-                    }
+                    DataRow newRow = datatable.NewRow();
+                    time += ts;
+                    datatable.Rows.Add(newRow);
+                    datatable.Rows[x][0] = time;
                 }
-                for (int x = 0; x < end; x++)
+                for (int x = start; x < end; x++)
                 {
                     if (channel.Enabled)
                     {
                         float val = channel.Points[x];
                         if (Extention == ".csv")
                         {
-                            // Default "E" precision gives six decimals in the UI culture, for
-                            // example 1234.5 becomes "1.234500E+003".
-                            string valString = String.Format(System.Globalization.CultureInfo.CurrentUICulture, "{0:E}", val);
-                            datatable.Rows[x][ch + 1] = valString;
+                            // Default "E" precision gives six decimals with a point whatever the
+                            // culture, for example 1234.5 becomes "1.234500E+003".
+                            string valString = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:E}", val);
+                            datatable.Rows[x - start][ch + 1] = valString;
                         }
                         else if (Extention == ".csv1")
                         {
-                            datatable.Rows[x][ch + 1] = val;
+                            datatable.Rows[x - start][ch + 1] = val;
                         }
                     }
                     else
                     {
                         // Disabled channels still fill their column, with 0, so every row has the
                         // same number of cells.
-                        datatable.Rows[x][ch + 1] = 0;
+                        datatable.Rows[x - start][ch + 1] = 0;
                     }
                 }
             }

@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DeviceCommunication;
 using Xunit;
@@ -181,12 +183,23 @@ namespace IncircuitScope.Tests
                 UpDownControl.DUDControl level = app.Field<UpDownControl.DUDControl>("DUD_Rough_Level");
                 app.Do(() => level.Value = 50);
                 app.Call("DUD_Rough_Level_TextBoxTextLeave", level, EventArgs.Empty);
-                Click(app, rough, "toolStripButtonSave");
-                app.FileDialog(Path.Combine(dir, "rough.csv1"));
-                app.Until(() => File.Exists(Path.Combine(dir, "rough.csv")), "rough.csv");
-                Click(app, zoom, "toolStripButtonSave");
-                app.FileDialog(Path.Combine(dir, "zoom.csv1"));
-                app.Until(() => File.Exists(Path.Combine(dir, "zoom.csv")), "zoom.csv");
+                // saved where the decimal separator is a comma (the culture flows to the
+                // program's thread with each call): the CSV keeps its columns
+                CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
+                try
+                {
+                    Click(app, rough, "toolStripButtonSave");
+                    app.FileDialog(Path.Combine(dir, "rough.csv1"));
+                    app.Until(() => File.Exists(Path.Combine(dir, "rough.csv")), "rough.csv");
+                    Click(app, zoom, "toolStripButtonSave");
+                    app.FileDialog(Path.Combine(dir, "zoom.csv1"));
+                    app.Until(() => File.Exists(Path.Combine(dir, "zoom.csv")), "zoom.csv");
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentUICulture = culture;
+                }
                 foreach (string csv in new[] { "rough.csv", "zoom.csv" })
                 {
                     string[] lines = File.ReadAllLines(Path.Combine(dir, csv));
@@ -204,6 +217,7 @@ namespace IncircuitScope.Tests
                         rough.OscilloscopeZoomingPanel.Chk_Zoom2.Checked = false;
                         AWatcherPlusSettings.Settings.AppSettings.LoadCsv1File = false;
                         level.Value = -200;
+                        zoom.Oscilloscope.Channels[0].ChannelColor = Color.Red;
                     });
                     app.Call("DUD_Rough_Level_TextBoxTextLeave", level, EventArgs.Empty);
                     Click(app, file == "rough.csv1" ? (object)rough : zoom, "toolStripButtonLoad");
@@ -215,6 +229,8 @@ namespace IncircuitScope.Tests
                     Assert.True(app.Get(() => rough.OscilloscopeZoomingPanel.Chk_Zoom2.Checked), "zoom 2 flag");
                     // the file's trigger level reaches the scope's header and marker
                     Assert.Equal(50, app.Get(() => rough.Oscilloscope.TriggerLevel));
+                    // and its channel colours every zoom window's traces
+                    Assert.Equal(app.Get(() => rough.Oscilloscope.Channels[0].ChannelColor), app.Get(() => zoom.Oscilloscope.Channels[0].ChannelColor));
                 }
                 // A plain CSV cannot be loaded back.
                 Click(app, zoom, "toolStripButtonLoad");
