@@ -343,9 +343,9 @@ namespace IncircuitScope
                 case "u2" :
                     return "0x" + ((ushort)intvalue).ToString("X4");
                 default :
-                    // X8 sets a minimum width: 31 prints as 0x0000001F, and a negative value
-                    // prints all 16 digits of the long.
-                    return "0x" + intvalue.ToString("X8");
+                    // Casting to uint keeps the low 32 bits: 31 prints as 0x0000001F, and -1 as
+                    // 0xFFFFFFFF.
+                    return "0x" + ((uint)intvalue).ToString("X8");
             }
         }
         public string ValueStringHex(Wtype type)
@@ -360,7 +360,7 @@ namespace IncircuitScope
                 case Wtype.u2:
                     return "0x" + ((ushort)intvalue).ToString("X4");
                 default:
-                    return "0x" + intvalue.ToString("X8");
+                    return "0x" + ((uint)intvalue).ToString("X8");
             }
         }
         public string ValueStringSI(string format) //format :"00.000V","0.000"
@@ -372,19 +372,23 @@ namespace IncircuitScope
             string[] splitvalue = tmpvalue.Split(new char[] { 'E' });
             if (splitvalue.Length == 2)
             { 
-                string valuemain = splitvalue[0];
+                // A unit of the format, such as the V of "00.000V", is not part of the number.
+                string valuemain = splitvalue[0].TrimEnd(Array.FindAll(splitvalue[0].ToCharArray(), char.IsLetter));
                 string valseq = splitvalue[1];
                 int seq = int.Parse(valseq);
                 // The C# remainder takes the sign of the exponent, so remain runs from -2 to 2.
                 int remain = seq % 3;
                 int sicharseq = seq / 3;
+                // A value past the p or T end of the table is returned as formatted.
+                int siindex = 4 + sicharseq + (remain > 0 ? 1 : 0);
+                if (siindex < 0 || siindex >= si.Length)
+                    return tmpvalue;
                 string sichar;
                 double user_value; 
                 switch (remain)
                 { 
                     case 0:
-                        // Index 4 is the blank entry for no prefix. A value past the p or T end of
-                        // the table throws IndexOutOfRangeException.
+                        // Index 4 is the blank entry for no prefix.
                         sichar = si[4 + sicharseq].ToString();
                         user_value = double.Parse(valuemain);
                         return user_value.ToString(format) + sichar;                        
