@@ -135,8 +135,8 @@ namespace IncircuitScope
         else
           return base.ProcessCmdKey(ref msg, keyData);
       }
-      else if (keyData == (Keys.Control | Keys.Tab) || (this.KeyStrokeProcessor != null && !(this.ActiveControl is UpDownControl.DUDControl)
-          && !(this.ActiveControl is UpDownControl.UpdownBox)))
+      else if (this.KeyStrokeProcessor != null && (keyData == (Keys.Control | Keys.Tab) || (!(this.ActiveControl is UpDownControl.DUDControl)
+          && !(this.ActiveControl is UpDownControl.UpdownBox))))
       {
         processCmdKey = this.KeyStrokeProcessor(keyData);
       }

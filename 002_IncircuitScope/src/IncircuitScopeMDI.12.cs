@@ -471,9 +471,12 @@ namespace IncircuitScope
                 // so choices made in the data-type combos are replaced.
                 VariableList.VariableData vd = _VariableList.GetVariableData(AWatcherPlusSettings.Settings.ChannelSettings[ix].VariableAddress);
 
-                AWatcherPlusSettings.Settings.ChannelSettings[ix].VariableType = vd.DataType;
+                if (null != vd)
+                {
+                    AWatcherPlusSettings.Settings.ChannelSettings[ix].VariableType = vd.DataType;
 
-                wsVariableDataTypes[ix].SelectedValue = (sbyte)vd.DataType;
+                    wsVariableDataTypes[ix].SelectedValue = (sbyte)vd.DataType;
+                }
                 wsVariableDataTypes[ix].Tag = ix;
             }
         }

@@ -635,7 +635,7 @@ namespace IncircuitScope
                 // catch. One bad port then never stops the scan of the rest.
                 try
                 {
-                    SerialPort sport = new SerialPort(portname);
+                    SerialPort sport = new SerialPort(portname, AWatcherPlusSettings.Settings.PortSettings.BaudRate);
                     // This bounds the probe Write so a stalled port throws instead of blocking.
                     // The catch below then skips it. No ReadTimeout is set because nothing is
                     // read; only BytesToRead is checked.
@@ -697,7 +697,7 @@ namespace IncircuitScope
                 string portname = ports[i];
                 try
                 {
-                    SerialPort sport = new SerialPort(portname);
+                    SerialPort sport = new SerialPort(portname, AWatcherPlusSettings.Settings.PortSettings.BaudRate);
                     sport.WriteTimeout = 500;
                     try
                     {

@@ -176,7 +176,7 @@ namespace IncircuitScope
             
             try
             {
-                SerialPort port = new SerialPort(AWatcherPlusSettings.Settings.PortSettings.PortName);
+                SerialPort port = new SerialPort(AWatcherPlusSettings.Settings.PortSettings.PortName, AWatcherPlusSettings.Settings.PortSettings.BaudRate);
                 // Makes a write to an unresponsive port throw instead of blocking. The catch below
                 // then closes the port.
                 port.WriteTimeout=500;

@@ -361,9 +361,9 @@ namespace IncircuitScope
                     break;
             }
             //setting channel property...
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < 8; i++)
             {
-                // Each pass checks one channel and advances by one, for at most seven passes. If
+                // Each pass checks one channel and advances by one, for at most eight passes. If
                 // the starting channel has a variable, its own index is reassigned, which leaves
                 // the selection where it was.
                 switch (SourceIndex)
@@ -585,7 +585,7 @@ namespace IncircuitScope
                 case EDataTypes.UINT8:
                 case EDataTypes.LOGIC:
                 {
-                    if ((int)Colvalue >= byte.MinValue && (int)Colvalue <= byte.MaxValue)
+                    if (Colvalue >= byte.MinValue && Colvalue <= byte.MaxValue)
                     {
                         retValue = true;
                     }
@@ -594,7 +594,7 @@ namespace IncircuitScope
 
                 case EDataTypes.INT8:
                 {
-                    if ((int)Colvalue >= sbyte.MinValue && (int)Colvalue <= sbyte.MaxValue)
+                    if (Colvalue >= sbyte.MinValue && Colvalue <= sbyte.MaxValue)
                     {
                         retValue = true;
                     }
@@ -603,7 +603,7 @@ namespace IncircuitScope
 
                 case EDataTypes.UINT16:
                 {
-                    if ((int)Colvalue >= ushort.MinValue && (int)Colvalue <= ushort.MaxValue)
+                    if (Colvalue >= ushort.MinValue && Colvalue <= ushort.MaxValue)
                     {
                         retValue = true;
                     }
@@ -612,7 +612,7 @@ namespace IncircuitScope
 
                 case EDataTypes.INT16:
                 {
-                    if ((int)Colvalue >= short.MinValue && (int)Colvalue <= short.MaxValue)
+                    if (Colvalue >= short.MinValue && Colvalue <= short.MaxValue)
                     {
                         retValue = true;
                     }
