@@ -6,6 +6,7 @@ using System.Timers;
 using System.ComponentModel;
 using System.Threading;
 using System.Diagnostics;
+using System.Runtime.CompilerServices;
 
 using DeviceCommunication.Commands;
 using DeviceCommunication.Commands.Requests;
@@ -82,6 +83,7 @@ namespace DeviceCommunication
         /// <summary>
         /// Clears All pending commands in all buffers
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void ClearPendingCommands()
         {
             UnHandledCommandListHigh.Clear();
@@ -169,8 +171,11 @@ namespace DeviceCommunication
 
         /// <summary>
         /// Picks the next list in rotation after the current priority, e.g. after High it tries
-        /// Normal, then Low, then High again. Returns Busy when nothing was started.
+        /// Normal, then Low, then High again. Returns Busy when nothing was started. The timer, the
+        /// completion and Execute call it from different threads, so it runs under the handler's
+        /// lock, as do Execute and ClearPendingCommands.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private EExecutionStatus ExecutePending()
         {
             EPriority tempPriority = EPriority.None;
@@ -300,6 +305,7 @@ namespace DeviceCommunication
         /// On a failed connection check every queue is emptied and the rotation reset, so nothing
         /// stale is sent after reconnecting.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public EExecutionStatus Execute(IRootCommand rootCommand, EPriority Priority)
         {
             EExecutionStatus returnStatus = EExecutionStatus.None;
