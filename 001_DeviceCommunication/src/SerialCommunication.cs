@@ -117,7 +117,7 @@ namespace DeviceCommunication
       }
       /// <summary>
       /// Returns false only when Close throws. A successful close leaves the port shut, which
-      /// raises CommunicationError_Event; CommunicationClosed_Event is never raised here.
+      /// raises CommunicationClosed_Event.
       /// </summary>
       public Boolean SerialPortClose()
       {
@@ -148,9 +148,9 @@ namespace DeviceCommunication
           }
           else
           {
-             if (CommunicationError_Event != null)
+             if (CommunicationClosed_Event != null)
              {
-                CommunicationError_Event(null, null);
+                CommunicationClosed_Event(null, null);
              }
           }
         return status;

@@ -116,7 +116,7 @@ namespace IncircuitScope.Tests
             CmdInputRecordLengthSet length = (CmdInputRecordLengthSet)Input(ECommandType.RecordLengthSet);
             length.RecordLength = 500;
             CmdInputTriggerPreCountSet preCount = (CmdInputTriggerPreCountSet)Input(ECommandType.TriggerPreCountSet);
-            preCount.PreTriggerCount = 100;
+            preCount.PreTriggerCount = 300;
             CmdInputScopeChannelSet counter = (CmdInputScopeChannelSet)Input(ECommandType.ScopeChannelSet);
             counter.CHNumber = 0;
             counter.VarType = (byte)EDataTypes.UINT16;
@@ -129,8 +129,10 @@ namespace IncircuitScope.Tests
             trigger.CHNumber = 255;
             trigger.Mode = (byte)ETriggerMode.Single;
 
-            ICompositeCommand c = Run(fixedValue, Input(ECommandType.ScopeStop), sampling, length, preCount, counter, constant, trigger, Input(ECommandType.ScopeStart));
+            ICompositeCommand c = Run(fixedValue, Input(ECommandType.ScopeStop), sampling, length, preCount, Input(ECommandType.TriggerPreCountGet),
+                counter, constant, trigger, Input(ECommandType.ScopeStart));
             Assert.Equal(EResponse.Success, c.ResponseType);
+            Assert.Equal(300u, Data<CmdTriggerPreCountData>(c, 5).PreCount);
             System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
             while (Data<CmdScopeConditionGetData>(Run(Input(ECommandType.ScopeConditionGet)), 0).ScopeCondition != 0)
             {
@@ -158,6 +160,16 @@ namespace IncircuitScope.Tests
             {
                 Assert.Equal(-123456, BitConverter.ToInt32(constants.RawData, constants.ActualDataStart + 4 * i));
             }
+        }
+
+        [Fact]
+        public void DisconnectReportsAClose()
+        {
+            int closed = 0, errors = 0;
+            _handler.CommunicationClosed_Event += (sender, e) => closed++;
+            _handler.CommunicationError_Event += (sender, e) => errors++;
+            Assert.True(_handler.DisConnect());
+            Assert.Equal(new[] { 1, 0 }, new[] { closed, errors });
         }
 
         [Fact]

@@ -101,11 +101,9 @@ namespace DeviceCommunication.Commands
                     Command.Response = new CmdResponseDefault();
                     break;
 
-                // The pre-count query uses the default parser, so the value is not decoded into
-                // CmdTriggerPreCountData here.
                 case ECommandType.TriggerPreCountGet:
                     Command.Request = new CmdRequestTriggerPreCountGet(CommandInput);
-                    Command.Response = new CmdResponseDefault();
+                    Command.Response = new CmdResponseTriggerPreCount();
                     break;
 
                 case ECommandType.ScopeStart:

@@ -1,9 +1,10 @@
+using System;
 using DeviceCommunication.Commands.Responses.ResponseData;
 
 namespace DeviceCommunication.Commands.Responses
 {
     /// <summary>
-    /// Reads the pre-trigger count from byte 4 of an ACK reply.
+    /// Reads the pre-trigger count from bytes 4-7 of an ACK reply.
     /// </summary>
     class CmdResponseTriggerPreCount : CmdResponseHandler
     {
@@ -18,9 +19,8 @@ namespace DeviceCommunication.Commands.Responses
             switch (receivedData[0])
             {
                 case ((byte)ERespondByte.ACK):
-                    // Takes one byte only, so the result is 0-255 even though the set request
-                    // sends four bytes.
-                    tmpCmdResponseData.PreCount = receivedData[4];
+                    // Four bytes, little-endian, as the set request sends them.
+                    tmpCmdResponseData.PreCount = BitConverter.ToUInt32(receivedData, 4);
                     ResponseType = EResponse.Success;
                     break;
                 case ((byte)ERespondByte.NAK):
