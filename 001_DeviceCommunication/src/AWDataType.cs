@@ -1,4 +1,5 @@
 using System;
+using DeviceCommunication.Union;
 
 namespace DeviceCommunication
 {
@@ -8,8 +9,8 @@ namespace DeviceCommunication
     public class AWDataType
     {
         /// <summary>
-        /// Holds every integer and Boolean value as raw bits; each typed getter truncates it to its
-        /// own width, so one stored value can be read through any integer property.
+        /// Holds every integer, float and Boolean value as raw bits; each typed getter truncates it
+        /// to its own width, so one stored value can be read through any integer property.
         /// </summary>
         private ulong _Value;
         /// <summary>
@@ -73,9 +74,8 @@ namespace DeviceCommunication
         {
             // The cast keeps only the low 8 bits, so 0x1FF reads as -1.
             get { return (sbyte)this._Value; }
-            // Convert.ToUInt64 throws OverflowException for a negative value, so negative signed
-            // values cannot be stored through this setter.
-            set { this._Value = Convert.ToUInt64(value); }
+            // A negative value is kept as its own 8 bits, so -1 stores 0xFF.
+            set { this._Value = unchecked((byte)value); }
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace DeviceCommunication
         {
             // The cast keeps only the low 16 bits, so a stored 0xFFFF reads as -1.
             get { return (short)this._Value; }
-            set { this._Value = Convert.ToUInt64(value); }
+            set { this._Value = unchecked((ushort)value); }
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace DeviceCommunication
         public Int32 Int32Value
         {
             get { return (int)this._Value; }
-            set { this._Value = Convert.ToUInt64(value); }
+            set { this._Value = unchecked((uint)value); }
         }
 
         /// <summary>
@@ -135,12 +135,10 @@ namespace DeviceCommunication
         /// </summary>
         public float FloatValue
         {
-            // Converts the stored integer to float numerically rather than reinterpreting its
-            // bits, so a stored 3 reads as 3.0f.
-            get { return Convert.ToSingle(Convert.ToDouble(this._Value)); }
-            // Convert.ToUInt64 rounds to the nearest integer, so 2.5f stores 2 and 3.5f stores 4,
-            // and a negative value throws OverflowException.
-            set { this._Value = Convert.ToUInt64(value); }
+            // Kept as the float's 32 raw bits, as the board holds it (Union32.Single), so 1.0f
+            // stores 0x3F800000.
+            get { return new Union32((uint)this._Value).Single; }
+            set { this._Value = new Union32(value).UInt32; }
         }
 
         /// <summary>
@@ -237,8 +235,7 @@ namespace DeviceCommunication
                     switch (this._ShowMode)
                     {
                         case EShowMode.Normal:
-                            // Shows the numeric float conversion of the stored integer; the hex
-                            // form shows the same raw integer bits.
+                            // Shows the float; the hex form shows its raw bits.
                             tmp = this.FloatValue.ToString();
                             break;
                         case EShowMode.Hex:

@@ -2,13 +2,15 @@ using System;
 using DeviceCommunication;
 using DeviceCommunication.Commands;
 using DeviceCommunication.Commands.Requests.Inputs;
+using DeviceCommunication.Union;
 using Xunit;
 
 namespace IncircuitScope.Tests
 {
     /// <summary>
     /// The 12-byte request frames that the command factory builds, through the factories that
-    /// DeviceCommunication.DeviceCommunication hands out.
+    /// DeviceCommunication.DeviceCommunication hands out, and the values that the library keeps as
+    /// raw bits.
     /// </summary>
     public class RequestFrameTests
     {
@@ -79,6 +81,25 @@ namespace IncircuitScope.Tests
             byte[] frame = Frame(input);
             Assert.Equal(new byte[] { 35, 0, 255, 2, 2, 0, 0xFE, 0xFF, 0xFF, 0xFF }, new ArraySegment<byte>(frame, 2, 10));
             AssertChecksum(frame);
+        }
+
+        [Fact]
+        public void SignedAndFloatValuesKeepTheirBits()
+        {
+            AWDataType value = new AWDataType(EDataTypes.INT8, EShowMode.Hex);
+            value.SByteValue = -2;
+            Assert.Equal("0xFE", value.ToString());
+            value.DataType = EDataTypes.INT16;
+            value.Int16Value = -2;
+            Assert.Equal("0xFFFE", value.ToString());
+            value.DataType = EDataTypes.INT32;
+            value.Int32Value = -2;
+            Assert.Equal("0xFFFFFFFE", value.ToString());
+            value.DataType = EDataTypes.FLOAT;
+            value.FloatValue = -2.5f;
+            Assert.Equal("0xC0200000", value.ToString());
+            Assert.Equal(-2.5f, value.FloatValue);
+            Assert.Equal(0x11223344u, new Union64 { UInt64 = 0x1122334455667788 }.Union32H.UInt32);
         }
 
         [Fact]

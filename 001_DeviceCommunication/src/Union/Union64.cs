@@ -22,10 +22,9 @@ namespace DeviceCommunication.Union
 		public Union32  Union32L;
 
 		/// <summary>
-		/// Offset 4 gives the high half, but the type is Union16, so only bytes 4 and 5 are
-		/// covered.
+		/// Offset 4 gives the high half, bytes 4 to 7.
 		/// </summary>
 		[FieldOffset(4)]
-		public Union16 Union32H;
+		public Union32 Union32H;
 	}
 }
