@@ -887,12 +887,13 @@ namespace OscilloscopeControl
                 {
                     // Integer pixel position of cursor A. Example: width 790, Position 0,
                     // ActiveRecords 2048, index 1024 gives 790 × 1024 / 2048 = 395, plus Left 50 =
-                    // 445. The product is taken in int before dividing. ActiveRecords must be at
-                    // least 1 here, or the integer division throws.
-                    int y1 = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / (int)ActiveRecords) + OscilloscopeArea.Left;
+                    // 445. The product is taken in int before dividing. ActiveRecords is 0 until
+                    // RecordLength is set: at least 1 is taken, as the integer division by 0
+                    // throws.
+                    int y1 = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
                     y1 = Math.Min(Math.Max(y1, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
-                    int y2 = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / (int)ActiveRecords) + OscilloscopeArea.Left;
+                    int y2 = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
                     y2 = Math.Min(Math.Max(y2, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
                     // Inverse of the mapping in Oscilloscope_MouseMove. The full height spans 10 ×
@@ -1039,10 +1040,10 @@ namespace OscilloscopeControl
                 if (e.X >= OscilloscopeArea.X && e.X <= OscilloscopeArea.Right &&
                                        e.Y >= OscilloscopeArea.Y && e.Y <= OscilloscopeArea.Bottom)
                 {
-                    int y1 = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / (int)ActiveRecords) + OscilloscopeArea.Left;
+                    int y1 = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
                     y1 = Math.Min(Math.Max(y1, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
-                    int y2 = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / (int)ActiveRecords) + OscilloscopeArea.Left;
+                    int y2 = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
                     y2 = Math.Min(Math.Max(y2, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
                     int y3 = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorCRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
@@ -2353,7 +2354,7 @@ namespace OscilloscopeControl
                 graphics.SetClip(ClientRectangle);
                 // A cursor outside the visible window is pinned to the nearer edge and marked with
                 // <<< or >>>.
-                int valuePoint = (int)((OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / (int)ActiveRecords) + OscilloscopeArea.Left);
+                int valuePoint = (int)((OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left);
                 string valuePointText = "Ver-A";
                 if (valuePoint < OscilloscopeArea.Left)
                 {
@@ -2442,7 +2443,7 @@ namespace OscilloscopeControl
             {
                 graphics.SetClip(ClientRectangle);
                 Pen DrawCursorBfillPalet = new Pen(Color.Orange, 1.5f);
-                int valuePoint = (int)((OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / (int)ActiveRecords) + OscilloscopeArea.Left);
+                int valuePoint = (int)((OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left);
                 string valuePointText = "Ver-B";
                 if (valuePoint < OscilloscopeArea.Left)
                 {

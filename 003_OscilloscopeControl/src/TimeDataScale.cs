@@ -73,10 +73,8 @@ namespace OscilloscopeControl
                 dvalue = Convert.ToDouble(stTemp);
             }
 
-            // This loop bounds on dscale.Length, unlike the time formatter. For a value at or
-            // above 1E15, i reaches the last index, and dscale[j + 1] then throws
-            // IndexOutOfRangeException.
-            for (int i = 0, j = 0; i < dscale.Length; i++)
+            // As in the time formatter, dscale[j + 1] is the upper bound of band i.
+            for (int i = 0, j = 0; i < scale.Length; i++)
             {
                 if (dscale[i] <= dvalue && dvalue < dscale[j + 1])
                 {

@@ -57,6 +57,38 @@ namespace IncircuitScope.Tests
         }
 
         /// <summary>
+        /// Runs the function on the program's thread while no program runs (for the scope's
+        /// controls made alone) and returns its result; what it throws is thrown here.
+        /// </summary>
+        public static T Alone<T>(Func<T> func)
+        {
+            T result = default(T);
+            Exception error = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            UiWork.Add(() =>
+            {
+                try
+                {
+                    result = func();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                finally
+                {
+                    done.Set();
+                }
+            });
+            Assert.True(done.WaitOne(60000), "the program's thread did not answer");
+            if (error != null)
+            {
+                throw new TargetInvocationException(error);
+            }
+            return result;
+        }
+
+        /// <summary>
         /// Starts the program; with newUser its per-user folder (INI, default project) is removed first.
         /// </summary>
         public static AppHost Start(bool newUser)
