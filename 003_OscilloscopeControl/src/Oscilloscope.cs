@@ -2231,10 +2231,11 @@ namespace OscilloscopeControl
                 currentState = OscilloscopeState.Stopped;
                 oscilloscopeHScrollBar.Visible = false;
 
-                // Same reachability rule as in Draw. Value 1 is always within range because
-                // Maximum is at least LargeChange.
+                // Same reachability rule as in Draw. The value is the start of the window shown
+                // while running, so the stopped view keeps it: Draw takes a lower value for a
+                // scroll-back.
                 oscilloscopeHScrollBar.Maximum = startPixelNumber + oscilloscopeHScrollBar.LargeChange;
-                oscilloscopeHScrollBar.Value = 1;
+                oscilloscopeHScrollBar.Value = startPixelNumber;
             }
             else
                 currentState = OscilloscopeState.Running;

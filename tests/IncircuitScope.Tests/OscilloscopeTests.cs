@@ -38,5 +38,38 @@ namespace IncircuitScope.Tests
             });
             Assert.Null(error);
         }
+
+        /// <summary>
+        /// The rough window's scope with more samples than it shows: after Stop it shows the same
+        /// newest samples as while running (the Min readout tells which).
+        /// </summary>
+        [Fact]
+        public void StopKeepsTheNewestSamplesInView()
+        {
+            string[] shown = AppHost.Alone(() =>
+            {
+                using (Oscilloscope scope = new Oscilloscope())
+                using (OscilloscopeChannelData data = new OscilloscopeChannelData())
+                using (OscilloscopeZoomingPanel zooms = new OscilloscopeZoomingPanel())
+                using (Bitmap bitmap = new Bitmap(scope.Width, scope.Height))
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                {
+                    scope.OscilloscopeChannelData = data;
+                    scope.OscilloscopeZoomingPanel = zooms;
+                    scope.RecordLength = 100;
+                    List<float> samples = Enumerable.Range(0, 300).Select(i => (float)i).ToList();
+                    scope.Channels[0].SetChannelDataList(ref samples);
+                    scope.Channels[0].CurrentPixelNumber = samples.Count;
+                    scope.Channels[0].Enabled = true;
+                    scope.Start();
+                    scope.Draw(graphics);
+                    string running = data.lblChMin[0].Text;
+                    scope.Stop();
+                    scope.Draw(graphics);
+                    return new[] { running, data.lblChMin[0].Text };
+                }
+            });
+            Assert.Equal(shown[0], shown[1]);
+        }
     }
 }
