@@ -101,11 +101,10 @@ namespace OscilloscopeControl
                 valuePerDivision = value;
 
 
-                // The visible range covers 10 divisions centred on zero and shifted by Offset
-                // times a tenth of a division. For example, 2 per division with Offset 5 gives -9
-                // to 11.
-                MinimumValue = (float)(-((this.valuePerDivision * 5)) + ((float)Offset * this.valuePerDivision / 10d));
-                MaximumValue = (float)((this.valuePerDivision * 5) + ((float)Offset * this.valuePerDivision / 10d));
+                // The visible range covers 10 divisions centred on minus Offset, as the Offset
+                // setter places it. For example, 2 per division with Offset 5 gives -15 to 5.
+                MinimumValue = (float)(-((this.valuePerDivision * 5)) - (float)Offset);
+                MaximumValue = (float)((this.valuePerDivision * 5) - (float)Offset);
 
                 // The shared channel data is updated only when it exists, so changing settings
                 // before it is attached affects this channel alone.
@@ -119,9 +118,8 @@ namespace OscilloscopeControl
             get { return offSetValue; }
             set
             {
-                
-                // The assigned value is not stored, so this pushes the current offSetValue, which
-                // starts at 1.
+                offSetValue = value;
+
                 if (parentOscilloscope.OscilloscopeChannelData != null)
                     parentOscilloscope.OscilloscopeChannelData.SetChannelOffSet(channelNumber, offSetValue);
             }
@@ -159,9 +157,6 @@ namespace OscilloscopeControl
             set
             {
                 offset = value;
-                // This setter shifts the range by subtracting the raw Offset, which is a different
-                // formula from the ValuePerDivision setter. The range therefore depends on which
-                // of the two was set last.
                 MinimumValue = (float)(-((this.valuePerDivision * 5)) - (float)Offset);
                 MaximumValue = (float)((this.valuePerDivision * 5) - (float)Offset);
 

@@ -16,6 +16,41 @@ namespace IncircuitScope.Tests
     public class OscilloscopeTests
     {
         [Fact]
+        public void OffsetShiftsTheRangeTheSameInEitherOrder()
+        {
+            float[][] ranges = AppHost.Alone(() =>
+            {
+                using (Oscilloscope scope = new Oscilloscope())
+                {
+                    scope.Channels[0].Offset = 5;
+                    scope.Channels[0].ValuePerDivision = 2;
+                    scope.Channels[1].ValuePerDivision = 2;
+                    scope.Channels[1].Offset = 5;
+                    return scope.Channels.Take(2).Select(c => new[] { c.MinimumValue, c.MaximumValue }).ToArray();
+                }
+            });
+            // Ten divisions of 2 around minus the offset, as the cursor readouts count it.
+            Assert.Equal(new[] { -15f, 5f }, ranges[0]);
+            Assert.Equal(new[] { -15f, 5f }, ranges[1]);
+        }
+
+        [Fact]
+        public void AssignedOffSetValueIsShown()
+        {
+            string shown = AppHost.Alone(() =>
+            {
+                using (Oscilloscope scope = new Oscilloscope())
+                using (OscilloscopeChannelData data = new OscilloscopeChannelData())
+                {
+                    scope.OscilloscopeChannelData = data;
+                    scope.Channels[2].OffSetValue = 3;
+                    return data.lblChOffSet[2].Text;
+                }
+            });
+            Assert.Equal("OffSet: 3", shown);
+        }
+
+        [Fact]
         public void MetricTextOfAValueAboveTheLastPrefix()
         {
             Assert.Equal("0", TimeDataScale.GetMetricStringFromDouble(5E15));
