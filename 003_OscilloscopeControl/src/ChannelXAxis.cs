@@ -58,8 +58,8 @@ namespace OscilloscopeControl
             cursorStartPoint.X = OscilloscopeArea.Left;
             cursorStartPoint.Y = OscilloscopeArea.Bottom - centerTraceRightPixel + cursorOffsetPixel;
             cursorEndPoint = new Point(OscilloscopeArea.Right, cursorStartPoint.Y);
-            // A new Pen is created on each call and never disposed.
-            graphics.DrawLine(new Pen(channel.ChannelColor), cursorStartPoint, cursorEndPoint);
+            using (Pen pen = new Pen(channel.ChannelColor))
+                graphics.DrawLine(pen, cursorStartPoint, cursorEndPoint);
         }
     }
 }

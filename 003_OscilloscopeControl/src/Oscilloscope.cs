@@ -1272,9 +1272,10 @@ namespace OscilloscopeControl
                         RectangleF rectText = new RectangleF(OscilloscopeArea.X - SizeOfCursorText.Width, offset - (SizeOfCursorText.Height / 2), SizeOfCursorText.Width, this.Font.Height);
                         graphics.DrawString(test, this.Font, b, rectText, format);
 
-                        Pen p = new Pen(new SolidBrush(Channels[i].ChannelColor), 2f);
+                        Pen p = new Pen(Channels[i].ChannelColor, 2f);
 
                         b.Dispose();
+                        p.Dispose();
                     }
                 }
             }
@@ -1377,6 +1378,7 @@ namespace OscilloscopeControl
                 rect1 = new RectangleF(OscilloscopeArea.X + offset, OscilloscopeArea.Bottom + (oscilloscopeMarginBottom - textFont.Height), SizeOfTimePerDivText.Width, textFont.Height);
                 graphics.DrawString(txtdeltaFreka, textFont, b, rect1, format);
             }
+            textFont.Dispose();
         }
         private void DrawPositionRectangles(Graphics graphics)
         {
@@ -1458,6 +1460,8 @@ namespace OscilloscopeControl
                     graphics.DrawString(txt2, textFont2, b2, rectText2, format2);
 
                     b2.Dispose();
+                    textFont.Dispose();
+                    textFont2.Dispose();
                 }
 
                 if (this.OscilloscopeZoomingPanel.CheckBoxStatus(2))
@@ -1508,6 +1512,8 @@ namespace OscilloscopeControl
                     RectangleF rectText2 = new RectangleF(rec.Right - 17, rec.Height + 55 - SizeOfRectText.Height / 2, SizeOfRectText.Width, textFont.Height);
                     graphics.DrawString(txt2, textFont2, b2, rectText2, format2);
                     b2.Dispose();
+                    textFont.Dispose();
+                    textFont2.Dispose();
                 }
 
                 if (this.OscilloscopeZoomingPanel.CheckBoxStatus(3))
@@ -1560,6 +1566,8 @@ namespace OscilloscopeControl
                     graphics.DrawString(txt2, textFont2, b2, rectText2, format2);
 
                     b2.Dispose();
+                    textFont.Dispose();
+                    textFont2.Dispose();
                 }
 
                 if (this.OscilloscopeZoomingPanel.CheckBoxStatus(4))
@@ -1611,6 +1619,8 @@ namespace OscilloscopeControl
                     graphics.DrawString(txt2, textFont2, b2, rectText2, format2);
 
                     b2.Dispose();
+                    textFont.Dispose();
+                    textFont2.Dispose();
                 }
             }
         }
@@ -1689,7 +1699,7 @@ namespace OscilloscopeControl
                 double minOfChanneldata = 0;
                 double maxOfChanneldata = 0;
 
-                if (valuePoints.Count > 0)
+                if (valuePoints.Count > 0 && OscilloscopeChannelData != null)
                 {
                     minOfChanneldata = valuePoints.Min();
                     maxOfChanneldata = valuePoints.Max();
@@ -1835,11 +1845,13 @@ namespace OscilloscopeControl
                     // The active channel's trace is drawn slightly thicker so it stands out.
                     if (iIndex == ActiveChannelIndex)
                     {
-                        graphics.DrawLines(new Pen(currentChannel.ChannelColor, 1.75f), lastDrawnPointsWESkip.ToArray());
+                        using (Pen pen = new Pen(currentChannel.ChannelColor, 1.75f))
+                            graphics.DrawLines(pen, lastDrawnPointsWESkip.ToArray());
                     }
                     else
                     {
-                        graphics.DrawLines(new Pen(currentChannel.ChannelColor, 1.5f), lastDrawnPointsWESkip.ToArray());
+                        using (Pen pen = new Pen(currentChannel.ChannelColor, 1.5f))
+                            graphics.DrawLines(pen, lastDrawnPointsWESkip.ToArray());
                     }
 
                 }
@@ -1888,8 +1900,7 @@ namespace OscilloscopeControl
 
             //Line pattern
             p.DashStyle = DashStyle.Dot;
-            p.DashPattern[0] = 1;
-            p.DashPattern[1] = 10;
+            p.DashPattern = new float[] { 1, 10 };
 
             //Draw the horizontal lines
             Graphics.SetClip(OscilloscopeArea);
@@ -2007,9 +2018,10 @@ namespace OscilloscopeControl
                         // nearest record. Example: width 790, ActiveRecords 2048 gives 0.3857 px
                         // per record. A mouse at 445 gives (395 + 0.19) / 0.3857 = 1024.5,
                         // truncated to 1024. valuePoint is first clamped to the area, so the
-                        // result is never negative before the uint cast.
-                        TriggerPositionRecordIndex = (uint)(((float)(valuePoint - oscilloscopeMarginLeft) + (PixelsPerDataPoint / 2)) /
-                            (float)(PixelsPerDataPoint));
+                        // result is never negative before the uint cast. Position is added back,
+                        // as DrawTriggerPosition subtracts it.
+                        TriggerPositionRecordIndex = (uint)((((float)(valuePoint - oscilloscopeMarginLeft) + (PixelsPerDataPoint / 2)) /
+                            (float)(PixelsPerDataPoint)) + Position);
                         if (TriggerPositionChanged_Event != null)
                             TriggerPositionChanged_Event(null, new TriggerPositionArgs(TriggerPositionRecordIndex));
 
@@ -2312,6 +2324,7 @@ namespace OscilloscopeControl
             RectangleF rectText = new RectangleF(offset - SizeOfText.Width / 2, OscilloscopeArea.Y - SizeOfText.Height, SizeOfText.Width, textFont.Height);
             graphics.DrawString(txt, textFont, b, rectText, format);
             b.Dispose();
+            textFont.Dispose();
         }
 
         void DrawTriggerLevel(Graphics graphics)
@@ -2346,6 +2359,8 @@ namespace OscilloscopeControl
 
             Pen p = new Pen(Channels[TriggerSource].ChannelColor, 1.5f);
             b.Dispose();
+            p.Dispose();
+            textFont.Dispose();
         }
 
         private void DrawCursorA(Graphics graphics)
@@ -2409,6 +2424,7 @@ namespace OscilloscopeControl
                 graphics.DrawString(valuePointText, this.Font, b, rectText, format);
                 graphics.DrawLine(CursorAfillPalet, OscilloscopeArea.Left, valuePoint - SizeOfCursorText.Height / 2 + 8, OscilloscopeArea.Right, valuePoint + 8 - SizeOfCursorText.Height / 2);
                 b.Dispose();
+                CursorAfillPalet.Dispose();
             }
         }
 
@@ -2434,6 +2450,7 @@ namespace OscilloscopeControl
                 graphics.DrawString(valuePointText, this.Font, b, rectText, format);
                 graphics.DrawLine(CursorAfillPalet, OscilloscopeArea.Left, valuePoint - SizeOfCursorText.Height / 2 + 8, OscilloscopeArea.Right, valuePoint + 8 - SizeOfCursorText.Height / 2);
                 b.Dispose();
+                CursorAfillPalet.Dispose();
             }
 
         }
