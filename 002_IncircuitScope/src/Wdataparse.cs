@@ -379,6 +379,7 @@ namespace IncircuitScope
                 // The C# remainder takes the sign of the exponent, so remain runs from -2 to 2.
                 int remain = seq % 3;
                 int sicharseq = seq / 3;
+                // Index 4 is the blank entry for no prefix; a positive remainder moves up one.
                 // A value past the p or T end of the table is returned as formatted.
                 int siindex = 4 + sicharseq + (remain > 0 ? 1 : 0);
                 if (siindex < 0 || siindex >= si.Length)
@@ -388,31 +389,30 @@ namespace IncircuitScope
                 switch (remain)
                 { 
                     case 0:
-                        // Index 4 is the blank entry for no prefix.
-                        sichar = si[4 + sicharseq].ToString();
+                        sichar = si[siindex].ToString();
                         user_value = double.Parse(valuemain);
                         return user_value.ToString(format) + sichar;                        
                     case 1:
                         // A positive remainder moves up one prefix: 47000 gives "4.700E4", which
                         // becomes "0.047M".
-                        sichar = si[4 + sicharseq+1].ToString();
+                        sichar = si[siindex].ToString();
                         user_value = double.Parse(valuemain);
                         user_value /= Math.Pow(10,3-remain);
                         return user_value.ToString(format) + sichar;
                     case 2:
-                        sichar = si[4 + sicharseq+1].ToString();
+                        sichar = si[siindex].ToString();
                         user_value = double.Parse(valuemain);
                         user_value /= Math.Pow(10, 3-remain);
                         return user_value.ToString(format) + sichar;
                     case -1:
                         // A negative remainder keeps the lower prefix: 0.047 gives "4.700E-2",
                         // which becomes "0.047 ".
-                        sichar = si[4 + sicharseq].ToString();
+                        sichar = si[siindex].ToString();
                         user_value = double.Parse(valuemain);
                         user_value /= Math.Pow(10, -remain);
                         return user_value.ToString(format) + sichar;
                     case -2:
-                        sichar = si[4 + sicharseq].ToString();
+                        sichar = si[siindex].ToString();
                         user_value = double.Parse(valuemain);
                         user_value /= Math.Pow(10, -remain);
                         return user_value.ToString(format) + sichar;
