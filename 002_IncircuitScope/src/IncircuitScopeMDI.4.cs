@@ -121,12 +121,29 @@ namespace IncircuitScope
         }
 
         /// <summary>
+        /// The handler closes and reopens the port on its worker thread after a failed batch, and
+        /// raises these events there: the handler then runs again on the form's thread, as the
+        /// controls it changes may be touched only there.
+        /// </summary>
+        private bool RaisedOnWorkerThread(EventHandler handler, object sender, EventArgs e)
+        {
+            // Before the form has a handle (the first connect, in the constructor) Mono reports
+            // an invoke as required on the form's own thread too, and none can be posted.
+            if (!IsHandleCreated || !InvokeRequired)
+                return false;
+            BeginInvoke(handler, sender, e);
+            return true;
+        }
+
+        /// <summary>
         /// Communication closed event
         /// </summary>
         /// <param name="sender">Sender</param>
         /// <param name="e">Event Args</param>
         private void CommunicationClosed_Event(object sender, EventArgs e)
         {
+            if (RaisedOnWorkerThread(CommunicationClosed_Event, sender, e))
+                return;
             // The status text guards against repeated close events redoing the UI reset. Pending
             // commands are still cleared every time.
             if ("Not Connected" != toolStripStatusConnection.Text)
@@ -151,6 +168,8 @@ namespace IncircuitScope
         /// <param name="e">Event Args</param>
         private void CommunicationError_Event(object sender, EventArgs e)
         {
+            if (RaisedOnWorkerThread(CommunicationError_Event, sender, e))
+                return;
             // "No Connection" here is a different state from "Not Connected" on close. Only the
             // error path also resets the CPU label.
             if ("No Connection" != toolStripStatusConnection.Text)
