@@ -4,7 +4,7 @@
 # display. The board stand-in is stopped when the program ends.
 set -u
 cd "$(dirname "$0")"
-exe=002_IncircuitScope/bin/Debug/net48/IncircuitScope.exe
+exe=IncircuitScope/bin/Debug/net48/IncircuitScope.exe
 [ -f "$exe" ] || dotnet build IncircuitScope.sln -nologo -v q || exit 1
 port=$(bash stubs/start-board.sh) || exit 1
 echo "board stand-in on $port" >&2
