@@ -255,7 +255,7 @@ namespace IncircuitScope.Tests
                 Assert.True(app.Get(() => app.Field<CheckBox>("chkRun").Checked));
                 // Normal re-arms: a second capture follows the first.
                 app.Until(() => Sent(app, ECommandType.DataTransferRequest).Length >= 16 && Sent(app, ECommandType.ScopeStart).Length >= 2, "two captures", 30);
-                // The batch of 9.cs: stop, sampling time, pre-count, record length, a channel set
+                // The batch of IncircuitScopeMDI.RunStop.cs: stop, sampling time, pre-count, record length, a channel set
                 // per channel, trigger set, pre-count, start.
                 ECommandType[] sent = Titles(app);
                 int start = Array.IndexOf(sent, ECommandType.ScopeStart);
