@@ -222,7 +222,7 @@ namespace IncircuitScope
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
