@@ -313,16 +313,14 @@ namespace IncircuitScope
                     double v1 = GetDoubleNormal(realvalue);
                     return v1 == 0 ? 0 : 1 / v1;
                 case "*":
-                    double v2 = GetDoubleNormal(realvalue);
-                    return v2;                    
+                    return GetDoubleNormal(realvalue);
                 case "q":
                 case "Q":
                     {
                         int n = (int)GetDoubleNormal(realvalue);
                         // "q3" gives 1.0 / (1 << 3) = 0.125.
                         n=1<<n;
-                        double v3 = 1.0/n;
-                        return v3;
+                        return 1.0/n;
                     }
                 default : 
                     // The whole string, first character included, goes on to the fallback parsers.
@@ -374,8 +372,7 @@ namespace IncircuitScope
             { 
                 // A unit of the format, such as the V of "00.000V", is not part of the number.
                 string valuemain = splitvalue[0].TrimEnd(Array.FindAll(splitvalue[0].ToCharArray(), char.IsLetter));
-                string valseq = splitvalue[1];
-                int seq = int.Parse(valseq);
+                int seq = int.Parse(splitvalue[1]);
                 // The C# remainder takes the sign of the exponent, so remain runs from -2 to 2.
                 int remain = seq % 3;
                 int sicharseq = seq / 3;
