@@ -262,7 +262,7 @@ namespace IncircuitScope
             // Checked in this order, and the first character found anywhere in the text wins.
             // Matching is case-sensitive: 'm' is milli and 'M' is mega.
             char[] si = new char[]{'p','n','u','m',' ','k','M','G','T'};
-            double[] muti = new double[] { 1e-12, 1e-9, 1e-6, 1e-3, 1, 1e3, 1e6, 1e9, 1e12};
+            double[] multipliers = new double[] { 1e-12, 1e-9, 1e-6, 1e-3, 1, 1e3, 1e6, 1e9, 1e12};
             double m = 1;
             char spchar = ' ';
             for(int i=0;i<si.Length;i++)
@@ -270,7 +270,7 @@ namespace IncircuitScope
                 if (svalue.Contains(si[i].ToString()))
                 {
                     spchar = si[i];                    
-                    m = muti[i];
+                    m = multipliers[i];
                     break;
                 }
             }
@@ -372,10 +372,10 @@ namespace IncircuitScope
             { 
                 // A unit of the format, such as the V of "00.000V", is not part of the number.
                 string valuemain = splitvalue[0].TrimEnd(Array.FindAll(splitvalue[0].ToCharArray(), char.IsLetter));
-                int seq = int.Parse(splitvalue[1]);
+                int exponent = int.Parse(splitvalue[1]);
                 // The C# remainder takes the sign of the exponent, so remain runs from -2 to 2.
-                int remain = seq % 3;
-                int sicharseq = seq / 3;
+                int remain = exponent % 3;
+                int sicharseq = exponent / 3;
                 // Index 4 is the blank entry for no prefix; a positive remainder moves up one.
                 // A value past the p or T end of the table is returned as formatted.
                 int siindex = 4 + sicharseq + (remain > 0 ? 1 : 0);
