@@ -52,10 +52,9 @@ namespace IncircuitScope
         public static void WriteFileForGraph(string path) 
         {
             // Graph paths are used as given, with no .env to .xml change.
-            string FileName = path;
             try
             {
-                AWatcherPlusSettings.Settings.Save(FileName);
+                AWatcherPlusSettings.Settings.Save(path);
             }
             catch (Exception exception)
             {
@@ -65,10 +64,9 @@ namespace IncircuitScope
 
         public static void ReadFileForGraph(string path)
         {
-            string FileName = path;
             try
             {
-                AWatcherPlusSettings.Settings.Load(FileName);
+                AWatcherPlusSettings.Settings.Load(path);
             }
             catch (Exception)
             {
