@@ -109,9 +109,7 @@ namespace IncircuitScope
             {
                 if (".csv" == Path.GetExtension(sfd.FileName).ToLower())
                 {
-                    DataSet saveWaveFormemag;
-                    saveWaveFormemag = PointsSaveIntable(Path.GetExtension(sfd.FileName).ToLower());
-                    CreateCSVFile(saveWaveFormemag, sfd.FileName);
+                    CreateCSVFile(PointsSaveIntable(Path.GetExtension(sfd.FileName).ToLower()), sfd.FileName);
                     return;
                 }
                 else if (".csv1" == Path.GetExtension(sfd.FileName).ToLower())
@@ -144,15 +142,13 @@ namespace IncircuitScope
                         zoomStatus.Rows[i][0] = zoomarr[i];
                     }
 
-                    bool fStatus = true;
                     DataRow newRow = zoomStatus.NewRow();
                     zoomStatus.Rows.Add(newRow);
-                    zoomStatus.Rows[4][1] = fStatus;
+                    zoomStatus.Rows[4][1] = true;
 
-                    string path2 = sfd.FileName;
                     // The merged XML is rewritten only when the configuration write produced a
                     // file.
-                    if (File.Exists(path2) == true)
+                    if (File.Exists(sfd.FileName) == true)
                     {
                         DataSet prevDataSet = new DataSet();
 
