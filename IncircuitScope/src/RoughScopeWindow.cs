@@ -354,8 +354,8 @@ namespace IncircuitScope
                         if (ResetZoomSkipControls != null)
                             ResetZoomSkipControls();
 
-                        ApplicationConfigurations.ReadFileForGraph(fileDialog.FileNames[0].ToString());
-                        LoadWdFile_Event(null, new LoadFile(fileDialog.FileName.ToString()));
+                        ApplicationConfigurations.ReadFileForGraph(fileDialog.FileNames[0]);
+                        LoadWdFile_Event(null, new LoadFile(fileDialog.FileName));
                     }
                     else
                     {
