@@ -20,7 +20,7 @@ namespace DeviceCommunication.Commands.Responses
 
             switch (receivedData[0])
             {
-                case 0xA0:
+                case ((byte)ERespondByte.ACK):
                     // The name ends at the first zero byte from index 4 on; with no zero it runs
                     // to the end of the buffer.
                     int ByteValue = Array.IndexOf(receivedData, (byte)0, 4);
@@ -28,7 +28,7 @@ namespace DeviceCommunication.Commands.Responses
                     CPUNameData.CPUName = System.Text.Encoding.ASCII.GetString(receivedData, 4, CPUNameLength);
                     ResponseType = EResponse.Success;
                     break;
-                case 0xC0:
+                case ((byte)ERespondByte.NAK):
                     ResponseType = EResponse.NAK;
                     HandleNAKResponse(ref receivedData);
                     break;

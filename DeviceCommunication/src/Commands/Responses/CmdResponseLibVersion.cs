@@ -19,7 +19,7 @@ namespace DeviceCommunication.Commands.Responses
 
             switch (receivedData[0])
             {
-                case 0xA0:
+                case ((byte)ERespondByte.ACK):
                     // Byte 5 is the major part and byte 4 the minor, so bytes 4=3 and 5=2 give
                     // "2.3".
                     LibData.Version = receivedData[5].ToString() + "." + receivedData[4].ToString();
@@ -36,7 +36,7 @@ namespace DeviceCommunication.Commands.Responses
                     LibData.DoesSupportLOGIC = (receivedData[7] & 0x1) > 0 ? true : false;
                     ResponseType = EResponse.Success;
                     break;
-                case 0xC0:
+                case ((byte)ERespondByte.NAK):
                     ResponseType = EResponse.NAK;
                     HandleNAKResponse(ref receivedData);
                     break;

@@ -23,14 +23,14 @@ namespace DeviceCommunication.Commands.Responses
          // thrown.
          switch (receivedData[0])
          {
-            case 0xA0:
+            case ((byte)ERespondByte.ACK):
                CmdRead16Data data = CmdResponseData as CmdRead16Data;
                // BitConverter uses machine byte order, little-endian on Windows, so reply bytes 4
                // = 0x34 and 5 = 0x12 give 0x1234.
                data.DataValue.UInt16 = BitConverter.ToUInt16(receivedData, 4);
                ResponseType = EResponse.Success;
                break;
-            case 0xC0:
+            case ((byte)ERespondByte.NAK):
                // HandleNAKResponse sets NAK again and also fills ErrorCode from byte 4.
                ResponseType = EResponse.NAK;
                base.HandleNAKResponse(ref receivedData);

@@ -20,14 +20,14 @@ namespace DeviceCommunication.Commands.Responses
          // else None.
          switch (receivedData[0])
          {
-            case 0xA0:
+            case ((byte)ERespondByte.ACK):
                CmdRead8Data data = CmdResponseData as CmdRead8Data;
                // Only byte 4 is taken; the success path needs at least 5 bytes.
                data.DataValue.Byte = receivedData[4];
 
                this.ResponseType = EResponse.Success;
                break;
-            case 0xC0:
+            case ((byte)ERespondByte.NAK):
                this.ResponseType = EResponse.NAK;
                base.HandleNAKResponse(ref receivedData);
                break;

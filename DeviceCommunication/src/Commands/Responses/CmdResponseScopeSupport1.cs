@@ -22,7 +22,7 @@ namespace DeviceCommunication.Commands.Responses
 
             switch (receivedData[0])
             {
-                case 0xA0:
+                case ((byte)ERespondByte.ACK):
                     // Byte 6 holds one support flag per bit, in EDataTypes order from bit 0
                     // (UINT8) to bit 7 (BOOL).
                     ScopeSupportData.DoesSupportUINT8 = (receivedData[6] & 0x01) > 0 ? true : false; ;
@@ -39,7 +39,7 @@ namespace DeviceCommunication.Commands.Responses
                     ScopeSupportData.DataLength = receivedData[8];
                     ResponseType = EResponse.Success;
                     break;
-                case 0xC0:
+                case ((byte)ERespondByte.NAK):
                     ResponseType = EResponse.NAK;
                     HandleNAKResponse(ref receivedData);
                     break;

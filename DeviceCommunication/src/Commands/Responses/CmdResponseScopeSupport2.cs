@@ -26,7 +26,7 @@ namespace DeviceCommunication.Commands.Responses
             // the body starts at index 3.
             switch (receivedData[0])
             {
-                case 0xA0:
+                case ((byte)ERespondByte.ACK):
                     // Fixed offsets: channels at 4, minimum sample at 5, maximum sample at 6 to 7,
                     // record length at 8 to 11, all little-endian.
                     specificData.MaxChannels = receivedData[4];
@@ -46,7 +46,7 @@ namespace DeviceCommunication.Commands.Responses
                     ResponseType = EResponse.Success;
                     break;
 
-                case 0xC0:
+                case ((byte)ERespondByte.NAK):
                     ResponseType = EResponse.NAK;
                     HandleNAKResponse(ref receivedData);
                     break;

@@ -24,7 +24,7 @@ namespace DeviceCommunication.Commands.Responses
          // The success path reads bytes 4 to 8, so the reply must hold at least 9 bytes.
          switch (receivedData[0])
          {
-            case 0xA0:
+            case ((byte)ERespondByte.ACK):
 
                
                  // Byte 4 is the minor version and byte 5 the major version, in that order.
@@ -36,7 +36,7 @@ namespace DeviceCommunication.Commands.Responses
 
                   this.ResponseType = EResponse.Success;
                   break;
-            case 0xC0:
+            case ((byte)ERespondByte.NAK):
                   this.ResponseType = EResponse.NAK;
                   this.HandleNAKResponse(ref receivedData);
                   break;
