@@ -549,17 +549,17 @@ namespace DeviceCommunication
                         // 0xA0 and 0xC0 frames carry one length byte; 0x55 frames carry a
                         // four-byte length. Any other type leaves this null and the next read
                         // throws, which counts as a communication error.
-                        byte[] responseSize = responseType[0] == 0xA0 || responseType[0] == 0xC0 ? new byte[1] :
-                                              responseType[0] == 0x55                            ? new byte[4] :
-                                                                                                   null;
+                        byte[] responseSize = responseType[0] == (byte)ERespondByte.ACK || responseType[0] == (byte)ERespondByte.NAK ? new byte[1] :
+                                              responseType[0] == (byte)ERespondByte.STX                                              ? new byte[4] :
+                                                                                                                                   null;
                         SyncRead(_SerialCommunication.SerialPort, responseSize, 0, responseSize.Length, 50);
 
                         // The 0xA0 and 0xC0 frames always carry 15 body bytes; the 0x55 length is
                         // read little-endian on the usual platform. A length above int.MaxValue
                         // becomes negative through the cast and is rejected below.
-                        int messageSize = responseType[0] == 0xA0 || responseType[0] == 0xC0 ? 15 :
-                                          responseType[0] == 0x55                            ? (int)BitConverter.ToUInt32(responseSize, 0) :
-                                                                                               0;
+                        int messageSize = responseType[0] == (byte)ERespondByte.ACK || responseType[0] == (byte)ERespondByte.NAK ? 15 :
+                                          responseType[0] == (byte)ERespondByte.STX                                              ? (int)BitConverter.ToUInt32(responseSize, 0) :
+                                                                                                                               0;
 
                         int preAmbleSize = responseType.Length + responseSize.Length;
                         // Rejecting lengths that would overflow preamble + message keeps the
