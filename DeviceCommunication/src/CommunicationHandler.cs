@@ -179,24 +179,24 @@ namespace DeviceCommunication
         private EExecutionStatus ExecutePending()
         {
             EPriority tempPriority = EPriority.None;
-            List<ICompositeCommand> tempListHigh = null;
+            List<ICompositeCommand> tempList = null;
             EExecutionStatus returnStatus = EExecutionStatus.Busy;
             switch (currentPriority)
             {
                 case EPriority.None:
                     if (UnHandledCommandListHigh.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListHigh;
+                        tempList = UnHandledCommandListHigh;
                         tempPriority = EPriority.High;
                     }
                     else if (UnHandledCommandListNormal.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListNormal;
+                        tempList = UnHandledCommandListNormal;
                         tempPriority = EPriority.Normal;
                     }
                     else if (UnHandledCommandListLow.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListLow;
+                        tempList = UnHandledCommandListLow;
                         tempPriority = EPriority.Low;
                     }
                     break;
@@ -204,17 +204,17 @@ namespace DeviceCommunication
                 case EPriority.High:
                     if (UnHandledCommandListNormal.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListNormal;
+                        tempList = UnHandledCommandListNormal;
                         tempPriority = EPriority.Normal;
                     }
                     else if (UnHandledCommandListLow.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListLow;
+                        tempList = UnHandledCommandListLow;
                         tempPriority = EPriority.Low;
                     }
                     else if (UnHandledCommandListHigh.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListHigh;
+                        tempList = UnHandledCommandListHigh;
                         tempPriority = EPriority.High;
                     }
                     break;
@@ -222,17 +222,17 @@ namespace DeviceCommunication
                 case EPriority.Normal:
                     if (UnHandledCommandListLow.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListLow;
+                        tempList = UnHandledCommandListLow;
                         tempPriority = EPriority.Low;
                     }
                     else if (UnHandledCommandListHigh.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListHigh;
+                        tempList = UnHandledCommandListHigh;
                         tempPriority = EPriority.High;
                     }
                     else if (UnHandledCommandListNormal.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListNormal;
+                        tempList = UnHandledCommandListNormal;
                         tempPriority = EPriority.Normal;
                     }
                     break;
@@ -240,17 +240,17 @@ namespace DeviceCommunication
                 case EPriority.Low:
                     if (UnHandledCommandListHigh.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListHigh;
+                        tempList = UnHandledCommandListHigh;
                         tempPriority = EPriority.High;
                     }
                     else if (UnHandledCommandListNormal.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListNormal;
+                        tempList = UnHandledCommandListNormal;
                         tempPriority = EPriority.Normal;
                     }
                     else if (UnHandledCommandListLow.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListLow;
+                        tempList = UnHandledCommandListLow;
                         tempPriority = EPriority.Low;
                     }
                     break;
@@ -258,17 +258,17 @@ namespace DeviceCommunication
                 default:
                     if (UnHandledCommandListHigh.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListHigh;
+                        tempList = UnHandledCommandListHigh;
                         tempPriority = EPriority.High;
                     }
                     else if (UnHandledCommandListNormal.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListNormal;
+                        tempList = UnHandledCommandListNormal;
                         tempPriority = EPriority.Normal;
                     }
                     else if (UnHandledCommandListLow.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListLow;
+                        tempList = UnHandledCommandListLow;
                         tempPriority = EPriority.Low;
                     }
                     break;
@@ -276,15 +276,15 @@ namespace DeviceCommunication
 
             // Both flags are checked because IsBusy covers the gap between RunWorkerAsync and
             // DoWork starting, and the worker flag covers the run itself.
-            if ((tempListHigh != null) && !this.IsBusy && !this._BackgroundWorker.IsBusy)
+            if ((tempList != null) && !this.IsBusy && !this._BackgroundWorker.IsBusy)
             {
                 ICompositeCommand rootCommand = null;
                 // A failed removal leaves rootCommand null; the status still reports Successful
                 // and no worker is started.
                 try
                 {
-                    rootCommand = tempListHigh[0];
-                    tempListHigh.RemoveAt(0);
+                    rootCommand = tempList[0];
+                    tempList.RemoveAt(0);
                 }
                 catch
                 {
