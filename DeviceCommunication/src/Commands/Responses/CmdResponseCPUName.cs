@@ -23,8 +23,8 @@ namespace DeviceCommunication.Commands.Responses
                 case ((byte)ERespondByte.ACK):
                     // The name ends at the first zero byte from index 4 on; with no zero it runs
                     // to the end of the buffer.
-                    int ByteValue = Array.IndexOf(receivedData, (byte)0, 4);
-                    int CPUNameLength =  (ByteValue != -1 ? ByteValue : receivedData.Length) - 4;
+                    int nameEnd = Array.IndexOf(receivedData, (byte)0, 4);
+                    int CPUNameLength =  (nameEnd != -1 ? nameEnd : receivedData.Length) - 4;
                     CPUNameData.CPUName = System.Text.Encoding.ASCII.GetString(receivedData, 4, CPUNameLength);
                     ResponseType = EResponse.Success;
                     break;
