@@ -117,7 +117,7 @@ namespace DeviceCommunication
 
         public float ConvertFloatValue 
         {
-            get { return (float)_FValue; }
+            get { return _FValue; }
             set { _FValue = value; }
         
         }

@@ -25,7 +25,7 @@ namespace DeviceCommunication.Commands.Responses
       protected void HandleNAKResponse(ref byte[] receivedData)
       {
          ResponseType = EResponse.NAK;
-         ErrorCode = (uint)receivedData[4];
+         ErrorCode = receivedData[4];
       }
 
         #region ICmdResponse Members
