@@ -174,11 +174,10 @@ namespace DeviceCommunication
       /// </summary>
       public bool ValidateConnection()
       {
-         Boolean bStatus = true;
          if (!IsSerialOpen)
             return SerialPortOpen();
 
-         return bStatus;
+         return true;
       }
 
       #endregion
