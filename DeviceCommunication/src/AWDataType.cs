@@ -148,7 +148,7 @@ namespace DeviceCommunication
         public override string ToString()
         {
             // Stays empty when the type or display mode matches no case.
-            string tmp = "";
+            string text = "";
 
             switch (this._DataType)
             {
@@ -156,10 +156,10 @@ namespace DeviceCommunication
                     switch (this._ShowMode)
                     {
                         case EShowMode.Normal:
-                            tmp = this.BoolValue.ToString();
+                            text = this.BoolValue.ToString();
                             break;
                         case EShowMode.Hex:
-                            tmp = "0x" + this.ByteValue.ToString("X2");
+                            text = "0x" + this.ByteValue.ToString("X2");
                             break;
                     }
                     break;
@@ -167,10 +167,10 @@ namespace DeviceCommunication
                     switch (this._ShowMode)
                     {
                         case EShowMode.Normal:
-                            tmp = this.SByteValue.ToString();
+                            text = this.SByteValue.ToString();
                             break;
                         case EShowMode.Hex:
-                            tmp = "0x" + this.SByteValue.ToString("X2");
+                            text = "0x" + this.SByteValue.ToString("X2");
                             break;
                     }
                     break;
@@ -178,10 +178,10 @@ namespace DeviceCommunication
                     switch (this._ShowMode)
                     {
                         case EShowMode.Normal:
-                            tmp = this.ByteValue.ToString();
+                            text = this.ByteValue.ToString();
                             break;
                         case EShowMode.Hex:
-                            tmp = "0x" + this.SByteValue.ToString("X2");
+                            text = "0x" + this.SByteValue.ToString("X2");
                             break;
                     }
                     break;
@@ -189,12 +189,12 @@ namespace DeviceCommunication
                     switch (this._ShowMode)
                     {
                         case EShowMode.Normal:
-                            tmp = this.Int16Value.ToString();
+                            text = this.Int16Value.ToString();
                             break;
                         case EShowMode.Hex:
                             // X2 sets a minimum of two hex digits, so larger values print at full
                             // width, for example 0x1234.
-                            tmp = "0x" + this.UInt16Value.ToString("X2");
+                            text = "0x" + this.UInt16Value.ToString("X2");
                             break;
                     }
                     break;
@@ -202,10 +202,10 @@ namespace DeviceCommunication
                     switch (this._ShowMode)
                     {
                         case EShowMode.Normal:
-                            tmp = this.UInt16Value.ToString();
+                            text = this.UInt16Value.ToString();
                             break;
                         case EShowMode.Hex:
-                            tmp = "0x" + this.UInt16Value.ToString("X2");
+                            text = "0x" + this.UInt16Value.ToString("X2");
                             break;
                     }
                     break;
@@ -213,10 +213,10 @@ namespace DeviceCommunication
                     switch (this._ShowMode)
                     {
                         case EShowMode.Normal:
-                            tmp = this.Int32Value.ToString();
+                            text = this.Int32Value.ToString();
                             break;
                         case EShowMode.Hex:
-                            tmp = "0x" + this.UInt32Value.ToString("X2");
+                            text = "0x" + this.UInt32Value.ToString("X2");
                             break;
                     }
                     break;
@@ -224,10 +224,10 @@ namespace DeviceCommunication
                     switch (this._ShowMode)
                     {
                         case EShowMode.Normal:
-                            tmp = this.UInt32Value.ToString();
+                            text = this.UInt32Value.ToString();
                             break;
                         case EShowMode.Hex:
-                            tmp = "0x" + this.UInt32Value.ToString("X2");
+                            text = "0x" + this.UInt32Value.ToString("X2");
                             break;
                     }
                     break;
@@ -236,16 +236,16 @@ namespace DeviceCommunication
                     {
                         case EShowMode.Normal:
                             // Shows the float; the hex form shows its raw bits.
-                            tmp = this.FloatValue.ToString();
+                            text = this.FloatValue.ToString();
                             break;
                         case EShowMode.Hex:
-                            tmp = "0x" + this.UInt32Value.ToString("X2");
+                            text = "0x" + this.UInt32Value.ToString("X2");
                             break;
                     }
                     break;
             }
 
-            return tmp;
+            return text;
         }
     }
 }
