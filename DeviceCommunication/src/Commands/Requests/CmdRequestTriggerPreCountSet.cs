@@ -12,8 +12,8 @@ namespace DeviceCommunication.Commands.Requests
         }
 
         /// <summary>
-        /// The count goes in bytes 4-7, little-endian on Windows; the read-back handler returns
-        /// only one byte of it.
+        /// The count goes in bytes 4-7, little-endian on Windows; the read-back handler reads the
+        /// same four bytes.
         /// </summary>
         protected override void FillRequestData(ref byte[] TempData)
         {
