@@ -418,7 +418,7 @@ namespace DeviceCommunication
         /// Polls until exactly count bytes have arrived. The timeout is measured from the start of
         /// the call, not from the last byte received.
         /// </summary>
-        private int SyncRead(SerialPort port, byte[] buffer, int offset, int count, int millisecondesTimeout)
+        private int SyncRead(SerialPort port, byte[] buffer, int offset, int count, int millisecondsTimeout)
         {
             Stopwatch timeoutWatch = new Stopwatch();
             timeoutWatch.Start();
@@ -438,7 +438,7 @@ namespace DeviceCommunication
                 }
                 else
                 {
-                    if(timeoutWatch.ElapsedMilliseconds > millisecondesTimeout)
+                    if(timeoutWatch.ElapsedMilliseconds > millisecondsTimeout)
                     {
                         throw new TimeoutException();
                     }
@@ -454,7 +454,7 @@ namespace DeviceCommunication
         /// Returns a buffer of preAmbleSize + messageSize bytes with the first preAmbleSize bytes
         /// left empty for the caller to fill.
         /// </summary>
-        private byte[] SyncReadMessage(SerialPort port, int preAmbleSize, int messageSize, int millisecondesTimeout)
+        private byte[] SyncReadMessage(SerialPort port, int preAmbleSize, int messageSize, int millisecondsTimeout)
         {
             Stopwatch timeoutWatch = new Stopwatch();
             timeoutWatch.Start();
@@ -482,7 +482,7 @@ namespace DeviceCommunication
                 }
                 else
                 {
-                    if (timeoutWatch.ElapsedMilliseconds > millisecondesTimeout)
+                    if (timeoutWatch.ElapsedMilliseconds > millisecondsTimeout)
                     {
                         throw new TimeoutException();
                     }

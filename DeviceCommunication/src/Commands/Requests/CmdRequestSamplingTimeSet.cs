@@ -19,11 +19,11 @@ namespace DeviceCommunication.Commands.Requests
         protected override void FillRequestData(ref byte[] TempData)
         {
             CmdInputSamplingTimeSet tmpCommandInput = (CmdInputSamplingTimeSet)base.CommandInput;
-            Byte[] smplingTimeBytes = BitConverter.GetBytes(tmpCommandInput.SamplingTime);
-            TempData[4] = smplingTimeBytes[0];
-            TempData[5] = smplingTimeBytes[1];
-            TempData[6] = smplingTimeBytes[2];
-            TempData[7] = smplingTimeBytes[3];
+            Byte[] samplingTimeBytes = BitConverter.GetBytes(tmpCommandInput.SamplingTime);
+            TempData[4] = samplingTimeBytes[0];
+            TempData[5] = samplingTimeBytes[1];
+            TempData[6] = samplingTimeBytes[2];
+            TempData[7] = samplingTimeBytes[3];
         }
     }
 }
