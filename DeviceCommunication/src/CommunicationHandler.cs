@@ -179,24 +179,24 @@ namespace DeviceCommunication
         private EExecutionStatus ExecutePending()
         {
             EPriority tempPriority = EPriority.None;
-            List<ICompositeCommand> tempListHigh = null;
+            List<ICompositeCommand> tempList = null;
             EExecutionStatus returnStatus = EExecutionStatus.Busy;
             switch (currentPriority)
             {
                 case EPriority.None:
                     if (UnHandledCommandListHigh.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListHigh;
+                        tempList = UnHandledCommandListHigh;
                         tempPriority = EPriority.High;
                     }
                     else if (UnHandledCommandListNormal.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListNormal;
+                        tempList = UnHandledCommandListNormal;
                         tempPriority = EPriority.Normal;
                     }
                     else if (UnHandledCommandListLow.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListLow;
+                        tempList = UnHandledCommandListLow;
                         tempPriority = EPriority.Low;
                     }
                     break;
@@ -204,17 +204,17 @@ namespace DeviceCommunication
                 case EPriority.High:
                     if (UnHandledCommandListNormal.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListNormal;
+                        tempList = UnHandledCommandListNormal;
                         tempPriority = EPriority.Normal;
                     }
                     else if (UnHandledCommandListLow.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListLow;
+                        tempList = UnHandledCommandListLow;
                         tempPriority = EPriority.Low;
                     }
                     else if (UnHandledCommandListHigh.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListHigh;
+                        tempList = UnHandledCommandListHigh;
                         tempPriority = EPriority.High;
                     }
                     break;
@@ -222,17 +222,17 @@ namespace DeviceCommunication
                 case EPriority.Normal:
                     if (UnHandledCommandListLow.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListLow;
+                        tempList = UnHandledCommandListLow;
                         tempPriority = EPriority.Low;
                     }
                     else if (UnHandledCommandListHigh.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListHigh;
+                        tempList = UnHandledCommandListHigh;
                         tempPriority = EPriority.High;
                     }
                     else if (UnHandledCommandListNormal.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListNormal;
+                        tempList = UnHandledCommandListNormal;
                         tempPriority = EPriority.Normal;
                     }
                     break;
@@ -240,17 +240,17 @@ namespace DeviceCommunication
                 case EPriority.Low:
                     if (UnHandledCommandListHigh.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListHigh;
+                        tempList = UnHandledCommandListHigh;
                         tempPriority = EPriority.High;
                     }
                     else if (UnHandledCommandListNormal.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListNormal;
+                        tempList = UnHandledCommandListNormal;
                         tempPriority = EPriority.Normal;
                     }
                     else if (UnHandledCommandListLow.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListLow;
+                        tempList = UnHandledCommandListLow;
                         tempPriority = EPriority.Low;
                     }
                     break;
@@ -258,17 +258,17 @@ namespace DeviceCommunication
                 default:
                     if (UnHandledCommandListHigh.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListHigh;
+                        tempList = UnHandledCommandListHigh;
                         tempPriority = EPriority.High;
                     }
                     else if (UnHandledCommandListNormal.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListNormal;
+                        tempList = UnHandledCommandListNormal;
                         tempPriority = EPriority.Normal;
                     }
                     else if (UnHandledCommandListLow.Count > 0)
                     {
-                        tempListHigh = UnHandledCommandListLow;
+                        tempList = UnHandledCommandListLow;
                         tempPriority = EPriority.Low;
                     }
                     break;
@@ -276,15 +276,15 @@ namespace DeviceCommunication
 
             // Both flags are checked because IsBusy covers the gap between RunWorkerAsync and
             // DoWork starting, and the worker flag covers the run itself.
-            if ((tempListHigh != null) && !this.IsBusy && !this._BackgroundWorker.IsBusy)
+            if ((tempList != null) && !this.IsBusy && !this._BackgroundWorker.IsBusy)
             {
                 ICompositeCommand rootCommand = null;
                 // A failed removal leaves rootCommand null; the status still reports Successful
                 // and no worker is started.
                 try
                 {
-                    rootCommand = tempListHigh[0];
-                    tempListHigh.RemoveAt(0);
+                    rootCommand = tempList[0];
+                    tempList.RemoveAt(0);
                 }
                 catch
                 {
@@ -418,7 +418,7 @@ namespace DeviceCommunication
         /// Polls until exactly count bytes have arrived. The timeout is measured from the start of
         /// the call, not from the last byte received.
         /// </summary>
-        private int SyncRead(SerialPort port, byte[] buffer, int offset, int count, int millisecondesTimeout)
+        private int SyncRead(SerialPort port, byte[] buffer, int offset, int count, int millisecondsTimeout)
         {
             Stopwatch timeoutWatch = new Stopwatch();
             timeoutWatch.Start();
@@ -438,7 +438,7 @@ namespace DeviceCommunication
                 }
                 else
                 {
-                    if(timeoutWatch.ElapsedMilliseconds > millisecondesTimeout)
+                    if(timeoutWatch.ElapsedMilliseconds > millisecondsTimeout)
                     {
                         throw new TimeoutException();
                     }
@@ -454,7 +454,7 @@ namespace DeviceCommunication
         /// Returns a buffer of preAmbleSize + messageSize bytes with the first preAmbleSize bytes
         /// left empty for the caller to fill.
         /// </summary>
-        private byte[] SyncReadMessage(SerialPort port, int preAmbleSize, int messageSize, int millisecondesTimeout)
+        private byte[] SyncReadMessage(SerialPort port, int preAmbleSize, int messageSize, int millisecondsTimeout)
         {
             Stopwatch timeoutWatch = new Stopwatch();
             timeoutWatch.Start();
@@ -482,7 +482,7 @@ namespace DeviceCommunication
                 }
                 else
                 {
-                    if (timeoutWatch.ElapsedMilliseconds > millisecondesTimeout)
+                    if (timeoutWatch.ElapsedMilliseconds > millisecondsTimeout)
                     {
                         throw new TimeoutException();
                     }
@@ -549,17 +549,17 @@ namespace DeviceCommunication
                         // 0xA0 and 0xC0 frames carry one length byte; 0x55 frames carry a
                         // four-byte length. Any other type leaves this null and the next read
                         // throws, which counts as a communication error.
-                        byte[] responseSize = responseType[0] == 0xA0 || responseType[0] == 0xC0 ? new byte[1] :
-                                              responseType[0] == 0x55                            ? new byte[4] :
-                                                                                                   null;
+                        byte[] responseSize = responseType[0] == (byte)ERespondByte.ACK || responseType[0] == (byte)ERespondByte.NAK ? new byte[1] :
+                                              responseType[0] == (byte)ERespondByte.STX                                              ? new byte[4] :
+                                                                                                                                   null;
                         SyncRead(_SerialCommunication.SerialPort, responseSize, 0, responseSize.Length, 50);
 
                         // The 0xA0 and 0xC0 frames always carry 15 body bytes; the 0x55 length is
                         // read little-endian on the usual platform. A length above int.MaxValue
                         // becomes negative through the cast and is rejected below.
-                        int messageSize = responseType[0] == 0xA0 || responseType[0] == 0xC0 ? 15 :
-                                          responseType[0] == 0x55                            ? (int)BitConverter.ToUInt32(responseSize, 0) :
-                                                                                               0;
+                        int messageSize = responseType[0] == (byte)ERespondByte.ACK || responseType[0] == (byte)ERespondByte.NAK ? 15 :
+                                          responseType[0] == (byte)ERespondByte.STX                                              ? (int)BitConverter.ToUInt32(responseSize, 0) :
+                                                                                                                               0;
 
                         int preAmbleSize = responseType.Length + responseSize.Length;
                         // Rejecting lengths that would overflow preamble + message keeps the
