@@ -390,9 +390,9 @@ namespace IncircuitScope
 				cmb_CH7_Variable.DataSource = null;
 				cmb_CH8_Variable.DataSource = null;
 				RoughScopeWindow.LoadFile osc = (RoughScopeWindow.LoadFile)e;
-				string wdFile = osc.FilePath;
+				string csv1File = osc.FilePath;
 
-				LoadApplicationSettingsForWd6File(wdFile);
+				LoadApplicationSettingsForCsv1File(csv1File);
 			}
 			catch { }
 		}

@@ -13,7 +13,7 @@ namespace IncircuitScope
         /// must already hold the session. The file at FilePath is read only for the samples, the
         /// zoom and LoadCsv flags, and ESamplePoints.
         /// </summary>
-        private void LoadApplicationSettingsForWd6File(string FilePath)
+        private void LoadApplicationSettingsForCsv1File(string FilePath)
         {
             // Existing variable tables are emptied before the loaded channel variables are
             // selected.

@@ -247,7 +247,7 @@ namespace IncircuitScope
                 cmb_CH6_Variable.DataSource = null;
                 cmb_CH7_Variable.DataSource = null;
                 cmb_CH8_Variable.DataSource = null;
-                LoadApplicationSettingsForWd6File(fileName);
+                LoadApplicationSettingsForCsv1File(fileName);
             }
             catch
             {
