@@ -9,7 +9,7 @@ namespace IncircuitScope
 		/// <summary>
 		/// Every channel's zoom check boxes and colour swatches share single handlers.
 		/// </summary>
-		private void InitializeComponentPart4()
+		private void InitializeComponentChannelSettingsTabs()
 		{
 			label118.Location = new Point(28, 220);
 			label118.Name = "label118";

@@ -12,11 +12,11 @@ namespace IncircuitScope
 {
 public partial class IncircuitScopeMDI : System.Windows.Forms.Form
 {
-        #region Indent Part 5
+        #region Scope window toolstrip and control window
         /// <summary>
         /// Initialize Components during Loading of the main window
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeComponentControlWindow()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IncircuitScopeMDI));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -13,7 +13,7 @@ namespace IncircuitScope
     /// </summary>
     public partial class IncircuitScopeMDI : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart3() {
+        private void InitializeComponentZoomWindowTabs() {
             this.lbl_Main1_CH1_Var.Location = new System.Drawing.Point(93, 137);
             this.lbl_Main1_CH1_Var.Name = "lbl_Main1_CH1_Var";
             this.lbl_Main1_CH1_Var.Size = new System.Drawing.Size(96, 14);

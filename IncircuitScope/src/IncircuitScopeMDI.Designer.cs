@@ -1199,10 +1199,10 @@ namespace IncircuitScope {
 			this.dcID.ColumnName = "ID";
 			this.dcID.DataType = typeof(byte);
 			
-			this.InitializeComponentPart2();
-			this.InitializeComponentPart3();
-			this.InitializeComponentPart4();
-			this.InitializeComponentPart5();
+			this.InitializeComponentRoughScopeTab();
+			this.InitializeComponentZoomWindowTabs();
+			this.InitializeComponentChannelSettingsTabs();
+			this.InitializeComponentControlWindow();
 		}
 	}
 }
