@@ -638,7 +638,6 @@ namespace IncircuitScope
         private IKeyBoardInput GetMSWKeyBoardInputHandler(IKeyBoardInput nextKeyStrokeHandler)
         {
             MainScopeWindowCommandHandler mswCmds = new MainScopeWindowCommandHandler(nextKeyStrokeHandler);
-            // 1. Project 75, Issue #25
             mswCmds.RegisterRequest(Keys.LButton | Keys.ShiftKey | Keys.Space | Keys.Alt, new DelKeyBoardRequestHandler(_RoughScopeWindow.CheckZoomWindow1));
             // Keys are bit flags, so these sums name digit keys. LButton|ShiftKey|Space on the
             // line above is 1+16+32 = 49 = Keys.D1, so Alt+1 picks zoom window 1. This line gives
@@ -650,7 +649,6 @@ namespace IncircuitScope
             mswCmds.RegisterRequest(Keys.Right, new DelKeyBoardRequestHandler(_RoughScopeWindow.MoveSelectedZoomWindowRight));
             mswCmds.RegisterRequest(Keys.Left, new DelKeyBoardRequestHandler(_RoughScopeWindow.MoveSelectedZoomWindowLeft));
 
-            // 2. Test #137
             mswCmds.RegisterRequest(Keys.LButton | Keys.RButton | Keys.MButton | Keys.Space | Keys.Shift, new DelKeyBoardRequestHandler(_RoughScopeWindow.ZoomOut));
             // This is 1+4+32 = 37 = Keys.Left, so Shift+Left zooms in. The line above sums to 39 =
             // Keys.Right, so Shift+Right zooms out. The Shift bit keeps these apart from the plain
@@ -676,7 +674,6 @@ namespace IncircuitScope
             wcsCmds.RegisterRequest(Keys.Up, new DelKeyBoardRequestHandler(DecrementValDiv));
             wcsCmds.RegisterRequest(Keys.Down, new DelKeyBoardRequestHandler(IncrementValDiv));
 
-            // CR #149.1
             wcsCmds.RegisterRequest(Keys.M, new DelKeyBoardRequestHandler(ProcessKeyStrokeM));
             wcsCmds.RegisterRequest(Keys.M | Keys.Shift, new DelKeyBoardRequestHandler(ProcessKeyStrokeShiftM));
             wcsCmds.RegisterRequest(Keys.E, new DelKeyBoardRequestHandler(ProcessKeyStrokeE));
@@ -730,7 +727,6 @@ namespace IncircuitScope
             this.keyStrokeProcessor = wcsCmds;
         }
 
-        //CR #145.2
         private void ProcessSpaceBarKey()
         {
             // Space flips focus between the rough scope window and the settings form. With any
@@ -789,7 +785,7 @@ namespace IncircuitScope
             }
         }
 
-        #region CR#149.1
+        #region Trigger mode, edge and source keys
 
         private void ProcessKeyStrokeM()
         {
