@@ -363,7 +363,7 @@ namespace IncircuitScope
                                         strMsg += "\r\nTarget CPU Lib Version  : ";
                                         // A library version that is empty after trimming is shown
                                         // as "No Connection".
-                                        strMsg += libVersion.Version.ToString().Trim() == string.Empty ? "No Connection" : libVersion.Version;
+                                        strMsg += libVersion.Version.Trim() == string.Empty ? "No Connection" : libVersion.Version;
                                         break;
                                     default:
                                         break;

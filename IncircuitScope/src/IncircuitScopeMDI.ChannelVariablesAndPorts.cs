@@ -29,7 +29,7 @@ namespace IncircuitScope
             if (clrPicker.ShowDialog() == DialogResult.OK)
             {
                 int chIndex = -1;
-                if (lbl.Name.ToString() == "lbl_CH1_Clr" || lbl.Name.ToString() == "lbl_CS_Ch1Clr")
+                if (lbl.Name == "lbl_CH1_Clr" || lbl.Name == "lbl_CS_Ch1Clr")
                 {
                     chIndex = 0;
                     // The colour is stored first. Both labels and every scope then read it back
@@ -40,7 +40,7 @@ namespace IncircuitScope
                     lbl_CH1_Clr.BackColor = lbl_CS_Ch1Clr.BackColor =
                         AWatcherPlusSettings.Settings.ChannelSettings[0].ChannelColor.ToColor();
                 }
-                else if (lbl.Name.ToString() == "lbl_CH2_Clr" || lbl.Name.ToString() == "lbl_CS_Ch2Clr")
+                else if (lbl.Name == "lbl_CH2_Clr" || lbl.Name == "lbl_CS_Ch2Clr")
                 {
                     chIndex = 1;
                     AWatcherPlusSettings.Settings.ChannelSettings[1].ChannelColor =
@@ -48,7 +48,7 @@ namespace IncircuitScope
                     lbl_CH2_Clr.BackColor = lbl_CS_Ch2Clr.BackColor =
                         AWatcherPlusSettings.Settings.ChannelSettings[1].ChannelColor.ToColor();
                 }
-                else if (lbl.Name.ToString() == "lbl_CH3_Clr" || lbl.Name.ToString() == "lbl_CS_Ch3Clr")
+                else if (lbl.Name == "lbl_CH3_Clr" || lbl.Name == "lbl_CS_Ch3Clr")
                 {
                     chIndex = 2;
                     AWatcherPlusSettings.Settings.ChannelSettings[2].ChannelColor =
@@ -56,7 +56,7 @@ namespace IncircuitScope
                     lbl_CH3_Clr.BackColor = lbl_CS_Ch3Clr.BackColor =
                         AWatcherPlusSettings.Settings.ChannelSettings[2].ChannelColor.ToColor();
                 }
-                else if (lbl.Name.ToString() == "lbl_CH4_Clr" || lbl.Name.ToString() == "lbl_CS_Ch4Clr")
+                else if (lbl.Name == "lbl_CH4_Clr" || lbl.Name == "lbl_CS_Ch4Clr")
                 {
                     chIndex = 3;
                     AWatcherPlusSettings.Settings.ChannelSettings[3].ChannelColor =
@@ -64,7 +64,7 @@ namespace IncircuitScope
                     lbl_CH4_Clr.BackColor = lbl_CS_Ch4Clr.BackColor =
                         AWatcherPlusSettings.Settings.ChannelSettings[3].ChannelColor.ToColor();
                 }
-                else if (lbl.Name.ToString() == "lbl_CH5_Clr" || lbl.Name.ToString() == "lbl_CS_Ch5Clr")
+                else if (lbl.Name == "lbl_CH5_Clr" || lbl.Name == "lbl_CS_Ch5Clr")
                 {
                     chIndex = 4;
                     AWatcherPlusSettings.Settings.ChannelSettings[4].ChannelColor =
@@ -72,7 +72,7 @@ namespace IncircuitScope
                     lbl_CH5_Clr.BackColor = lbl_CS_Ch5Clr.BackColor =
                         AWatcherPlusSettings.Settings.ChannelSettings[4].ChannelColor.ToColor();
                 }
-                else if (lbl.Name.ToString() == "lbl_CH6_Clr" || lbl.Name.ToString() == "lbl_CS_Ch6Clr")
+                else if (lbl.Name == "lbl_CH6_Clr" || lbl.Name == "lbl_CS_Ch6Clr")
                 {
                     chIndex = 5;
                     AWatcherPlusSettings.Settings.ChannelSettings[5].ChannelColor =
@@ -80,7 +80,7 @@ namespace IncircuitScope
                     lbl_CH6_Clr.BackColor = lbl_CS_Ch6Clr.BackColor =
                         AWatcherPlusSettings.Settings.ChannelSettings[5].ChannelColor.ToColor();
                 }
-                else if (lbl.Name.ToString() == "lbl_CH7_Clr" || lbl.Name.ToString() == "lbl_CS_Ch7Clr")
+                else if (lbl.Name == "lbl_CH7_Clr" || lbl.Name == "lbl_CS_Ch7Clr")
                 {
                     chIndex = 6;
                     AWatcherPlusSettings.Settings.ChannelSettings[6].ChannelColor =
@@ -88,7 +88,7 @@ namespace IncircuitScope
                     lbl_CH7_Clr.BackColor = lbl_CS_Ch7Clr.BackColor =
                         AWatcherPlusSettings.Settings.ChannelSettings[6].ChannelColor.ToColor();
                 }
-                else if (lbl.Name.ToString() == "lbl_CH8_Clr" || lbl.Name.ToString() == "lbl_CS_Ch8Clr")
+                else if (lbl.Name == "lbl_CH8_Clr" || lbl.Name == "lbl_CS_Ch8Clr")
                 {
                     chIndex = 7;
                     AWatcherPlusSettings.Settings.ChannelSettings[7].ChannelColor =
@@ -125,7 +125,7 @@ namespace IncircuitScope
             {
                 try
                 {
-                    FillChannelVariable(((ComboBox)sender).Name.Trim(), ((ComboBox)sender).Text.Trim().ToString());
+                    FillChannelVariable(((ComboBox)sender).Name.Trim(), ((ComboBox)sender).Text.Trim());
                     TriggerLevelChanged();
 
                     // Tag must be the zero-based channel number as an int, and SelectedValue the

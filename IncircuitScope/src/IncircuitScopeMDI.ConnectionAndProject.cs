@@ -167,7 +167,7 @@ namespace IncircuitScope
             toolStripStatusConnection.Text = "Connecting";
             toolStripStatusConnection.Image = Resources.Connection_Not;
 
-            AWatcherPlusSettings.Settings.PortSettings.PortName = tsComboSerialPorts.Text.Trim().ToString();
+            AWatcherPlusSettings.Settings.PortSettings.PortName = tsComboSerialPorts.Text.Trim();
             _CommunicationHandler.PortName = AWatcherPlusSettings.Settings.PortSettings.PortName;
             _CommunicationHandler.BaudRate = AWatcherPlusSettings.Settings.PortSettings.BaudRate;
             _CommunicationHandler.DisConnect();

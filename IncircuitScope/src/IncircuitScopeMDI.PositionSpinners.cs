@@ -20,7 +20,7 @@ namespace IncircuitScope
         {
             // The handler works through sender, so any channel combobox can use it. Only an
             // emptied text is handled; other text is ignored.
-            if (((ComboBox)sender).Text.ToString() == string.Empty)
+            if (((ComboBox)sender).Text == string.Empty)
             {
                 try
                 {

@@ -26,7 +26,7 @@ namespace IncircuitScope
         {
             #region Trigger Setting
             //For Rough Expandableoption
-            switch (cmb_R_Source.Text.Trim().ToString())
+            switch (cmb_R_Source.Text.Trim())
             {
                 // The trimmed combo text must match these labels exactly. Any other text,
                 // including empty, leaves the previously saved TriggerSource unchanged.
@@ -147,14 +147,14 @@ namespace IncircuitScope
 
             // ValuePerDivision1 keeps the text as shown. The numeric ValuePerDivision below comes
             // only from a selected WDataParse item.
-            AWatcherPlusSettings.Settings.ChannelSettings[0].ValuePerDivision1 = UD_CH1_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[1].ValuePerDivision1 = UD_CH2_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[2].ValuePerDivision1 = UD_CH3_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[3].ValuePerDivision1 = UD_CH4_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[4].ValuePerDivision1 = UD_CH5_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[5].ValuePerDivision1 = UD_CH6_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[6].ValuePerDivision1 = UD_CH7_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[7].ValuePerDivision1 = UD_CH8_ValDiv.Text.ToString();
+            AWatcherPlusSettings.Settings.ChannelSettings[0].ValuePerDivision1 = UD_CH1_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[1].ValuePerDivision1 = UD_CH2_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[2].ValuePerDivision1 = UD_CH3_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[3].ValuePerDivision1 = UD_CH4_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[4].ValuePerDivision1 = UD_CH5_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[5].ValuePerDivision1 = UD_CH6_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[6].ValuePerDivision1 = UD_CH7_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[7].ValuePerDivision1 = UD_CH8_ValDiv.Text;
 
             WDataParse _WData1 = null;
 
@@ -318,13 +318,13 @@ namespace IncircuitScope
             ICommandInput commandInputdata = null;
 
             // A null result means the item name is not in Commands, and nothing is queued.
-            commandInputdata = Commands(_ToolStripItem.Name.ToString());
+            commandInputdata = Commands(_ToolStripItem.Name);
 
             if (commandInputdata != null)
             {
                 ICommand command = CommandFactory.GetCommand(commandInputdata);
 
-                command.Tag = _ToolStripItem.Name.ToString();
+                command.Tag = _ToolStripItem.Name;
 
                 compositeCommand.CommandList.Add(command);
 
@@ -550,7 +550,7 @@ namespace IncircuitScope
         {
             ICommandInput CommandInputdata = null;
 
-            switch (tooltipname.ToString())
+            switch (tooltipname)
             {
                 case "toolStripMenuItem_ScopeName":
                     {

@@ -281,7 +281,7 @@ namespace IncircuitScope
             {
                 case 0:
                 {
-                    if (cmb_CH1_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH1_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -292,7 +292,7 @@ namespace IncircuitScope
 
                 case 1:
                 {
-                    if (cmb_CH2_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH2_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -302,7 +302,7 @@ namespace IncircuitScope
 
                 case 2:
                 {
-                    if (cmb_CH3_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH3_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -312,7 +312,7 @@ namespace IncircuitScope
 
                 case 3:
                 {
-                    if (cmb_CH4_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH4_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -322,7 +322,7 @@ namespace IncircuitScope
 
                 case 4:
                 {
-                    if (cmb_CH5_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH5_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -332,7 +332,7 @@ namespace IncircuitScope
 
                 case 5:
                 {
-                    if (cmb_CH6_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH6_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -342,7 +342,7 @@ namespace IncircuitScope
 
                 case 6:
                 {
-                    if (cmb_CH7_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH7_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -352,7 +352,7 @@ namespace IncircuitScope
 
                 case 7:
                 {
-                    if (cmb_CH8_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH8_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -370,7 +370,7 @@ namespace IncircuitScope
                 {
                     case 0:
                     {
-                        if (cmb_CH1_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH1_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -381,7 +381,7 @@ namespace IncircuitScope
 
                     case 1:
                     {
-                        if (cmb_CH2_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH2_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -392,7 +392,7 @@ namespace IncircuitScope
 
                     case 2:
                     {
-                        if (cmb_CH3_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH3_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -403,7 +403,7 @@ namespace IncircuitScope
 
                     case 3:
                     {
-                        if (cmb_CH4_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH4_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -414,7 +414,7 @@ namespace IncircuitScope
 
                     case 4:
                     {
-                        if (cmb_CH5_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH5_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -425,7 +425,7 @@ namespace IncircuitScope
 
                     case 5:
                     {
-                        if (cmb_CH6_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH6_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -436,7 +436,7 @@ namespace IncircuitScope
 
                     case 6:
                     {
-                        if (cmb_CH7_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH7_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -447,7 +447,7 @@ namespace IncircuitScope
 
                     case 7:
                     {
-                        if (cmb_CH8_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH8_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
