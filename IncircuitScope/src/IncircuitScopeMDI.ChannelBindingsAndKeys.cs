@@ -179,7 +179,7 @@ namespace IncircuitScope
         {
             if (-1 != ChannelNo)
             {
-                ChannelOffsetValueChanged((uint)ChannelNo, (double)spinChannelOffset[ChannelNo].Value);
+                ChannelOffsetValueChanged((uint)ChannelNo, spinChannelOffset[ChannelNo].Value);
             }
         }
 
@@ -201,7 +201,7 @@ namespace IncircuitScope
         {
             // UD_Rough_Sample must be nonzero, because every division below uses it as the
             // divisor.
-            double minTimePerDiv = (double)this.UD_Rough_Sample.Value;
+            double minTimePerDiv = this.UD_Rough_Sample.Value;
             double maxTimePerDiv = g_Length * minTimePerDiv;
 
             // The bounds follow the current sample time and are set before Value. The widest
@@ -217,7 +217,7 @@ namespace IncircuitScope
 
             // The value is read back from the control, so whatever the control accepted after the
             // bounds change drives the record count.
-            double TimePerDiv = (double)spinMainSecPerDiv[WindoID].Value;
+            double TimePerDiv = spinMainSecPerDiv[WindoID].Value;
 
             // This counts records across all 10 divisions, not one. 0.0054 s/div * 10 / 0.001 s
             // gives 54 records.
@@ -1164,7 +1164,7 @@ namespace IncircuitScope
             // with a time other than 1 that ends past the maximum is not applied.
             if (time == (float)1 && maxWindow >= (float)spinTriggerPosition.Maximum)
             {
-                spinMainSecPerDiv[currWindow].Value = ((float)(float)spinTriggerPosition.Maximum - (float)spinMainPosition[currWindow].Value) / 10;
+                spinMainSecPerDiv[currWindow].Value = ((float)spinTriggerPosition.Maximum - (float)spinMainPosition[currWindow].Value) / 10;
             }
             else if (maxWindow <= (float)spinTriggerPosition.Maximum)
             {

@@ -530,7 +530,7 @@ namespace IncircuitScope {
 
                     if(eType == EDataTypes.BOOL) {
                         string[] bvals = { "0", "f", "false" };
-                        e.Value = bvals.Contains(strval.ToLower()) ? (double)0d : (double)1d;
+                        e.Value = bvals.Contains(strval.ToLower()) ? 0d : 1d;
                         e.ParsingApplied = true;
                     } else if(eType == EDataTypes.LOGIC) {
                         try {
@@ -540,7 +540,7 @@ namespace IncircuitScope {
                         }
                     }
                 } else {
-                    e.Value = (double)0d;
+                    e.Value = 0d;
                     e.ParsingApplied = true;
                 }
             }
@@ -641,7 +641,7 @@ namespace IncircuitScope {
 
                         ChannelValuePerDivisionChanged((uint)iCH, Counter.ValueDouble);
                     }
-                    ChannelOffsetValueChanged((uint)iCH, (double)spinChannelOffset[iCH].Value);
+                    ChannelOffsetValueChanged((uint)iCH, spinChannelOffset[iCH].Value);
                 }
             }
         }

@@ -278,34 +278,34 @@ namespace IncircuitScope
 			// The overview reports trigger position in its own units, and this scales it by the
 			// rough sample value. For example, a position of 100 at sample 20 is passed on as
 			// 2000.
-			TriggerPositionChanged((double)(args.TriggerPosition * UD_Rough_Sample.Value));
+			TriggerPositionChanged(args.TriggerPosition * UD_Rough_Sample.Value);
 		}
 
 		private void Zoom1PositionChanged_Event(object sender, EventArgs e)
 		{
 			OscilloscopeControl.Zoom1PositionArgs args = (OscilloscopeControl.Zoom1PositionArgs)e;
-			MainPositionChanged(0, (double)(args.Zoom1Position * UD_Rough_Sample.Value));
+			MainPositionChanged(0, args.Zoom1Position * UD_Rough_Sample.Value);
 			_MainScopeWindow[0].Oscilloscope.Refresh(); // Refresh for best update feeling when moving  in pixels in MainPositionChanged
 		}
 
 		private void Zoom2PositionChanged_Event(object sender, EventArgs e)
 		{
 			OscilloscopeControl.Zoom2PositionArgs args = (OscilloscopeControl.Zoom2PositionArgs)e;
-			MainPositionChanged(1, (double)(args.Zoom2Position * UD_Rough_Sample.Value));
+			MainPositionChanged(1, args.Zoom2Position * UD_Rough_Sample.Value);
 			_MainScopeWindow[1].Oscilloscope.Refresh();
 		}
 
 		private void Zoom3PositionChanged_Event(object sender, EventArgs e)
 		{
 			OscilloscopeControl.Zoom3PositionArgs args = (OscilloscopeControl.Zoom3PositionArgs)e;
-			MainPositionChanged(2, (double)(args.Zoom3Position * UD_Rough_Sample.Value));
+			MainPositionChanged(2, args.Zoom3Position * UD_Rough_Sample.Value);
 			_MainScopeWindow[2].Oscilloscope.Refresh();
 		}
 
 		private void Zoom4PositionChanged_Event(object sender, EventArgs e)
 		{
 			OscilloscopeControl.Zoom4PositionArgs args = (OscilloscopeControl.Zoom4PositionArgs)e;
-			MainPositionChanged(3, (double)(args.Zoom4Position * UD_Rough_Sample.Value));
+			MainPositionChanged(3, args.Zoom4Position * UD_Rough_Sample.Value);
 			_MainScopeWindow[3].Oscilloscope.Refresh();
 		}
 

@@ -68,15 +68,15 @@ namespace IncircuitScope
 
             for (int I=0;I<4;I++)
             {
-                MainSecPerDivChanged(I, (double)AWatcherPlusSettings.Settings.ChannelSettings[I].ValuePerDivision * sampleTime, false);
-                MainPositionChanged(I, (double)AWatcherPlusSettings.Settings.ChannelSettings[I].Position * sampleTime);
+                MainSecPerDivChanged(I, AWatcherPlusSettings.Settings.ChannelSettings[I].ValuePerDivision * sampleTime, false);
+                MainPositionChanged(I, AWatcherPlusSettings.Settings.ChannelSettings[I].Position * sampleTime);
             }
 
             // The level range is set before the saved level is assigned on the next line. It uses
             // the unsigned long type whatever data types the channels have.
             double triggerLevel = AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
             TriggerLevelMinMax(DeviceCommunication.EDataTypes.UINT32);
-            DUD_Rough_Level.Value = (double)AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
+            DUD_Rough_Level.Value = AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
             _Changelevel = true;
 
             // Selecting a variable can alter a channel's data type, so the current types are

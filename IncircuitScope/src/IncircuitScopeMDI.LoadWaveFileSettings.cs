@@ -340,7 +340,7 @@ namespace IncircuitScope
             // Set the trigger level up and down box
             DUD_Rough_Level.Minimum = -5e9;
             DUD_Rough_Level.Maximum = 5e9;
-            DUD_Rough_Level.Value = (double)AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
+            DUD_Rough_Level.Value = AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
             TriggerLevelChanged();
             _Changelevel = true;
 

@@ -198,52 +198,52 @@ namespace IncircuitScope
             #region Main
             #region Display
             //Display
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)0] = Chk_Main1_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)1] = Chk_Main2_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)2] = Chk_Main3_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)3] = Chk_Main4_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[0] = Chk_Main1_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[1] = Chk_Main2_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[2] = Chk_Main3_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[3] = Chk_Main4_CH1_Display.Checked;
 
 
             // The first index is the channel and the second is the main window, with window n+1
             // checkbox going to index n. For example, Chk_Main3_CH5 is stored in
             // ChannelSettings[4].DisplayOnMainWindow[2]. The blocks below write every pair,
             // including the four already written above.
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)0] = Chk_Main1_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[(int)0] = Chk_Main1_CH2_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[(int)0] = Chk_Main1_CH3_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[(int)0] = Chk_Main1_CH4_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[(int)0] = Chk_Main1_CH5_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[(int)0] = Chk_Main1_CH6_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[(int)0] = Chk_Main1_CH7_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[(int)0] = Chk_Main1_CH8_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[0] = Chk_Main1_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[0] = Chk_Main1_CH2_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[0] = Chk_Main1_CH3_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[0] = Chk_Main1_CH4_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[0] = Chk_Main1_CH5_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[0] = Chk_Main1_CH6_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[0] = Chk_Main1_CH7_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[0] = Chk_Main1_CH8_Display.Checked;
 
 
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)1] = Chk_Main2_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[(int)1] = Chk_Main2_CH2_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[(int)1] = Chk_Main2_CH3_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[(int)1] = Chk_Main2_CH4_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[(int)1] = Chk_Main2_CH5_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[(int)1] = Chk_Main2_CH6_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[(int)1] = Chk_Main2_CH7_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[(int)1] = Chk_Main2_CH8_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[1] = Chk_Main2_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[1] = Chk_Main2_CH2_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[1] = Chk_Main2_CH3_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[1] = Chk_Main2_CH4_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[1] = Chk_Main2_CH5_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[1] = Chk_Main2_CH6_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[1] = Chk_Main2_CH7_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[1] = Chk_Main2_CH8_Display.Checked;
 
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)2] = Chk_Main3_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[(int)2] = Chk_Main3_CH2_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[(int)2] = Chk_Main3_CH3_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[(int)2] = Chk_Main3_CH4_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[(int)2] = Chk_Main3_CH5_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[(int)2] = Chk_Main3_CH6_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[(int)2] = Chk_Main3_CH7_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[(int)2] = Chk_Main3_CH8_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[2] = Chk_Main3_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[2] = Chk_Main3_CH2_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[2] = Chk_Main3_CH3_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[2] = Chk_Main3_CH4_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[2] = Chk_Main3_CH5_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[2] = Chk_Main3_CH6_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[2] = Chk_Main3_CH7_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[2] = Chk_Main3_CH8_Display.Checked;
 
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)3] = Chk_Main4_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[(int)3] = Chk_Main4_CH2_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[(int)3] = Chk_Main4_CH3_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[(int)3] = Chk_Main4_CH4_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[(int)3] = Chk_Main4_CH5_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[(int)3] = Chk_Main4_CH6_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[(int)3] = Chk_Main4_CH7_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[(int)3] = Chk_Main4_CH8_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[3] = Chk_Main4_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[3] = Chk_Main4_CH2_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[3] = Chk_Main4_CH3_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[3] = Chk_Main4_CH4_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[3] = Chk_Main4_CH5_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[3] = Chk_Main4_CH6_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[3] = Chk_Main4_CH7_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[3] = Chk_Main4_CH8_Display.Checked;
 
             #endregion Display
 
@@ -264,7 +264,7 @@ namespace IncircuitScope
             // between unsigned integers, so the result is truncated: a position of 0.001 gives
             // 1000 / 20 = 50. A sampling value that rounds to 0 makes this division throw.
             AWatcherPlusSettings.Settings.TriggerSettings.TriggerPosition = (uint)Math.Round(spinTriggerPosition.Value * 1000000f) / AWatcherPlusSettings.Settings.DataAquisitionSettings.SamplingTime;
-            AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel = (double)DUD_Rough_Level.Value;
+            AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel = DUD_Rough_Level.Value;
             #endregion RoughWindow Setting
             #region MainWindow Setting
             int i;

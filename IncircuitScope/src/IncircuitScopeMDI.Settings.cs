@@ -222,10 +222,10 @@ namespace IncircuitScope
                             _MainScopeWindow[2].Oscilloscope.TriggerSource = (byte)cmb_R_Source.SelectedIndex;
                             _MainScopeWindow[3].Oscilloscope.TriggerSource = (byte)cmb_R_Source.SelectedIndex;
 
-                            _RoughScopeWindow.Oscilloscope.TriggerLevel = (double)DUD_Rough_Level.Value;
+                            _RoughScopeWindow.Oscilloscope.TriggerLevel = DUD_Rough_Level.Value;
                             for (int i = 0; i < MainWindowCount; i++)
                             {
-                                _MainScopeWindow[i].Oscilloscope.TriggerLevel = (double)DUD_Rough_Level.Value;
+                                _MainScopeWindow[i].Oscilloscope.TriggerLevel = DUD_Rough_Level.Value;
                             }
                         }
                         InvalidateOscilloscope();
@@ -652,7 +652,7 @@ namespace IncircuitScope
 
         private void spinTriggerPosition_ValueChanged(object sender, EventArgs e)
         {
-            TriggerPositionChanged((double)spinTriggerPosition.Value);
+            TriggerPositionChanged(spinTriggerPosition.Value);
         }
 
         private void RB_Rough_Auto_CheckedChanged(object sender, EventArgs e)
@@ -1010,7 +1010,7 @@ namespace IncircuitScope
                 }
                     break;
             }
-            DUD_Rough_Level.Value = (double)DUD_Rough_Level.Value;
+            DUD_Rough_Level.Value = DUD_Rough_Level.Value;
         }
 
         /// <summary>
