@@ -53,7 +53,7 @@ namespace IncircuitScope
                                 _CmdScopeSupport2Data = temp2;
                                 // The limit is 8 because the form has eight channel controls. A
                                 // probe reporting 12 channels gets 8, and one reporting 4 gets 4.
-                                _availableWaveChannelCount = Math.Min(_CmdScopeSupport2Data.MaxChannels, (byte)8);
+                                _availableWaveChannelCount = Math.Min(_CmdScopeSupport2Data.MaxChannels, (byte)MAX_CHANNELWINDOW_COUNT);
                                 // Variable selection stays disabled while the scope is running.
                                 SetEnableWCSVariable(!chkRun.Checked);
                                 // The project was loaded within the starting limits: its time
@@ -797,7 +797,7 @@ namespace IncircuitScope
 
             // Closing is never cancelled here, even when saving failed.
             e.Cancel = false;
-            for (int iCount = 0; iCount < 4; iCount++)
+            for (int iCount = 0; iCount < MainWindowCount; iCount++)
             {
                 // Indices 0 to 3 match the four main scope windows opened from the channel menu.
                 _MainScopeWindow[iCount].CloseForm = true;
@@ -854,7 +854,7 @@ namespace IncircuitScope
                 _RoughScopeWindow.Show();
                 _RoughScopeWindow.ZoomingCheckBox(true);
             }
-            for (int count = 0; count < 4; count++)
+            for (int count = 0; count < MainWindowCount; count++)
             {
                 // The default zoom layout is applied only when alignment is off.
                 if (!alignToolStripMenuItem.Checked)
@@ -870,7 +870,7 @@ namespace IncircuitScope
 
         private void hideAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            for (int count = 0; count < 4; count++)
+            for (int count = 0; count < MainWindowCount; count++)
             {
                 _MainScopeWindow[count].Hide();
             }

@@ -414,7 +414,7 @@ namespace IncircuitScope
 
             }
 
-            for (int ix = 0; ix < 8; ix++)
+            for (int ix = 0; ix < MAX_CHANNELWINDOW_COUNT; ix++)
             {
                 // Each combo gets its own copy. Combos bound to one DataTable on the same form
                 // share a CurrencyManager, so picking a type in one channel would change all
@@ -465,7 +465,7 @@ namespace IncircuitScope
         /// </summary>
         private void SetWSDataTypeControls()
         {
-            for (int ix = 0; ix < 8; ix++)
+            for (int ix = 0; ix < MAX_CHANNELWINDOW_COUNT; ix++)
             {
                 // This overwrites each channel's VariableType with the variable's own data type,
                 // so choices made in the data-type combos are replaced.
@@ -524,7 +524,7 @@ namespace IncircuitScope
                 // The scale is pushed to the rough window and to all four main windows so every
                 // view plots a channel the same way.
                 _RoughScopeWindow.Oscilloscope.Channels[ix].Scale = AWatcherPlusSettings.Settings.ChannelSettings[ix].Scale;
-                for (int jx = 0; jx < 4; jx++)
+                for (int jx = 0; jx < MainWindowCount; jx++)
                 {
                     _MainScopeWindow[jx].Oscilloscope.Channels[ix].Scale = AWatcherPlusSettings.Settings.ChannelSettings[ix].Scale;
                 }
@@ -538,7 +538,7 @@ namespace IncircuitScope
                 this.wsVariable[i].Enabled = enabled;
             }
             // Disable the waveform selection drop downwhich are not supported by the WatchScope embedded device.
-            for (int i = _availableWaveChannelCount; i < 8; i++)
+            for (int i = _availableWaveChannelCount; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 // Channels the device cannot serve lose their selection and stay disabled,
                 // whatever the enabled argument says.

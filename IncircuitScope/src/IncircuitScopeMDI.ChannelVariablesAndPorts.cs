@@ -105,7 +105,7 @@ namespace IncircuitScope
                     _RoughScopeWindow.Oscilloscope.Channels[chIndex].ChannelColor =
                         AWatcherPlusSettings.Settings.ChannelSettings[chIndex].ChannelColor.ToColor();
                     // This assumes _MainScopeWindow holds at least four windows.
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < MainWindowCount; i++)
                     {
                         _MainScopeWindow[i].Oscilloscope.Channels[chIndex].ChannelColor =
                             AWatcherPlusSettings.Settings.ChannelSettings[chIndex].ChannelColor.ToColor();

@@ -25,7 +25,7 @@ namespace IncircuitScope
 
 		VariableList _VariableList = new VariableList();
 
-		List<float>[] _ChannelDataList = new List<float>[8] {
+		List<float>[] _ChannelDataList = new List<float>[MAX_CHANNELWINDOW_COUNT] {
 			new List<float>(), new List<float>(), new List<float>(), new List<float>(), 
 			new List<float>(), new List<float>(), new List<float>(), new List<float>() };
 
@@ -37,10 +37,10 @@ namespace IncircuitScope
 
 		uint g_Length = 50;
 		uint g_Sample = 20;
-		double[] g_MainRecordsPerDiv = new double[4];
+		double[] g_MainRecordsPerDiv = new double[MainWindowCount];
 
-		double[] g_MainPosition = new double[4];
-		double[] g_ChannelOffset = new double[8];
+		double[] g_MainPosition = new double[MainWindowCount];
+		double[] g_ChannelOffset = new double[MAX_CHANNELWINDOW_COUNT];
 		double[] g_ChannelValPerDiv = new double[] { 2000, 2000, 2000, 2000, 2000, 2000, 2000, 2000 };
 
 
@@ -67,15 +67,15 @@ namespace IncircuitScope
 			// InitializeComponent.
 			InitializeComponent();
 
-			spinMainPosition = new UpDownControl.DUDControl[4] { DUD_Main1_Position, DUD_Main2_Position, DUD_Main3_Position, DUD_Main4_Position };
-			spinMainSecPerDiv = new UpDownControl.UpdownBox[4] { DUD_Main1_SecDiv, DUD_Main2_SecDiv, DUD_Main3_SecDiv, DUD_Main4_SecDiv };
-			spinChannelValPerDiv = new DomainUpDown[8] { UD_CH1_ValDiv, UD_CH2_ValDiv, UD_CH3_ValDiv, UD_CH4_ValDiv, UD_CH5_ValDiv, UD_CH6_ValDiv, UD_CH7_ValDiv, UD_CH8_ValDiv };
-			spinChannelOffset = new UpDownControl.DUDControl[8] { DUD_CH1_OffSet, DUD_CH2_OffSet, DUD_CH3_OffSet, DUD_CH4_OffSet, DUD_CH5_OffSet, DUD_CH6_OffSet, DUD_CH7_OffSet, DUD_CH8_OffSet };
-			wsVariableDataTypes = new ComboBox[8] { cmb_CH1_DataType, cmb_CH2_DataType, cmb_CH3_DataType, cmb_CH4_DataType, cmb_CH5_DataType, cmb_CH6_DataType, cmb_CH7_DataType, cmb_CH8_DataType };
-			wsVariableScale = new ComboBox[8] { cmb_CH1_Scale, cmb_CH2_Scale, cmb_CH3_Scale, cmb_CH4_Scale, cmb_CH5_Scale, cmb_CH6_Scale, cmb_CH7_Scale, cmb_CH8_Scale };
-			wsVariable = new ComboBox[8] { cmb_CH1_Variable, cmb_CH2_Variable, cmb_CH3_Variable, cmb_CH4_Variable, cmb_CH5_Variable, cmb_CH6_Variable, cmb_CH7_Variable, cmb_CH8_Variable };
-			wsDisplay = new CheckBox[8] { Chk_Rough_CH1_Display, Chk_Rough_CH2_Display, Chk_Rough_CH3_Display, Chk_Rough_CH4_Display, Chk_Rough_CH5_Display, Chk_Rough_CH6_Display, Chk_Rough_CH7_Display, Chk_Rough_CH8_Display };
-			_MainScopeWindow = new MainScopeWindow[4];
+			spinMainPosition = new UpDownControl.DUDControl[MainWindowCount] { DUD_Main1_Position, DUD_Main2_Position, DUD_Main3_Position, DUD_Main4_Position };
+			spinMainSecPerDiv = new UpDownControl.UpdownBox[MainWindowCount] { DUD_Main1_SecDiv, DUD_Main2_SecDiv, DUD_Main3_SecDiv, DUD_Main4_SecDiv };
+			spinChannelValPerDiv = new DomainUpDown[MAX_CHANNELWINDOW_COUNT] { UD_CH1_ValDiv, UD_CH2_ValDiv, UD_CH3_ValDiv, UD_CH4_ValDiv, UD_CH5_ValDiv, UD_CH6_ValDiv, UD_CH7_ValDiv, UD_CH8_ValDiv };
+			spinChannelOffset = new UpDownControl.DUDControl[MAX_CHANNELWINDOW_COUNT] { DUD_CH1_OffSet, DUD_CH2_OffSet, DUD_CH3_OffSet, DUD_CH4_OffSet, DUD_CH5_OffSet, DUD_CH6_OffSet, DUD_CH7_OffSet, DUD_CH8_OffSet };
+			wsVariableDataTypes = new ComboBox[MAX_CHANNELWINDOW_COUNT] { cmb_CH1_DataType, cmb_CH2_DataType, cmb_CH3_DataType, cmb_CH4_DataType, cmb_CH5_DataType, cmb_CH6_DataType, cmb_CH7_DataType, cmb_CH8_DataType };
+			wsVariableScale = new ComboBox[MAX_CHANNELWINDOW_COUNT] { cmb_CH1_Scale, cmb_CH2_Scale, cmb_CH3_Scale, cmb_CH4_Scale, cmb_CH5_Scale, cmb_CH6_Scale, cmb_CH7_Scale, cmb_CH8_Scale };
+			wsVariable = new ComboBox[MAX_CHANNELWINDOW_COUNT] { cmb_CH1_Variable, cmb_CH2_Variable, cmb_CH3_Variable, cmb_CH4_Variable, cmb_CH5_Variable, cmb_CH6_Variable, cmb_CH7_Variable, cmb_CH8_Variable };
+			wsDisplay = new CheckBox[MAX_CHANNELWINDOW_COUNT] { Chk_Rough_CH1_Display, Chk_Rough_CH2_Display, Chk_Rough_CH3_Display, Chk_Rough_CH4_Display, Chk_Rough_CH5_Display, Chk_Rough_CH6_Display, Chk_Rough_CH7_Display, Chk_Rough_CH8_Display };
+			_MainScopeWindow = new MainScopeWindow[MainWindowCount];
 
 			// This reads wsVariableScale and wsVariableDataTypes, so it must come after they are
 			// filled.
@@ -94,7 +94,7 @@ namespace IncircuitScope
 			UD_Rough_Sample.SelectVisible = false;
 			UD_Rough_Sample.btnSelect_Click = this.UD_Rough_SampleSelectButton_Clicked;
 
-			for (int WindowNumber = 0; WindowNumber < 4; WindowNumber++)
+			for (int WindowNumber = 0; WindowNumber < MainWindowCount; WindowNumber++)
 			{
 				_MainScopeWindow[WindowNumber] = new MainScopeWindow();
 				_MainScopeWindow[WindowNumber].WindowNumber = (byte)WindowNumber;
@@ -124,7 +124,7 @@ namespace IncircuitScope
 			_RoughScopeWindow.UpdateDataAcquisitionTakeSample += new RoughScopeWindow.TakeSample_Changed(this.UpdateDataAquisitionTakeSample);
 			_RoughScopeWindow.ResetZoomSkipControls += new RoughScopeWindow.DelResetZoomSkipControls(this.ResetZoomSkipControl);
 
-			for (int WindowNumber = 0; WindowNumber < 4; WindowNumber++)
+			for (int WindowNumber = 0; WindowNumber < MainWindowCount; WindowNumber++)
 			{
 				// Mainwindow
 				_MainScopeWindow[WindowNumber].Oscilloscope.TriggerLevelChanged_Event += new EventHandler(this.TriggerLevelChanged_Event);
@@ -215,14 +215,14 @@ namespace IncircuitScope
 			toolbarToolStripMenuChannelSettings.ShowShortcutKeys = true;
 			toolbarToolStripMenuChannelSettings.ShortcutKeys = Keys.Control | Keys.W;
 
-			for (int Channel = 0; Channel < 8; ++Channel)
+			for (int Channel = 0; Channel < MAX_CHANNELWINDOW_COUNT; ++Channel)
 			{
 				_RoughScopeWindow.Oscilloscope.Channels[Channel].SetChannelDataList(ref _ChannelDataList[Channel]);
 			}
 
-			for (int WindowNumber = 0; WindowNumber < 4; ++WindowNumber)
+			for (int WindowNumber = 0; WindowNumber < MainWindowCount; ++WindowNumber)
 			{
-				for (int Channel = 0; Channel < 8; ++Channel)
+				for (int Channel = 0; Channel < MAX_CHANNELWINDOW_COUNT; ++Channel)
 				{
 					_MainScopeWindow[WindowNumber].Oscilloscope.Channels[Channel].SetChannelDataList(ref _ChannelDataList[Channel]);
 				}
@@ -237,7 +237,7 @@ namespace IncircuitScope
 
 		private void SetComboBoxStyles()
 		{
-			for (int Channel = 0; Channel < 8; ++Channel)
+			for (int Channel = 0; Channel < MAX_CHANNELWINDOW_COUNT; ++Channel)
 			{
 				wsVariableScale[Channel].DropDownStyle = ComboBoxStyle.DropDownList;
 				wsVariableDataTypes[Channel].DropDownStyle = ComboBoxStyle.DropDownList;

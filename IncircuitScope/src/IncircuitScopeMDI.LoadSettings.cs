@@ -38,7 +38,7 @@ namespace IncircuitScope
 
             // These cached per-channel arrays are filled before any of the change handlers below
             // run.
-            for (int I = 0; I < 8; I++)
+            for (int I = 0; I < MAX_CHANNELWINDOW_COUNT; I++)
             {
                 g_ChannelValPerDiv[I] = AWatcherPlusSettings.Settings.ChannelSettings[I].ValuePerSecond;
                 g_ChannelOffset[I] = AWatcherPlusSettings.Settings.ChannelSettings[I].Offset;
@@ -66,7 +66,7 @@ namespace IncircuitScope
             // This is set only after the saved trigger position has been applied.
             _ChangePosition = true;
 
-            for (int I=0;I<4;I++)
+            for (int I=0;I<MainWindowCount;I++)
             {
                 MainSecPerDivChanged(I, AWatcherPlusSettings.Settings.ChannelSettings[I].ValuePerDivision * sampleTime, false);
                 MainPositionChanged(I, AWatcherPlusSettings.Settings.ChannelSettings[I].Position * sampleTime);
@@ -81,9 +81,9 @@ namespace IncircuitScope
 
             // Selecting a variable can alter a channel's data type, so the current types are
             // captured first and put back once all eight variables are selected.
-            EDataTypes[] DataType = new EDataTypes[8];
+            EDataTypes[] DataType = new EDataTypes[MAX_CHANNELWINDOW_COUNT];
             PreserveDataTypes(ref DataType);
-            for (int I=0; I<8; I++)
+            for (int I=0; I<MAX_CHANNELWINDOW_COUNT; I++)
                 wsVariable[I].SelectedValue = AWatcherPlusSettings.Settings.ChannelSettings[I].VariableAddress;
 
             RestoreDataTypes(DataType);
@@ -234,7 +234,7 @@ namespace IncircuitScope
 
             int j = 0;
             DomainUpDown udCtrl =null;
-            for (int I = 0; I < 8; I++)
+            for (int I = 0; I < MAX_CHANNELWINDOW_COUNT; I++)
             {
                 // The limits are set before the value, so a saved offset within plus or minus 5e9
                 // fits the control's range.

@@ -37,7 +37,7 @@ namespace IncircuitScope
             int i;
             double SamplingTime;
 
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 this.g_ChannelValPerDiv[i] = AWatcherPlusSettings.Settings.ChannelSettings[i].ValuePerSecond;
                 g_ChannelOffset[i] = AWatcherPlusSettings.Settings.ChannelSettings[i].Offset;
@@ -71,7 +71,7 @@ namespace IncircuitScope
             int j;
 
 
-            for (j = 0; j < 4; j++)
+            for (j = 0; j < MainWindowCount; j++)
             {
                 // Only the first four ChannelSettings entries feed the main windows, one entry per
                 // window j. Their division and position values are also sample counts scaled by
@@ -94,7 +94,7 @@ namespace IncircuitScope
             cmb_CH8_Variable.Text = AWatcherPlusSettings.Settings.ChannelSettings[7].VariableName;
 
             // Preserve data types
-            EDataTypes[] curTypes = new EDataTypes[8];
+            EDataTypes[] curTypes = new EDataTypes[MAX_CHANNELWINDOW_COUNT];
             // Selecting by address below can alter the channels' data types, so the current types
             // are captured first and put back afterwards.
             PreserveDataTypes(ref curTypes);
@@ -263,7 +263,7 @@ namespace IncircuitScope
 
             int x = 0;
             DomainUpDown uD_CH = null;
-            for (int c = 0; c < 8; c++)
+            for (int c = 0; c < MAX_CHANNELWINDOW_COUNT; c++)
             {
                 // Bounds are widened before Value is assigned, so a stored offset anywhere in ±5e9
                 // falls within range.
@@ -366,7 +366,7 @@ namespace IncircuitScope
             if (dtCSVData != null)
             {
                 // Channel i is read from column i + 1. Column 0 is not used as a sample.
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
                 {
                     _ChannelDataList[i].Clear();
                     _RoughScopeWindow.Oscilloscope.Channels[i].CurrentPixelNumber = 0;
@@ -430,16 +430,16 @@ namespace IncircuitScope
 
             // Offsets are pushed to the spin controls and to every channel of the rough scope and
             // of all four main scopes.
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 spinChannelOffset[i].Value = AWatcherPlusSettings.Settings.ChannelSettings[i].Offset;
 
                 _RoughScopeWindow.Oscilloscope.Channels[i].Offset = AWatcherPlusSettings.Settings.ChannelSettings[i].Offset;
 
             }
-            for (int k = 0; k < 4; k++)
+            for (int k = 0; k < MainWindowCount; k++)
             {
-                for (int r = 0; r < 8; r++)
+                for (int r = 0; r < MAX_CHANNELWINDOW_COUNT; r++)
                 {
                     _MainScopeWindow[k].Oscilloscope.Channels[r].Offset = AWatcherPlusSettings.Settings.ChannelSettings[r].Offset;
                 }

@@ -23,11 +23,11 @@ namespace IncircuitScope
 
                 if (_CmdScopeSupport1Data != null)
                 {
-                    ComboBox[] cmbChannel = new ComboBox[8] { cmb_CH1_Variable, cmb_CH2_Variable,
+                    ComboBox[] cmbChannel = new ComboBox[MAX_CHANNELWINDOW_COUNT] { cmb_CH1_Variable, cmb_CH2_Variable,
                                                               cmb_CH3_Variable, cmb_CH4_Variable,
                                                               cmb_CH5_Variable, cmb_CH6_Variable,
                                                               cmb_CH7_Variable, cmb_CH8_Variable };
-                    for (int index = 0; index < 8; ++index)
+                    for (int index = 0; index < MAX_CHANNELWINDOW_COUNT; ++index)
                     {
                         // Only channels with a selected variable are checked. If no support data
                         // has been received, validation is skipped entirely.
@@ -113,7 +113,7 @@ namespace IncircuitScope
                     // RunStarted, so in that case the toolbars stay enabled.
                     _RoughScopeWindow.toolStrip1.Enabled = !RunStarted;
                     // There are four main windows. Zoom is locked while a run is active.
-                    for (int i = 0; i < 4; ++i)
+                    for (int i = 0; i < MainWindowCount; ++i)
                         _MainScopeWindow[i].ToolStripZoomWindow.Enabled = !RunStarted;
                     // Value must stay within Minimum and Maximum, or the progress bar throws. 1
                     // matches the Minimum set in DataRequest_CommandExecutionFinished_Event.
@@ -126,7 +126,7 @@ namespace IncircuitScope
             {
                 RunStarted = false;
                 _RoughScopeWindow.toolStrip1.Enabled = !RunStarted;
-                for (int i = 0; i < 4; ++i)
+                for (int i = 0; i < MainWindowCount; ++i)
                     _MainScopeWindow[i].ToolStripZoomWindow.Enabled = !RunStarted;
                 StopScope();
                 _RoughScopeWindow.toolStripProgressBar.Value = 1;

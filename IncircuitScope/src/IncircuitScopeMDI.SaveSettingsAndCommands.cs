@@ -268,7 +268,7 @@ namespace IncircuitScope
             #endregion RoughWindow Setting
             #region MainWindow Setting
             int i;
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < MainWindowCount; i++)
             {
                 // This loop runs after the combo-box reads above, so for channels 0 to 3
                 // g_MainRecordsPerDiv replaces the ValuePerDivision taken from UD_CH1..4_ValDiv.
@@ -278,14 +278,14 @@ namespace IncircuitScope
                 AWatcherPlusSettings.Settings.ChannelSettings[i].Position = g_MainPosition[i];
             }
 
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 // Unlike the loops on either side, this one covers all eight channels.
                 AWatcherPlusSettings.Settings.ChannelSettings[i].ValuePerSecond = g_ChannelValPerDiv[i];
                 AWatcherPlusSettings.Settings.ChannelSettings[i].Offset = g_ChannelOffset[i];
             }
 
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < MainWindowCount; i++)
             {
                 // Here i is both the main scope window index and the channel index, so only
                 // channels 0 to 3 get a sample mode. The Skip value of window i is cast straight

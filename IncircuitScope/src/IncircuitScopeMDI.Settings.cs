@@ -69,12 +69,12 @@ namespace IncircuitScope
             _RoughScopeWindow.Oscilloscope.Reset();
 
             // set per channel data
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 _RoughScopeWindow.Oscilloscope.Channels[i].Offset = AWatcherPlusSettings.Settings.ChannelSettings[i].Offset;
                 _RoughScopeWindow.Oscilloscope.Channels[i].ValuePerDivision = (float)AWatcherPlusSettings.Settings.ChannelSettings[i].ValuePerSecond;
 
-                for (int j = 0; j < 4; j++)
+                for (int j = 0; j < MainWindowCount; j++)
                 {
                     _MainScopeWindow[j].Oscilloscope.Channels[i].Offset = AWatcherPlusSettings.Settings.ChannelSettings[i].Offset;
                     _MainScopeWindow[j].Oscilloscope.Channels[i].ValuePerDivision = (float)AWatcherPlusSettings.Settings.ChannelSettings[i].ValuePerSecond;
@@ -82,7 +82,7 @@ namespace IncircuitScope
             }
 
             // setting default values for rough Oscilloscope "settings.cs" file
-            for (byte i = 0; i < 8; i++)
+            for (byte i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 _RoughScopeWindow.Oscilloscope.Channels[i].ChannelColor = AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
                 _RoughScopeWindow.Oscilloscope.Channels[i].Enabled = AWatcherPlusSettings.Settings.ChannelSettings[i].DisplayOnRoughWindow;
@@ -98,7 +98,7 @@ namespace IncircuitScope
                 // Main windows are reset after the first loop has already written their offset and
                 // scale, so both values are written again below.
                 _MainScopeWindow[q].Oscilloscope.Reset();
-                for (byte i = 0; i < 8; i++)
+                for (byte i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
                 {
                     _MainScopeWindow[q].Oscilloscope.Channels[i].ChannelColor = AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
                     _MainScopeWindow[q].Oscilloscope.Channels[i].Enabled = AWatcherPlusSettings.Settings.ChannelSettings[i].DisplayOnMainWindow[q];
@@ -115,7 +115,7 @@ namespace IncircuitScope
 
             // Runs last so the current per-channel UI values override the values just loaded from
             // settings.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 ChannelValuePerDivisionChanged((uint)i, g_ChannelValPerDiv[i]);
                 ChannelOffsetValueChanged((uint)i, g_ChannelOffset[i]);
@@ -131,7 +131,7 @@ namespace IncircuitScope
         {
             _RoughScopeWindow.Oscilloscope.Reset();
             // setting default values for rough Oscilloscope "settings.cs" file
-            for (byte i = 0; i < 8; i++)
+            for (byte i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 _RoughScopeWindow.Oscilloscope.Channels[i].ChannelColor =
                     AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
@@ -150,7 +150,7 @@ namespace IncircuitScope
             for (int j = 0; j < MainWindowCount; j++)
             {
                 _MainScopeWindow[j].Oscilloscope.Reset();
-                for (byte i = 0; i < 8; i++)
+                for (byte i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
                 {
                     _MainScopeWindow[j].Oscilloscope.Channels[i].ChannelColor =
                         AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
@@ -361,7 +361,7 @@ namespace IncircuitScope
                     break;
             }
             //setting channel property...
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 // Each pass checks one channel and advances by one, for at most eight passes. If
                 // the starting channel has a variable, its own index is reassigned, which leaves

@@ -43,7 +43,7 @@ namespace IncircuitScope
                 }
                 _RoughScopeWindow.Oscilloscope.TriggerLevel = newLevel;
                 // The overview and all four zoom views must show the same level line.
-                for (int mWindIndex = 0; mWindIndex < 4; mWindIndex++)
+                for (int mWindIndex = 0; mWindIndex < MainWindowCount; mWindIndex++)
                 {
                     _MainScopeWindow[mWindIndex].Oscilloscope.TriggerLevel = newLevel;
                 }
@@ -58,7 +58,7 @@ namespace IncircuitScope
             _RoughScopeWindow.Oscilloscope.Channels[channelNo].Offset = (newValue);
 
             // Keep the overview and all four zoom views on the same offset.
-            for (int mWindIndex = 0; mWindIndex < 4; mWindIndex++)
+            for (int mWindIndex = 0; mWindIndex < MainWindowCount; mWindIndex++)
             {
                 _MainScopeWindow[mWindIndex].Oscilloscope.Channels[channelNo].Offset = (newValue);
             }
@@ -81,7 +81,7 @@ namespace IncircuitScope
             }                                     
             _RoughScopeWindow.Oscilloscope.Channels[channelNo].ValuePerDivision = (float)(newValue);
 
-            for (int mWindIndex = 0; mWindIndex < 4; mWindIndex++)
+            for (int mWindIndex = 0; mWindIndex < MainWindowCount; mWindIndex++)
             {
                 _MainScopeWindow[mWindIndex].Oscilloscope.Channels[channelNo].ValuePerDivision = (float)(newValue);
             }
@@ -134,7 +134,7 @@ namespace IncircuitScope
 
         private void AdjustZoomWindowTimePerDiv()
         {
-            for (int mWindIndex = 0; mWindIndex < 4; mWindIndex++)
+            for (int mWindIndex = 0; mWindIndex < MainWindowCount; mWindIndex++)
             {
                 // Re-applies each zoom window's own current time per division.
                 MainSecPerDivChanged(mWindIndex, spinMainSecPerDiv[mWindIndex].Value,true);
@@ -287,7 +287,7 @@ namespace IncircuitScope
             Size screenSize = System.Windows.Forms.SystemInformation.PrimaryMonitorSize;
             int xPos = 0;
             int yPos = 0;
-            for (int i = 0; i<4 ; i++)
+            for (int i = 0; i<MainWindowCount ; i++)
             {
                 _MainScopeWindow[i].StartPosition = FormStartPosition.Manual;
                 _MainScopeWindow[i].Width = screenSize.Width/2;

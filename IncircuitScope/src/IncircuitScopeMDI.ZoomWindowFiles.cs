@@ -49,7 +49,7 @@ namespace IncircuitScope
 
         private void ResetZoomSkipControl()
         {
-            for (int j = 0; j < 4; j++)
+            for (int j = 0; j < MainWindowCount; j++)
             {
                 _MainScopeWindow[j].SetTakeSampleControl(0);
                 // All four zoom windows go back to taking every sample, both in the view and in
@@ -80,7 +80,7 @@ namespace IncircuitScope
             bit.Columns.Add("Zoom", Type.GetType("System.Boolean"));
             bit.Columns.Add("LoadCsv", Type.GetType("System.Boolean"));
             bool[] ZoomFlags = new bool[] { _RoughScopeWindow.OscilloscopeZoomingPanel.Chk_Zoom1.Checked, _RoughScopeWindow.OscilloscopeZoomingPanel.Chk_Zoom2.Checked, _RoughScopeWindow.OscilloscopeZoomingPanel.Chk_Zoom3.Checked, _RoughScopeWindow.OscilloscopeZoomingPanel.Chk_Zoom4.Checked };
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < MainWindowCount; i++)
             {
                 DataRow drNew = bit.NewRow();
                 bit.Rows.Add(drNew);
@@ -157,7 +157,7 @@ namespace IncircuitScope
             uint valueOut = AWatcherPlusSettings.Settings.DataAquisitionSettings.SamplingTime;
             // Eight channel columns always follow the time column, whatever the number of enabled
             // channels.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 Channel ch = oscilloscope.Channels[i];
                 table.Columns.Add("CH" + (i + 1).ToString() + "(" + ch.VariableName + ")", Type.GetType("System.String"));
