@@ -46,11 +46,11 @@ namespace IncircuitScope
                                 toolStripCPUName.Text = "CPU : " + cpuName.CPUName;
                                 break;
                             case DeviceCommunication.Commands.ECommandType.ScopeGetSupport2:
-                                var temp2 = cmdItem.Response.ResponseData as DeviceCommunication.Commands.Responses.ResponseData.CmdScopeSupport2Data;
+                                var support2Data = cmdItem.Response.ResponseData as DeviceCommunication.Commands.Responses.ResponseData.CmdScopeSupport2Data;
                                 // An unchanged or missing support block is skipped, so repeated
                                 // status polls do not rebind combos or reset the time division.
-                                if (temp2 == null || temp2.Equals(_CmdScopeSupport2Data)) break;
-                                _CmdScopeSupport2Data = temp2;
+                                if (support2Data == null || support2Data.Equals(_CmdScopeSupport2Data)) break;
+                                _CmdScopeSupport2Data = support2Data;
                                 // The limit is 8 because the form has eight channel controls. A
                                 // probe reporting 12 channels gets 8, and one reporting 4 gets 4.
                                 _availableWaveChannelCount = Math.Min(_CmdScopeSupport2Data.MaxChannels, (byte)MAX_CHANNELWINDOW_COUNT);
@@ -66,9 +66,9 @@ namespace IncircuitScope
                                 break;
                             case DeviceCommunication.Commands.ECommandType.ScopeGetSupport1:
 
-                                var temp1 = cmdItem.Response.ResponseData as DeviceCommunication.Commands.Responses.ResponseData.CmdScopeSupport1Data;
-                                if (temp1 == null || temp1.Equals(_CmdScopeSupport1Data)) break;
-                                _CmdScopeSupport1Data = temp1;
+                                var support1Data = cmdItem.Response.ResponseData as DeviceCommunication.Commands.Responses.ResponseData.CmdScopeSupport1Data;
+                                if (support1Data == null || support1Data.Equals(_CmdScopeSupport1Data)) break;
+                                _CmdScopeSupport1Data = support1Data;
                                 // Names and selected data types are captured before rebinding, so
                                 // they can be restored afterwards.
                                 var varNames = wsVariable.Cast<ComboBox>().Select(box => box.Text).ToArray();
@@ -93,15 +93,15 @@ namespace IncircuitScope
                                 }
                                 break;
                             case DeviceCommunication.Commands.ECommandType.ScopeVersionGet:
-                                var temp = cmdItem.Response.ResponseData as DeviceCommunication.Commands.Responses.ResponseData.CmdScopeVersionData;
+                                var versionData = cmdItem.Response.ResponseData as DeviceCommunication.Commands.Responses.ResponseData.CmdScopeVersionData;
                                 // Major and minor are compared separately, and 100.20 also counts
                                 // as old. So 1.26 and 0.5 count as old, while 1.27 and 0.30 do
                                 // not.
-                                var isOldVersion = (temp.SWMajorVersion <= 1 && temp.SWMinorVersion <= 26) || (temp.SWMajorVersion == 100 && temp.SWMinorVersion == 20);
+                                var isOldVersion = (versionData.SWMajorVersion <= 1 && versionData.SWMinorVersion <= 26) || (versionData.SWMajorVersion == 100 && versionData.SWMinorVersion == 20);
                                 // With the TA option the watch table is fixed at 48 rows whatever
                                 // the firmware reports. Otherwise old firmware gets 32 rows and
                                 // newer firmware gets its reported maximum.
-                                _availableWatchChannelCount = Options.Instance.IsTA ? (byte)48 : (byte)(isOldVersion ? 32 : temp.WatchMAxChannelNumber);
+                                _availableWatchChannelCount = Options.Instance.IsTA ? (byte)48 : (byte)(isOldVersion ? 32 : versionData.WatchMAxChannelNumber);
                                 ResetVariableDataTableRowCount();
                                 break;
                         }
@@ -425,16 +425,16 @@ namespace IncircuitScope
             double[] dValue = new double[] { 1, 2, 5 };
             List<double> dValueLst = new List<double>();
             double dVal = 0.000000001;
-            int temp = 0;
+            int valueCount = 0;
             // Each pass adds three entries and the loop stops once the count reaches 56. That
             // gives 19 decades and 57 values in a 1-2-5 series, from 1e-9 up to 5e9.
-            while (temp < 56)
+            while (valueCount < 56)
             {
                 for (int i = 0; i < 3; i++)
                 {
                     double dTempValue = dVal * dValue[i];
                     dValueLst.Add(dTempValue);
-                    temp++;
+                    valueCount++;
                 }
                 // Repeated multiplication by 10 is not exact in binary. Entries are close to the
                 // decade values, and the display relies on the "##0" SI formatting.
@@ -707,27 +707,27 @@ namespace IncircuitScope
         private void ResetVariableDataTableRowCount()
         {
             var dt = dsAwatcherPlus.Tables["VariableData"];
-            int correntCount = dt.Rows.Count;
+            int currentCount = dt.Rows.Count;
             int requiredCount = _availableWatchChannelCount;
-            if (correntCount < requiredCount)
+            if (currentCount < requiredCount)
             {
                 var scrollbars = datagridControlVariable.ScrollBars;
                 // The grid's scroll bar setting is switched off while rows change and is put back
                 // to its previous value afterwards.
                 datagridControlVariable.ScrollBars = ScrollBars.None;
-                for (int i = correntCount; i < requiredCount; i++)
+                for (int i = currentCount; i < requiredCount; i++)
                 {
                     dt.Rows.Add(dt.NewRow());
                 }
                 datagridControlVariable.ScrollBars = scrollbars;
             }
-            else if (correntCount > requiredCount)
+            else if (currentCount > requiredCount)
             {
                 var scrollbars = datagridControlVariable.ScrollBars;
                 datagridControlVariable.ScrollBars = ScrollBars.None;
                 // Deleting from the highest index down keeps the lower indices valid while rows
                 // go. For example, 48 rows with 32 required deletes rows 47 to 32.
-                for (int i = correntCount - 1; i >= requiredCount; i--)
+                for (int i = currentCount - 1; i >= requiredCount; i--)
                 {
                     dt.Rows[i].Delete();
                 }

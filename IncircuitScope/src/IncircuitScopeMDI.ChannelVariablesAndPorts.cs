@@ -766,7 +766,7 @@ namespace IncircuitScope
                     ICommandInput cmdInput = null;
                     // A new composite is made on each click. The finish handler is attached to
                     // this instance only, so repeated clicks never stack handlers.
-                    ICompositeCommand GoodFullScanImageCmd = DeviceCommunication.DeviceCommunication.GetCompositeCommand();
+                    ICompositeCommand readAllCmd = DeviceCommunication.DeviceCommunication.GetCompositeCommand();
                     for (int rIndex = 0; rIndex < datagridControlVariable.Rows.Count; rIndex++)
                     {
                         // This is reset for each row so a skipped row never reuses the previous
@@ -833,16 +833,16 @@ namespace IncircuitScope
                                     // The row index and address ride along in Tag so the finish
                                     // handler can put each value back into its row.
                                     cmd.Tag = new RowData { RowID = rIndex, Address = vAddress };
-                                    GoodFullScanImageCmd.CommandList.Add(cmd);
+                                    readAllCmd.CommandList.Add(cmd);
                                 }
                             }
                         }
                     }
                     //Read All Variables --> Composite command - Read commands
-                    if (GoodFullScanImageCmd.CommandList.Count > 0)
+                    if (readAllCmd.CommandList.Count > 0)
                     {
-                        GoodFullScanImageCmd.CommandExecutionFinished_Event += VariableDataRead_CommandExecutionFinished_Event;
-                        _CommunicationHandler.Execute(GoodFullScanImageCmd, EPriority.Low);
+                        readAllCmd.CommandExecutionFinished_Event += VariableDataRead_CommandExecutionFinished_Event;
+                        _CommunicationHandler.Execute(readAllCmd, EPriority.Low);
                     }
                 }
             }

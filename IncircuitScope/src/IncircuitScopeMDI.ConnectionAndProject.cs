@@ -44,21 +44,21 @@ namespace IncircuitScope
 
                 // The tag is the RowData that was attached when the read was queued. It holds the
                 // row index and address as they were at request time.
-                RowData U = (RowData)C.Tag;
+                RowData rowData = (RowData)C.Tag;
 
                 // The grid may have been edited or re-sorted since the request. The stored index
                 // is trusted only if that row still holds the same address. Otherwise the rows are
                 // searched by address, and the first match wins.
                 int selectedRow = -1;
-                if (U.RowID < datagridControlVariable.Rows.Count && U.Address.Equals(datagridControlVariable.Rows[U.RowID].Cells[DataGridColumns.VariableAddress].Value))
+                if (rowData.RowID < datagridControlVariable.Rows.Count && rowData.Address.Equals(datagridControlVariable.Rows[rowData.RowID].Cells[DataGridColumns.VariableAddress].Value))
                 {
-                    selectedRow = U.RowID;
+                    selectedRow = rowData.RowID;
                 }
                 if (selectedRow == -1)
                 {
                     for (int i = 0; i < datagridControlVariable.Rows.Count; i++)
                     {
-                        if (U.Address.Equals(datagridControlVariable.Rows[i].Cells[DataGridColumns.VariableAddress].Value))
+                        if (rowData.Address.Equals(datagridControlVariable.Rows[i].Cells[DataGridColumns.VariableAddress].Value))
                         {
                             selectedRow = i;
                             break;
@@ -585,10 +585,10 @@ namespace IncircuitScope
                                     ICommand Command = CommandFactory.GetCommand(Input);
                                     // The row index and address go with the command so its result
                                     // can be mapped back to the grid row.
-                                    RowData U = new RowData();
-                                    U.RowID = i;
-                                    U.Address = Address;
-                                    Command.Tag = U;
+                                    RowData rowData = new RowData();
+                                    rowData.RowID = i;
+                                    rowData.Address = Address;
+                                    Command.Tag = rowData;
                                     CompositeCommand.CommandList.Add(Command);
                                 }
                             }

@@ -389,8 +389,8 @@ namespace IncircuitScope
 				cmb_CH6_Variable.DataSource = null;
 				cmb_CH7_Variable.DataSource = null;
 				cmb_CH8_Variable.DataSource = null;
-				RoughScopeWindow.LoadFile osc = (RoughScopeWindow.LoadFile)e;
-				string csv1File = osc.FilePath;
+				RoughScopeWindow.LoadFile loadFile = (RoughScopeWindow.LoadFile)e;
+				string csv1File = loadFile.FilePath;
 
 				LoadApplicationSettingsForCsv1File(csv1File);
 			}
