@@ -12,349 +12,349 @@ namespace IncircuitScope {
     public partial class IncircuitScopeMDI : Form {
         private void ChannelSettingCheckBox(System.Windows.Forms.CheckBox chkboxname) {
             int channel = -1;
-            int msg = -1;
+            int window = -1;
 
             // MainWindow 1 checkboxes
             switch(chkboxname.Name) {
                 case "Chk_Main1_CH1_Display":
                     Chk_Ch1_MW1.Checked = chkboxname.Checked;
                     channel = 0;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Main1_CH2_Display":
                     Chk_Ch2_MW1.Checked = chkboxname.Checked;
                     channel = 1;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Main1_CH3_Display":
                     Chk_Ch3_MW1.Checked = chkboxname.Checked;
                     channel = 2;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Main1_CH4_Display":
                     Chk_Ch4_MW1.Checked = chkboxname.Checked;
                     channel = 3;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Main1_CH5_Display":
                     Chk_Ch5_MW1.Checked = chkboxname.Checked;
                     channel = 4;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Main1_CH6_Display":
                     Chk_Ch6_MW1.Checked = chkboxname.Checked;
                     channel = 5;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Main1_CH7_Display":
                     Chk_Ch7_MW1.Checked = chkboxname.Checked;
                     channel = 6;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Main1_CH8_Display":
                     Chk_Ch8_MW1.Checked = chkboxname.Checked;
                     channel = 7;
-                    msg = 0;
+                    window = 0;
                     break;
 
                 // Main Window 2 checkboxes
                 case "Chk_Main2_CH1_Display":
                     Chk_Ch1_MW2.Checked = chkboxname.Checked;
                     channel = 0;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Main2_CH2_Display":
                     Chk_Ch2_MW2.Checked = chkboxname.Checked;
                     channel = 1;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Main2_CH3_Display":
                     Chk_Ch3_MW2.Checked = chkboxname.Checked;
                     channel = 2;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Main2_CH4_Display":
                     Chk_Ch4_MW2.Checked = chkboxname.Checked;
                     channel = 3;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Main2_CH5_Display":
                     Chk_Ch5_MW2.Checked = chkboxname.Checked;
                     channel = 4;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Main2_CH6_Display":
                     Chk_Ch6_MW2.Checked = chkboxname.Checked;
                     channel = 5;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Main2_CH7_Display":
                     Chk_Ch7_MW2.Checked = chkboxname.Checked;
                     channel = 6;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Main2_CH8_Display":
                     Chk_Ch8_MW2.Checked = chkboxname.Checked;
                     channel = 7;
-                    msg = 1;
+                    window = 1;
                     break;
 
                 // Main Window 3 checkboxes
                 case "Chk_Main3_CH1_Display":
                     Chk_Ch1_MW3.Checked = chkboxname.Checked;
                     channel = 0;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Main3_CH2_Display":
                     Chk_Ch2_MW3.Checked = chkboxname.Checked;
                     channel = 1;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Main3_CH3_Display":
                     Chk_Ch3_MW3.Checked = chkboxname.Checked;
                     channel = 2;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Main3_CH4_Display":
                     Chk_Ch4_MW3.Checked = chkboxname.Checked;
                     channel = 3;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Main3_CH5_Display":
                     Chk_Ch5_MW3.Checked = chkboxname.Checked;
                     channel = 4;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Main3_CH6_Display":
                     Chk_Ch6_MW3.Checked = chkboxname.Checked;
                     channel = 5;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Main3_CH7_Display":
                     Chk_Ch7_MW3.Checked = chkboxname.Checked;
                     channel = 6;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Main3_CH8_Display":
                     Chk_Ch8_MW3.Checked = chkboxname.Checked;
                     channel = 7;
-                    msg = 2;
+                    window = 2;
                     break;
 
                 // Main Window 4 checkboxes
                 case "Chk_Main4_CH1_Display":
                     Chk_Ch1_MW4.Checked = chkboxname.Checked;
                     channel = 0;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Main4_CH2_Display":
                     Chk_Ch2_MW4.Checked = chkboxname.Checked;
                     channel = 1;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Main4_CH3_Display":
                     Chk_Ch3_MW4.Checked = chkboxname.Checked;
                     channel = 2;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Main4_CH4_Display":
                     Chk_Ch4_MW4.Checked = chkboxname.Checked;
                     channel = 3;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Main4_CH5_Display":
                     Chk_Ch5_MW4.Checked = chkboxname.Checked;
                     channel = 4;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Main4_CH6_Display":
                     Chk_Ch6_MW4.Checked = chkboxname.Checked;
                     channel = 5;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Main4_CH7_Display":
                     Chk_Ch7_MW4.Checked = chkboxname.Checked;
                     channel = 6;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Main4_CH8_Display":
                     Chk_Ch8_MW4.Checked = chkboxname.Checked;
                     channel = 7;
-                    msg = 3;
+                    window = 3;
                     break;
 
                 // ControlWindow 1 Checkboxes
                 case "Chk_Ch1_MW1":
                     Chk_Main1_CH1_Display.Checked = chkboxname.Checked;
                     channel = 0;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Ch2_MW1":
                     Chk_Main1_CH2_Display.Checked = chkboxname.Checked;
                     channel = 1;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Ch3_MW1":
                     Chk_Main1_CH3_Display.Checked = chkboxname.Checked;
                     channel = 2;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Ch4_MW1":
                     Chk_Main1_CH4_Display.Checked = chkboxname.Checked;
                     channel = 3;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Ch5_MW1":
                     Chk_Main1_CH5_Display.Checked = chkboxname.Checked;
                     channel = 4;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Ch6_MW1":
                     Chk_Main1_CH6_Display.Checked = chkboxname.Checked;
                     channel = 5;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Ch7_MW1":
                     Chk_Main1_CH7_Display.Checked = chkboxname.Checked;
                     channel = 6;
-                    msg = 0;
+                    window = 0;
                     break;
                 case "Chk_Ch8_MW1":
                     Chk_Main1_CH8_Display.Checked = chkboxname.Checked;
                     channel = 7;
-                    msg = 0;
+                    window = 0;
                     break;
 
                 // ControlWindow 2 Checkboxes
                 case "Chk_Ch1_MW2":
                     Chk_Main2_CH1_Display.Checked = chkboxname.Checked;
                     channel = 0;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Ch2_MW2":
                     Chk_Main2_CH2_Display.Checked = chkboxname.Checked;
                     channel = 1;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Ch3_MW2":
                     Chk_Main2_CH3_Display.Checked = chkboxname.Checked;
                     channel = 2;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Ch4_MW2":
                     Chk_Main2_CH4_Display.Checked = chkboxname.Checked;
                     channel = 3;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Ch5_MW2":
                     Chk_Main2_CH5_Display.Checked = chkboxname.Checked;
                     channel = 4;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Ch6_MW2":
                     Chk_Main2_CH6_Display.Checked = chkboxname.Checked;
                     channel = 5;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Ch7_MW2":
                     Chk_Main2_CH7_Display.Checked = chkboxname.Checked;
                     channel = 6;
-                    msg = 1;
+                    window = 1;
                     break;
                 case "Chk_Ch8_MW2":
                     Chk_Main2_CH8_Display.Checked = chkboxname.Checked;
                     channel = 7;
-                    msg = 1;
+                    window = 1;
                     break;
 
                 // ControlWindow 3 Checkboxes
                 case "Chk_Ch1_MW3":
                     Chk_Main3_CH1_Display.Checked = chkboxname.Checked;
                     channel = 0;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Ch2_MW3":
                     Chk_Main3_CH2_Display.Checked = chkboxname.Checked;
                     channel = 1;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Ch3_MW3":
                     Chk_Main3_CH3_Display.Checked = chkboxname.Checked;
                     channel = 2;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Ch4_MW3":
                     Chk_Main3_CH4_Display.Checked = chkboxname.Checked;
                     channel = 3;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Ch5_MW3":
                     Chk_Main3_CH5_Display.Checked = chkboxname.Checked;
                     channel = 4;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Ch6_MW3":
                     Chk_Main3_CH6_Display.Checked = chkboxname.Checked;
                     channel = 5;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Ch7_MW3":
                     Chk_Main3_CH7_Display.Checked = chkboxname.Checked;
                     channel = 6;
-                    msg = 2;
+                    window = 2;
                     break;
                 case "Chk_Ch8_MW3":
                     Chk_Main3_CH8_Display.Checked = chkboxname.Checked;
                     channel = 7;
-                    msg = 2;
+                    window = 2;
                     break;
 
                 // ControlWindow 4 Checkboxes
                 case "Chk_Ch1_MW4":
                     Chk_Main4_CH1_Display.Checked = chkboxname.Checked;
                     channel = 0;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Ch2_MW4":
                     Chk_Main4_CH2_Display.Checked = chkboxname.Checked;
                     channel = 1;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Ch3_MW4":
                     Chk_Main4_CH3_Display.Checked = chkboxname.Checked;
                     channel = 2;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Ch4_MW4":
                     Chk_Main4_CH4_Display.Checked = chkboxname.Checked;
                     channel = 3;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Ch5_MW4":
                     Chk_Main4_CH5_Display.Checked = chkboxname.Checked;
                     channel = 4;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Ch6_MW4":
                     Chk_Main4_CH6_Display.Checked = chkboxname.Checked;
                     channel = 5;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Ch7_MW4":
                     Chk_Main4_CH7_Display.Checked = chkboxname.Checked;
                     channel = 6;
-                    msg = 3;
+                    window = 3;
                     break;
                 case "Chk_Ch8_MW4":
                     Chk_Main4_CH8_Display.Checked = chkboxname.Checked;
                     channel = 7;
-                    msg = 3;
+                    window = 3;
                     break;
             }
 
 
-            if(-1 != channel && -1 != msg) {
-                _MainScopeWindow[msg].Oscilloscope.Channels[channel].Enabled = chkboxname.Checked;
+            if(-1 != channel && -1 != window) {
+                _MainScopeWindow[window].Oscilloscope.Channels[channel].Enabled = chkboxname.Checked;
                 InvalidateOscilloscope();
             }
         }
@@ -379,10 +379,10 @@ namespace IncircuitScope {
 
             if(cell.ColumnIndex == this.variableNameDataGridViewTextBoxColumn2.Index) {
 
-                VariableList.VariableData tag = _VariableList.GetVariableData((uint)cell.Value);
+                VariableList.VariableData varData = _VariableList.GetVariableData((uint)cell.Value);
 
-                if(tag != null) {
-                    cell.OwningRow.Cells[this.dataTypeDataGridViewTextBoxColumn2.Index].Value = tag.DataType;
+                if(varData != null) {
+                    cell.OwningRow.Cells[this.dataTypeDataGridViewTextBoxColumn2.Index].Value = varData.DataType;
                 }
             } else if(cell.ColumnIndex == this.dataTypeDataGridViewTextBoxColumn2.Index) {
                 cell.OwningRow.Cells[this.readDataGridViewTextBoxColumn.Index].Value = "";
@@ -636,10 +636,10 @@ namespace IncircuitScope {
                 }
 
                 if(-1 != iCH) {
-                    WDataParse Counter = (WDataParse)NUDChvaldiv.SelectedItem;
-                    if(Counter != null) {
+                    WDataParse valPerDiv = (WDataParse)NUDChvaldiv.SelectedItem;
+                    if(valPerDiv != null) {
 
-                        ChannelValuePerDivisionChanged((uint)iCH, Counter.ValueDouble);
+                        ChannelValuePerDivisionChanged((uint)iCH, valPerDiv.ValueDouble);
                     }
                     ChannelOffsetValueChanged((uint)iCH, spinChannelOffset[iCH].Value);
                 }
