@@ -342,21 +342,21 @@ namespace IncircuitScope
                 }
                 scopeTrg.Edge = Convert.ToByte(AWatcherPlusSettings.Settings.TriggerSettings.TriggerEdge);
                 scopeTrg.Mode = Convert.ToByte(AWatcherPlusSettings.Settings.TriggerSettings.TriggerMode);
-                double localtempVal = AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
+                double triggerLevel = AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel;
                 // The level is written into only the view of TriggerLevel that matches the type
                 // returned by TriggerLevelValidationForGraph. The double-to-integer casts truncate
                 // toward zero, so 12.7 becomes 12 and -3.9 becomes -3.
                 switch (TriggerLevelValidationForGraph())
                 {
                     case EDataTypes.UINT32:
-                        scopeTrg.TriggerLevel.UInt32 = (UInt32)localtempVal;
+                        scopeTrg.TriggerLevel.UInt32 = (UInt32)triggerLevel;
                         break;
                     case EDataTypes.FLOAT:
-                        scopeTrg.TriggerLevel.Single = (float)localtempVal;
+                        scopeTrg.TriggerLevel.Single = (float)triggerLevel;
                         break;
 
                     default:
-                        scopeTrg.TriggerLevel.Int32 = (Int32)localtempVal;
+                        scopeTrg.TriggerLevel.Int32 = (Int32)triggerLevel;
                         break;
 
                 }
@@ -579,45 +579,45 @@ namespace IncircuitScope
                         // would read past the last whole sample.
                         for (int i = 0; i < response.DataSize; i += sizeOneData)
                         {
-                            float temp = 0f;
+                            float sampleValue = 0f;
                             switch (response.DataType)
                             {
                                 case EDataTypes.INT8:
-                                    temp = (sbyte)response.RawData[(int)response.ActualDataStart + i];
+                                    sampleValue = (sbyte)response.RawData[(int)response.ActualDataStart + i];
                                     break;
                                 case EDataTypes.UINT8:
                                 case EDataTypes.BOOL:
                                 case EDataTypes.LOGIC:
-                                    temp = response.RawData[(int)response.ActualDataStart + i];
+                                    sampleValue = response.RawData[(int)response.ActualDataStart + i];
                                     break;
                                 case EDataTypes.INT16:
                                     // BitConverter uses the byte order of the host machine, so the
                                     // device's multi-byte values must arrive in that order.
-                                    temp = BitConverter.ToInt16(response.RawData, (int)response.ActualDataStart + i);
+                                    sampleValue = BitConverter.ToInt16(response.RawData, (int)response.ActualDataStart + i);
                                     break;
                                 case EDataTypes.UINT16:
-                                    temp = BitConverter.ToUInt16(response.RawData, (int)response.ActualDataStart + i);
+                                    sampleValue = BitConverter.ToUInt16(response.RawData, (int)response.ActualDataStart + i);
                                     break;
                                 case EDataTypes.UINT32:
                                     // A float holds integers exactly only up to 2^24, so larger
                                     // 32-bit samples are rounded. For example, 16777217 plots as
                                     // 16777216.
-                                    temp = BitConverter.ToUInt32(response.RawData, (int)response.ActualDataStart + i);
+                                    sampleValue = BitConverter.ToUInt32(response.RawData, (int)response.ActualDataStart + i);
                                     break;
                                 case EDataTypes.INT32:
-                                    temp = BitConverter.ToInt32(response.RawData, (int)response.ActualDataStart + i);
+                                    sampleValue = BitConverter.ToInt32(response.RawData, (int)response.ActualDataStart + i);
                                     break;
                                 case EDataTypes.FLOAT:
-                                    temp = BitConverter.ToSingle(response.RawData, (int)response.ActualDataStart + i);
+                                    sampleValue = BitConverter.ToSingle(response.RawData, (int)response.ActualDataStart + i);
                                     break;
                                 // Unknown types plot 0 for each byte, because GetDataSize returns
                                 // 1 for them.
                                 default:
-                                    temp = 0f;
+                                    sampleValue = 0f;
                                     break;
                             }
 
-                            SetOscilloscopeChannelValue(request.Channel, temp);
+                            SetOscilloscopeChannelValue(request.Channel, sampleValue);
                         }
                     }
                     _RoughScopeWindow.toolStripProgressBar.PerformStep();

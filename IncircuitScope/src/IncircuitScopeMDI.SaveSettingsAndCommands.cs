@@ -546,11 +546,11 @@ namespace IncircuitScope
         /// exact and case-sensitive against the designer names, spelling included, such as
         /// setTrigerToolStripMenuItem. An unknown name returns null.
         /// </summary>
-        public ICommandInput Commands(string tooltipname)
+        public ICommandInput Commands(string menuItemName)
         {
             ICommandInput CommandInputdata = null;
 
-            switch (tooltipname)
+            switch (menuItemName)
             {
                 case "toolStripMenuItem_ScopeName":
                     {

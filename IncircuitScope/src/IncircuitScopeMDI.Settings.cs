@@ -941,12 +941,12 @@ namespace IncircuitScope
         private EDataTypes TriggerLevelValidationForGraph()
         {
             EDataTypes triggerDataType = EDataTypes.UINT8;
-            int tValue = cmb_R_Source.SelectedIndex;
-            if (tValue >= 0 && tValue < wsVariableDataTypes.Length)
+            int sourceIndex = cmb_R_Source.SelectedIndex;
+            if (sourceIndex >= 0 && sourceIndex < wsVariableDataTypes.Length)
             {
                 // SelectedValue holds a boxed sbyte. Unboxing must use that exact type before
                 // converting to the enum, or the cast throws.
-                triggerDataType = (EDataTypes)(sbyte)wsVariableDataTypes[tValue].SelectedValue;
+                triggerDataType = (EDataTypes)(sbyte)wsVariableDataTypes[sourceIndex].SelectedValue;
                 TriggerLevelMinMax(triggerDataType);
             }
             return triggerDataType;

@@ -90,8 +90,8 @@ namespace IncircuitScope
         
         private void MainPositionChanged(int WindoID, double newValue)
         {
-            double Time_division = UD_Rough_Sample.Value;
-            double dispTime = g_Length * Time_division;
+            double sampleTime = UD_Rough_Sample.Value;
+            double dispTime = g_Length * sampleTime;
             spinMainPosition[WindoID].Minimum = 0;
             // At most 100 steps across the whole record. With fewer than 100 samples, each step is
             // one sample.
@@ -100,14 +100,14 @@ namespace IncircuitScope
             // time minus that span, never below 0. Example: 1000 samples at 0.001 give 1.0; with
             // 0.02 per division the maximum is 1.0 - 0.2 = 0.8.
             spinMainPosition[WindoID].Maximum = Math.Max(dispTime - (spinMainSecPerDiv[WindoID].Value * 10.0), 0.0);
-            // Snap the requested start time to a whole number of samples. Example: Time_division
+            // Snap the requested start time to a whole number of samples. Example: sampleTime
             // 0.001 and newValue 0.12345 give 123 * 0.001 = 0.123.
-            spinMainPosition[WindoID].Value = (Math.Round(newValue / Time_division) * Time_division);
+            spinMainPosition[WindoID].Value = (Math.Round(newValue / sampleTime) * sampleTime);
             // Read the value back from the spinner, so the stored index matches what the spinner
             // accepted, not the raw request.
             double pos = spinMainPosition[WindoID].Value;
             //Adjust zoom window 
-            int correctValidTimepos = (int)Math.Round(pos / Time_division);
+            int correctValidTimepos = (int)Math.Round(pos / sampleTime);
             // Positions are kept as sample indices, not seconds. The overview gets the same index
             // so it can mark where this zoom window sits.
             g_MainPosition[WindoID] = correctValidTimepos;
@@ -223,8 +223,8 @@ namespace IncircuitScope
                     // otherwise this cast throws.
                     CmdInputTriggerPreCountSet precount = (CmdInputTriggerPreCountSet)commandInput;
                     precount.PreTriggerCount = g_TrgPosition;
-                    ICommand cmdCHOffset = CommandFactory.GetCommand(commandInput);
-                    command.CommandList.Add(cmdCHOffset);
+                    ICommand cmdPreCount = CommandFactory.GetCommand(commandInput);
+                    command.CommandList.Add(cmdPreCount);
                 }
                 if (command.CommandList.Count > 0)
                 {

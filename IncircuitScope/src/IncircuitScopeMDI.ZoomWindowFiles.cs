@@ -20,31 +20,31 @@ namespace IncircuitScope
             // 1000 / 100 * 10 * 0.000001 = 0.0001 s.
             float MoveStep = (float)(time * (_RoughScopeWindow.Oscilloscope.ActiveRecords / 100d * (uint)Math.Round((UD_Rough_Sample.Value * 1000000))) * 0.000001);
             // ActiveZoomWindow counts from 1, while the spin box arrays start at 0.
-            int _ActiveZommWindow = _RoughScopeWindow.Oscilloscope.OscilloscopeZoomingPanel.ActiveZoomWindow - 1;
-            float moveplus = (float)(spinMainPosition[_ActiveZommWindow].Value + MoveStep);
-            float Maxplus = (float)(spinMainSecPerDiv[_ActiveZommWindow].Value * 10 + (float)spinMainPosition[_ActiveZommWindow].Value);
+            int activeZoomWindow = _RoughScopeWindow.Oscilloscope.OscilloscopeZoomingPanel.ActiveZoomWindow - 1;
+            float moveplus = (float)(spinMainPosition[activeZoomWindow].Value + MoveStep);
+            float Maxplus = (float)(spinMainSecPerDiv[activeZoomWindow].Value * 10 + (float)spinMainPosition[activeZoomWindow].Value);
             // A forward step wraps to the start once the window end (position plus ten divisions)
             // reaches the trigger maximum.
             if (time == 1 && Maxplus >= (float)spinTriggerPosition.Maximum)
             {
-                spinMainPosition[_ActiveZommWindow].Value = 0;
+                spinMainPosition[activeZoomWindow].Value = 0;
             }
             else if (moveplus <= MoveStep * time && time == -1)
             {
                 // Stepping back from a position at or below two steps wraps the window so that its
                 // end sits at the trigger maximum.
-                spinMainPosition[_ActiveZommWindow].Value = spinTriggerPosition.Maximum - (spinMainSecPerDiv[_ActiveZommWindow].Value * 10);
+                spinMainPosition[activeZoomWindow].Value = spinTriggerPosition.Maximum - (spinMainSecPerDiv[activeZoomWindow].Value * 10);
             }
             else if (moveplus <= spinTriggerPosition.Maximum)
             {
-                spinMainPosition[_ActiveZommWindow].Value = moveplus;
+                spinMainPosition[activeZoomWindow].Value = moveplus;
             }
             else
             {
-                spinMainPosition[_ActiveZommWindow].Value = 0;
+                spinMainPosition[activeZoomWindow].Value = 0;
             }
             // The zoom view follows the new position only through this call.
-            MainPositionChanged(_ActiveZommWindow, spinMainPosition[_ActiveZommWindow].Value);
+            MainPositionChanged(activeZoomWindow, spinMainPosition[activeZoomWindow].Value);
         }
 
         private void ResetZoomSkipControl()
@@ -210,15 +210,15 @@ namespace IncircuitScope
                 {
                     if (ch.Enabled)
                     {
-                        float variables = ch.Points[k];
+                        float point = ch.Points[k];
                         if (Extention == ".csv")
                         {
-                            string sCountValue = string.Format(CultureInfo.InvariantCulture, "{0:E}", variables);
+                            string sCountValue = string.Format(CultureInfo.InvariantCulture, "{0:E}", point);
                             table.Rows[RowCount][i + 1] = sCountValue;
                         }
                         else if (Extention == ".csv1")
                         {
-                            table.Rows[RowCount][i + 1] = variables;//Write in File
+                            table.Rows[RowCount][i + 1] = point;//Write in File
                         }
                     }
                     else
@@ -263,34 +263,34 @@ namespace IncircuitScope
         /// <param name="e"></param>
         private void DUD_Main1_Position_Click(object sender, EventArgs e)
         {
-            string stind = string.Empty;
+            string senderName = string.Empty;
             // The zoom window is chosen by matching the sender's name. An unmatched sender keeps
             // the current window, but the view is still redrawn.
             if (sender is UpDownControl.UpdownBox)
             {
-                stind = ((UpdownBox)sender).Name;
+                senderName = ((UpdownBox)sender).Name;
             }
             else if (sender is UpDownControl.DUDControl)
             {
-                stind = ((DUDControl)sender).Name;
+                senderName = ((DUDControl)sender).Name;
             }
-            if (stind == DUD_Main1_Position.Name ||
-                stind == DUD_Main1_SecDiv.Name)
+            if (senderName == DUD_Main1_Position.Name ||
+                senderName == DUD_Main1_SecDiv.Name)
             {
                 _RoughScopeWindow.OscilloscopeZoomingPanel.ActiveZoomWindow = 1;
             }
-            else if (stind == DUD_Main2_Position.Name ||
-                     stind == DUD_Main2_SecDiv.Name)
+            else if (senderName == DUD_Main2_Position.Name ||
+                     senderName == DUD_Main2_SecDiv.Name)
             {
                 _RoughScopeWindow.OscilloscopeZoomingPanel.ActiveZoomWindow = 2;
             }
-            else if (stind == DUD_Main3_Position.Name ||
-                     stind == DUD_Main3_SecDiv.Name)
+            else if (senderName == DUD_Main3_Position.Name ||
+                     senderName == DUD_Main3_SecDiv.Name)
             {
                 _RoughScopeWindow.OscilloscopeZoomingPanel.ActiveZoomWindow = 3;
             }
-            else if (stind == DUD_Main4_Position.Name ||
-                     stind == DUD_Main4_SecDiv.Name)
+            else if (senderName == DUD_Main4_Position.Name ||
+                     senderName == DUD_Main4_SecDiv.Name)
             {
                 _RoughScopeWindow.OscilloscopeZoomingPanel.ActiveZoomWindow = 4;
             }
