@@ -432,8 +432,7 @@ namespace IncircuitScope
             {
                 for (int i = 0; i < 3; i++)
                 {
-                    double dTempValue = dVal * dValue[i];
-                    dValueLst.Add(dTempValue);
+                    dValueLst.Add(dVal * dValue[i]);
                     valueCount++;
                 }
                 // Repeated multiplication by 10 is not exact in binary. Entries are close to the
@@ -445,11 +444,10 @@ namespace IncircuitScope
             List<WDataParse> dataString = new List<WDataParse>();
             foreach (double value in dValueLst)
             {
-                double dTemp = value;
                 WDataParse parse = new WDataParse();
                 parse.Format = "##0";
                 parse.Showmode = ShowMode.SI;
-                parse.ValueDouble = dTemp;
+                parse.ValueDouble = value;
                 dataString.Add(parse);
             }
             // All eight controls receive the same WDataParse instances, so changing one item

@@ -307,16 +307,16 @@ namespace IncircuitScope
             }
 
             dtDatatypes.Clear();
-            DataRow row1;
+            DataRow typeRow;
             // Assumes EDataTypes values run from 0 to Count-1 without gaps. A gap would give a row
             // with a null name.
             int Count = Enum.GetNames(typeof(EDataTypes)).Length;
             for (int i = 0; i < Count; i++)
             {
-                row1 = dtDatatypes.NewRow();
-                row1[0] = i;
-                row1[1] = Enum.GetName(typeof(EDataTypes), i);
-                dtDatatypes.Rows.Add(row1);
+                typeRow = dtDatatypes.NewRow();
+                typeRow[0] = i;
+                typeRow[1] = Enum.GetName(typeof(EDataTypes), i);
+                dtDatatypes.Rows.Add(typeRow);
             }
 
 
@@ -332,12 +332,12 @@ namespace IncircuitScope
             }
 
             //check Watch Variable Data
-            foreach (DataRow row2 in dtColVDWrite.Table.Rows)
+            foreach (DataRow dataRow in dtColVDWrite.Table.Rows)
             {
                 // Rows whose file left this column out get the column default instead of DBNull.
-                if (row2[dtColVDWrite] == DBNull.Value || row2[dtColVDWrite]==null)
+                if (dataRow[dtColVDWrite] == DBNull.Value || dataRow[dtColVDWrite]==null)
                 {
-                    row2[dtColVDWrite] = dtColVDWrite.DefaultValue;
+                    dataRow[dtColVDWrite] = dtColVDWrite.DefaultValue;
                 }
             }
 
@@ -360,10 +360,10 @@ namespace IncircuitScope
             int DataCount = Enum.GetNames(typeof(EDataTypes)).Length;
             for (int i = 0; i < DataCount; i++)
             {
-                row1 = dtDatatypes.NewRow();
-                row1[0] = i;
-                row1[1] = Enum.GetName(typeof(EDataTypes), i);
-                dtDatatypes.Rows.Add(row1);
+                typeRow = dtDatatypes.NewRow();
+                typeRow[0] = i;
+                typeRow[1] = Enum.GetName(typeof(EDataTypes), i);
+                dtDatatypes.Rows.Add(typeRow);
             }
 
             //Clear the Variable List
@@ -371,12 +371,11 @@ namespace IncircuitScope
             // Rebuilds _VariableList from the grid table. A row whose address or type cannot be
             // converted is skipped silently. Such a row stays visible in the grid, but the write
             // handler cannot find it and never writes it.
-            foreach (DataRow row3 in dtVariableList.Rows)
+            foreach (DataRow listRow in dtVariableList.Rows)
             {
                 try
                 {
-                    row = row3;
-                    _VariableList.AddVariableData(Convert.ToUInt32(row["Variable Address Value"]), row["Variable Name"].ToString(), (EDataTypes)Convert.ToByte(row["Data Type Value"]));
+                    _VariableList.AddVariableData(Convert.ToUInt32(listRow["Variable Address Value"]), listRow["Variable Name"].ToString(), (EDataTypes)Convert.ToByte(listRow["Data Type Value"]));
                 }
                 catch (Exception)
                 { 

@@ -384,8 +384,7 @@ namespace IncircuitScope
                         }
                         else
                         {
-                            float f = Convert.ToSingle(dtCSVData.Rows[r][i + 1]);
-                            _ChannelDataList[i].Add(f);
+                            _ChannelDataList[i].Add(Convert.ToSingle(dtCSVData.Rows[r][i + 1]));
                         }
 
                         // Once CurrentPixelNumber passes RecordLength, each new sample drops the

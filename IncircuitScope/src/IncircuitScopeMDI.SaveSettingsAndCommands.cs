@@ -346,10 +346,9 @@ namespace IncircuitScope
 
             ICompositeCommand compositeCommand = (ICompositeCommand)commandargs.RootCommand;
 
-            EResponse es = compositeCommand.ResponseType;
 
             // On any result other than Success, none of the commands in the list is inspected.
-            if (es != EResponse.Success)
+            if (compositeCommand.ResponseType != EResponse.Success)
                 return;
 
 

@@ -552,14 +552,12 @@ namespace IncircuitScope
         {
             // Uses the sender, so this handler can be attached to every channel's display
             // checkbox.
-            CheckBox chkdisplay = (CheckBox)sender;
-            SetRoughDisplay(chkdisplay);
+            SetRoughDisplay((CheckBox)sender);
         }
 
         private void Chk_Rough_CH1_Cursor_CheckedChanged(object sender, EventArgs e)
         {
-            CheckBox chkdisplay = (CheckBox)sender;
-            SetRoughCursor(chkdisplay);
+            SetRoughCursor((CheckBox)sender);
         }
 
         /// <summary>

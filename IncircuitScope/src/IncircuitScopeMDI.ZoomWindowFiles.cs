@@ -88,12 +88,10 @@ namespace IncircuitScope
                 // carries only LoadCsv.
                 bit.Rows[i][0] = ZoomFlags[i];
             }
-            bool loadcsv = true;
             DataRow drNew1 = bit.NewRow();
             bit.Rows.Add(drNew1);
-            bit.Rows[4][1] = loadcsv;
-            string existflplace = fileName;
-            if (File.Exists(existflplace))
+            bit.Rows[4][1] = true;
+            if (File.Exists(fileName))
             {
                 DataSet DS = new DataSet();
                 DS.ReadXml(fileName);
