@@ -360,7 +360,7 @@ namespace IncircuitScope {
         }
 
         private void datagridControlVariable_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e) {
-            if(e.ColumnIndex == 3 && e.RowIndex > -1) //ckeckbox for W
+            if(e.ColumnIndex == DataGridColumns.ReadIs && e.RowIndex > -1) //checkbox for R
             {
                 datagridControlVariable.EndEdit();
             }
