@@ -76,27 +76,27 @@ namespace IncircuitScope
             SaveApplicationSettings();
             // The merge below runs only if a file exists at this name after the settings write.
             ApplicationConfigurations.WriteFileForGraph(fileName);
-            DataTable bit = new DataTable();
-            bit.Columns.Add("Zoom", Type.GetType("System.Boolean"));
-            bit.Columns.Add("LoadCsv", Type.GetType("System.Boolean"));
+            DataTable flagTable = new DataTable();
+            flagTable.Columns.Add("Zoom", Type.GetType("System.Boolean"));
+            flagTable.Columns.Add("LoadCsv", Type.GetType("System.Boolean"));
             bool[] ZoomFlags = new bool[] { _RoughScopeWindow.OscilloscopeZoomingPanel.Chk_Zoom1.Checked, _RoughScopeWindow.OscilloscopeZoomingPanel.Chk_Zoom2.Checked, _RoughScopeWindow.OscilloscopeZoomingPanel.Chk_Zoom3.Checked, _RoughScopeWindow.OscilloscopeZoomingPanel.Chk_Zoom4.Checked };
             for (int i = 0; i < MainWindowCount; i++)
             {
-                DataRow drNew = bit.NewRow();
-                bit.Rows.Add(drNew);
+                DataRow drNew = flagTable.NewRow();
+                flagTable.Rows.Add(drNew);
                 // Rows 0 to 3 hold the four zoom flags and leave LoadCsv empty. A fifth row
                 // carries only LoadCsv.
-                bit.Rows[i][0] = ZoomFlags[i];
+                flagTable.Rows[i][0] = ZoomFlags[i];
             }
-            DataRow drNew1 = bit.NewRow();
-            bit.Rows.Add(drNew1);
-            bit.Rows[4][1] = true;
+            DataRow drNew1 = flagTable.NewRow();
+            flagTable.Rows.Add(drNew1);
+            flagTable.Rows[4][1] = true;
             if (File.Exists(fileName))
             {
                 DataSet DS = new DataSet();
                 DS.ReadXml(fileName);
                 DS.Merge(dsresult);
-                DS.Merge(bit);
+                DS.Merge(flagTable);
                 DS.WriteXml(fileName);
             }
         }
