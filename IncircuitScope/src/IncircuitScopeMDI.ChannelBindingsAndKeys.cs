@@ -179,7 +179,7 @@ namespace IncircuitScope
         {
             if (-1 != ChannelNo)
             {
-                ChannelOffsetValueChanged((uint)ChannelNo, (double)spinChannelOffset[ChannelNo].Value);
+                ChannelOffsetValueChanged((uint)ChannelNo, spinChannelOffset[ChannelNo].Value);
             }
         }
 
@@ -201,7 +201,7 @@ namespace IncircuitScope
         {
             // UD_Rough_Sample must be nonzero, because every division below uses it as the
             // divisor.
-            double minTimePerDiv = (double)this.UD_Rough_Sample.Value;
+            double minTimePerDiv = this.UD_Rough_Sample.Value;
             double maxTimePerDiv = g_Length * minTimePerDiv;
 
             // The bounds follow the current sample time and are set before Value. The widest
@@ -217,7 +217,7 @@ namespace IncircuitScope
 
             // The value is read back from the control, so whatever the control accepted after the
             // bounds change drives the record count.
-            double TimePerDiv = (double)spinMainSecPerDiv[WindoID].Value;
+            double TimePerDiv = spinMainSecPerDiv[WindoID].Value;
 
             // This counts records across all 10 divisions, not one. 0.0054 s/div * 10 / 0.001 s
             // gives 54 records.
@@ -414,7 +414,7 @@ namespace IncircuitScope
 
             }
 
-            for (int ix = 0; ix < 8; ix++)
+            for (int ix = 0; ix < MAX_CHANNELWINDOW_COUNT; ix++)
             {
                 // Each combo gets its own copy. Combos bound to one DataTable on the same form
                 // share a CurrencyManager, so picking a type in one channel would change all
@@ -465,7 +465,7 @@ namespace IncircuitScope
         /// </summary>
         private void SetWSDataTypeControls()
         {
-            for (int ix = 0; ix < 8; ix++)
+            for (int ix = 0; ix < MAX_CHANNELWINDOW_COUNT; ix++)
             {
                 // This overwrites each channel's VariableType with the variable's own data type,
                 // so choices made in the data-type combos are replaced.
@@ -524,7 +524,7 @@ namespace IncircuitScope
                 // The scale is pushed to the rough window and to all four main windows so every
                 // view plots a channel the same way.
                 _RoughScopeWindow.Oscilloscope.Channels[ix].Scale = AWatcherPlusSettings.Settings.ChannelSettings[ix].Scale;
-                for (int jx = 0; jx < 4; jx++)
+                for (int jx = 0; jx < MainWindowCount; jx++)
                 {
                     _MainScopeWindow[jx].Oscilloscope.Channels[ix].Scale = AWatcherPlusSettings.Settings.ChannelSettings[ix].Scale;
                 }
@@ -538,7 +538,7 @@ namespace IncircuitScope
                 this.wsVariable[i].Enabled = enabled;
             }
             // Disable the waveform selection drop downwhich are not supported by the WatchScope embedded device.
-            for (int i = _availableWaveChannelCount; i < 8; i++)
+            for (int i = _availableWaveChannelCount; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 // Channels the device cannot serve lose their selection and stay disabled,
                 // whatever the enabled argument says.
@@ -638,7 +638,6 @@ namespace IncircuitScope
         private IKeyBoardInput GetMSWKeyBoardInputHandler(IKeyBoardInput nextKeyStrokeHandler)
         {
             MainScopeWindowCommandHandler mswCmds = new MainScopeWindowCommandHandler(nextKeyStrokeHandler);
-            // 1. Project 75, Issue #25
             mswCmds.RegisterRequest(Keys.LButton | Keys.ShiftKey | Keys.Space | Keys.Alt, new DelKeyBoardRequestHandler(_RoughScopeWindow.CheckZoomWindow1));
             // Keys are bit flags, so these sums name digit keys. LButton|ShiftKey|Space on the
             // line above is 1+16+32 = 49 = Keys.D1, so Alt+1 picks zoom window 1. This line gives
@@ -650,7 +649,6 @@ namespace IncircuitScope
             mswCmds.RegisterRequest(Keys.Right, new DelKeyBoardRequestHandler(_RoughScopeWindow.MoveSelectedZoomWindowRight));
             mswCmds.RegisterRequest(Keys.Left, new DelKeyBoardRequestHandler(_RoughScopeWindow.MoveSelectedZoomWindowLeft));
 
-            // 2. Test #137
             mswCmds.RegisterRequest(Keys.LButton | Keys.RButton | Keys.MButton | Keys.Space | Keys.Shift, new DelKeyBoardRequestHandler(_RoughScopeWindow.ZoomOut));
             // This is 1+4+32 = 37 = Keys.Left, so Shift+Left zooms in. The line above sums to 39 =
             // Keys.Right, so Shift+Right zooms out. The Shift bit keeps these apart from the plain
@@ -676,7 +674,6 @@ namespace IncircuitScope
             wcsCmds.RegisterRequest(Keys.Up, new DelKeyBoardRequestHandler(DecrementValDiv));
             wcsCmds.RegisterRequest(Keys.Down, new DelKeyBoardRequestHandler(IncrementValDiv));
 
-            // CR #149.1
             wcsCmds.RegisterRequest(Keys.M, new DelKeyBoardRequestHandler(ProcessKeyStrokeM));
             wcsCmds.RegisterRequest(Keys.M | Keys.Shift, new DelKeyBoardRequestHandler(ProcessKeyStrokeShiftM));
             wcsCmds.RegisterRequest(Keys.E, new DelKeyBoardRequestHandler(ProcessKeyStrokeE));
@@ -730,7 +727,6 @@ namespace IncircuitScope
             this.keyStrokeProcessor = wcsCmds;
         }
 
-        //CR #145.2
         private void ProcessSpaceBarKey()
         {
             // Space flips focus between the rough scope window and the settings form. With any
@@ -789,7 +785,7 @@ namespace IncircuitScope
             }
         }
 
-        #region CR#149.1
+        #region Trigger mode, edge and source keys
 
         private void ProcessKeyStrokeM()
         {
@@ -1168,7 +1164,7 @@ namespace IncircuitScope
             // with a time other than 1 that ends past the maximum is not applied.
             if (time == (float)1 && maxWindow >= (float)spinTriggerPosition.Maximum)
             {
-                spinMainSecPerDiv[currWindow].Value = ((float)(float)spinTriggerPosition.Maximum - (float)spinMainPosition[currWindow].Value) / 10;
+                spinMainSecPerDiv[currWindow].Value = ((float)spinTriggerPosition.Maximum - (float)spinMainPosition[currWindow].Value) / 10;
             }
             else if (maxWindow <= (float)spinTriggerPosition.Maximum)
             {

@@ -44,21 +44,21 @@ namespace IncircuitScope
 
                 // The tag is the RowData that was attached when the read was queued. It holds the
                 // row index and address as they were at request time.
-                RowData U = (RowData)C.Tag;
+                RowData rowData = (RowData)C.Tag;
 
                 // The grid may have been edited or re-sorted since the request. The stored index
                 // is trusted only if that row still holds the same address. Otherwise the rows are
                 // searched by address, and the first match wins.
                 int selectedRow = -1;
-                if (U.RowID < datagridControlVariable.Rows.Count && U.Address.Equals(datagridControlVariable.Rows[U.RowID].Cells[DataGridColumns.VariableAddress].Value))
+                if (rowData.RowID < datagridControlVariable.Rows.Count && rowData.Address.Equals(datagridControlVariable.Rows[rowData.RowID].Cells[DataGridColumns.VariableAddress].Value))
                 {
-                    selectedRow = U.RowID;
+                    selectedRow = rowData.RowID;
                 }
                 if (selectedRow == -1)
                 {
                     for (int i = 0; i < datagridControlVariable.Rows.Count; i++)
                     {
-                        if (U.Address.Equals(datagridControlVariable.Rows[i].Cells[DataGridColumns.VariableAddress].Value))
+                        if (rowData.Address.Equals(datagridControlVariable.Rows[i].Cells[DataGridColumns.VariableAddress].Value))
                         {
                             selectedRow = i;
                             break;
@@ -167,7 +167,7 @@ namespace IncircuitScope
             toolStripStatusConnection.Text = "Connecting";
             toolStripStatusConnection.Image = Resources.Connection_Not;
 
-            AWatcherPlusSettings.Settings.PortSettings.PortName = tsComboSerialPorts.Text.Trim().ToString();
+            AWatcherPlusSettings.Settings.PortSettings.PortName = tsComboSerialPorts.Text.Trim();
             _CommunicationHandler.PortName = AWatcherPlusSettings.Settings.PortSettings.PortName;
             _CommunicationHandler.BaudRate = AWatcherPlusSettings.Settings.PortSettings.BaudRate;
             _CommunicationHandler.DisConnect();
@@ -307,16 +307,16 @@ namespace IncircuitScope
             }
 
             dtDatatypes.Clear();
-            DataRow row1;
+            DataRow typeRow;
             // Assumes EDataTypes values run from 0 to Count-1 without gaps. A gap would give a row
             // with a null name.
             int Count = Enum.GetNames(typeof(EDataTypes)).Length;
             for (int i = 0; i < Count; i++)
             {
-                row1 = dtDatatypes.NewRow();
-                row1[0] = i;
-                row1[1] = Enum.GetName(typeof(EDataTypes), i);
-                dtDatatypes.Rows.Add(row1);
+                typeRow = dtDatatypes.NewRow();
+                typeRow[0] = i;
+                typeRow[1] = Enum.GetName(typeof(EDataTypes), i);
+                dtDatatypes.Rows.Add(typeRow);
             }
 
 
@@ -332,12 +332,12 @@ namespace IncircuitScope
             }
 
             //check Watch Variable Data
-            foreach (DataRow row2 in dtColVDWrite.Table.Rows)
+            foreach (DataRow dataRow in dtColVDWrite.Table.Rows)
             {
                 // Rows whose file left this column out get the column default instead of DBNull.
-                if (row2[dtColVDWrite] == DBNull.Value || row2[dtColVDWrite]==null)
+                if (dataRow[dtColVDWrite] == DBNull.Value || dataRow[dtColVDWrite]==null)
                 {
-                    row2[dtColVDWrite] = dtColVDWrite.DefaultValue;
+                    dataRow[dtColVDWrite] = dtColVDWrite.DefaultValue;
                 }
             }
 
@@ -360,10 +360,10 @@ namespace IncircuitScope
             int DataCount = Enum.GetNames(typeof(EDataTypes)).Length;
             for (int i = 0; i < DataCount; i++)
             {
-                row1 = dtDatatypes.NewRow();
-                row1[0] = i;
-                row1[1] = Enum.GetName(typeof(EDataTypes), i);
-                dtDatatypes.Rows.Add(row1);
+                typeRow = dtDatatypes.NewRow();
+                typeRow[0] = i;
+                typeRow[1] = Enum.GetName(typeof(EDataTypes), i);
+                dtDatatypes.Rows.Add(typeRow);
             }
 
             //Clear the Variable List
@@ -371,12 +371,11 @@ namespace IncircuitScope
             // Rebuilds _VariableList from the grid table. A row whose address or type cannot be
             // converted is skipped silently. Such a row stays visible in the grid, but the write
             // handler cannot find it and never writes it.
-            foreach (DataRow row3 in dtVariableList.Rows)
+            foreach (DataRow listRow in dtVariableList.Rows)
             {
                 try
                 {
-                    row = row3;
-                    _VariableList.AddVariableData(Convert.ToUInt32(row["Variable Address Value"]), row["Variable Name"].ToString(), (EDataTypes)Convert.ToByte(row["Data Type Value"]));
+                    _VariableList.AddVariableData(Convert.ToUInt32(listRow["Variable Address Value"]), listRow["Variable Name"].ToString(), (EDataTypes)Convert.ToByte(listRow["Data Type Value"]));
                 }
                 catch (Exception)
                 { 
@@ -585,10 +584,10 @@ namespace IncircuitScope
                                     ICommand Command = CommandFactory.GetCommand(Input);
                                     // The row index and address go with the command so its result
                                     // can be mapped back to the grid row.
-                                    RowData U = new RowData();
-                                    U.RowID = i;
-                                    U.Address = Address;
-                                    Command.Tag = U;
+                                    RowData rowData = new RowData();
+                                    rowData.RowID = i;
+                                    rowData.Address = Address;
+                                    Command.Tag = rowData;
                                     CompositeCommand.CommandList.Add(Command);
                                 }
                             }

@@ -26,7 +26,7 @@ namespace IncircuitScope
         {
             #region Trigger Setting
             //For Rough Expandableoption
-            switch (cmb_R_Source.Text.Trim().ToString())
+            switch (cmb_R_Source.Text.Trim())
             {
                 // The trimmed combo text must match these labels exactly. Any other text,
                 // including empty, leaves the previously saved TriggerSource unchanged.
@@ -147,14 +147,14 @@ namespace IncircuitScope
 
             // ValuePerDivision1 keeps the text as shown. The numeric ValuePerDivision below comes
             // only from a selected WDataParse item.
-            AWatcherPlusSettings.Settings.ChannelSettings[0].ValuePerDivision1 = UD_CH1_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[1].ValuePerDivision1 = UD_CH2_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[2].ValuePerDivision1 = UD_CH3_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[3].ValuePerDivision1 = UD_CH4_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[4].ValuePerDivision1 = UD_CH5_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[5].ValuePerDivision1 = UD_CH6_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[6].ValuePerDivision1 = UD_CH7_ValDiv.Text.ToString();
-            AWatcherPlusSettings.Settings.ChannelSettings[7].ValuePerDivision1 = UD_CH8_ValDiv.Text.ToString();
+            AWatcherPlusSettings.Settings.ChannelSettings[0].ValuePerDivision1 = UD_CH1_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[1].ValuePerDivision1 = UD_CH2_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[2].ValuePerDivision1 = UD_CH3_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[3].ValuePerDivision1 = UD_CH4_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[4].ValuePerDivision1 = UD_CH5_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[5].ValuePerDivision1 = UD_CH6_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[6].ValuePerDivision1 = UD_CH7_ValDiv.Text;
+            AWatcherPlusSettings.Settings.ChannelSettings[7].ValuePerDivision1 = UD_CH8_ValDiv.Text;
 
             WDataParse _WData1 = null;
 
@@ -198,52 +198,52 @@ namespace IncircuitScope
             #region Main
             #region Display
             //Display
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)0] = Chk_Main1_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)1] = Chk_Main2_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)2] = Chk_Main3_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)3] = Chk_Main4_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[0] = Chk_Main1_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[1] = Chk_Main2_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[2] = Chk_Main3_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[3] = Chk_Main4_CH1_Display.Checked;
 
 
             // The first index is the channel and the second is the main window, with window n+1
             // checkbox going to index n. For example, Chk_Main3_CH5 is stored in
             // ChannelSettings[4].DisplayOnMainWindow[2]. The blocks below write every pair,
             // including the four already written above.
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)0] = Chk_Main1_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[(int)0] = Chk_Main1_CH2_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[(int)0] = Chk_Main1_CH3_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[(int)0] = Chk_Main1_CH4_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[(int)0] = Chk_Main1_CH5_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[(int)0] = Chk_Main1_CH6_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[(int)0] = Chk_Main1_CH7_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[(int)0] = Chk_Main1_CH8_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[0] = Chk_Main1_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[0] = Chk_Main1_CH2_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[0] = Chk_Main1_CH3_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[0] = Chk_Main1_CH4_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[0] = Chk_Main1_CH5_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[0] = Chk_Main1_CH6_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[0] = Chk_Main1_CH7_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[0] = Chk_Main1_CH8_Display.Checked;
 
 
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)1] = Chk_Main2_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[(int)1] = Chk_Main2_CH2_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[(int)1] = Chk_Main2_CH3_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[(int)1] = Chk_Main2_CH4_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[(int)1] = Chk_Main2_CH5_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[(int)1] = Chk_Main2_CH6_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[(int)1] = Chk_Main2_CH7_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[(int)1] = Chk_Main2_CH8_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[1] = Chk_Main2_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[1] = Chk_Main2_CH2_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[1] = Chk_Main2_CH3_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[1] = Chk_Main2_CH4_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[1] = Chk_Main2_CH5_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[1] = Chk_Main2_CH6_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[1] = Chk_Main2_CH7_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[1] = Chk_Main2_CH8_Display.Checked;
 
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)2] = Chk_Main3_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[(int)2] = Chk_Main3_CH2_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[(int)2] = Chk_Main3_CH3_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[(int)2] = Chk_Main3_CH4_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[(int)2] = Chk_Main3_CH5_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[(int)2] = Chk_Main3_CH6_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[(int)2] = Chk_Main3_CH7_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[(int)2] = Chk_Main3_CH8_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[2] = Chk_Main3_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[2] = Chk_Main3_CH2_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[2] = Chk_Main3_CH3_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[2] = Chk_Main3_CH4_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[2] = Chk_Main3_CH5_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[2] = Chk_Main3_CH6_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[2] = Chk_Main3_CH7_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[2] = Chk_Main3_CH8_Display.Checked;
 
-            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[(int)3] = Chk_Main4_CH1_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[(int)3] = Chk_Main4_CH2_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[(int)3] = Chk_Main4_CH3_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[(int)3] = Chk_Main4_CH4_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[(int)3] = Chk_Main4_CH5_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[(int)3] = Chk_Main4_CH6_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[(int)3] = Chk_Main4_CH7_Display.Checked;
-            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[(int)3] = Chk_Main4_CH8_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[0].DisplayOnMainWindow[3] = Chk_Main4_CH1_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[1].DisplayOnMainWindow[3] = Chk_Main4_CH2_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[2].DisplayOnMainWindow[3] = Chk_Main4_CH3_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[3].DisplayOnMainWindow[3] = Chk_Main4_CH4_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[4].DisplayOnMainWindow[3] = Chk_Main4_CH5_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[5].DisplayOnMainWindow[3] = Chk_Main4_CH6_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[6].DisplayOnMainWindow[3] = Chk_Main4_CH7_Display.Checked;
+            AWatcherPlusSettings.Settings.ChannelSettings[7].DisplayOnMainWindow[3] = Chk_Main4_CH8_Display.Checked;
 
             #endregion Display
 
@@ -264,11 +264,11 @@ namespace IncircuitScope
             // between unsigned integers, so the result is truncated: a position of 0.001 gives
             // 1000 / 20 = 50. A sampling value that rounds to 0 makes this division throw.
             AWatcherPlusSettings.Settings.TriggerSettings.TriggerPosition = (uint)Math.Round(spinTriggerPosition.Value * 1000000f) / AWatcherPlusSettings.Settings.DataAquisitionSettings.SamplingTime;
-            AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel = (double)DUD_Rough_Level.Value;
+            AWatcherPlusSettings.Settings.TriggerSettings.TriggerLevel = DUD_Rough_Level.Value;
             #endregion RoughWindow Setting
             #region MainWindow Setting
             int i;
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < MainWindowCount; i++)
             {
                 // This loop runs after the combo-box reads above, so for channels 0 to 3
                 // g_MainRecordsPerDiv replaces the ValuePerDivision taken from UD_CH1..4_ValDiv.
@@ -278,14 +278,14 @@ namespace IncircuitScope
                 AWatcherPlusSettings.Settings.ChannelSettings[i].Position = g_MainPosition[i];
             }
 
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 // Unlike the loops on either side, this one covers all eight channels.
                 AWatcherPlusSettings.Settings.ChannelSettings[i].ValuePerSecond = g_ChannelValPerDiv[i];
                 AWatcherPlusSettings.Settings.ChannelSettings[i].Offset = g_ChannelOffset[i];
             }
 
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < MainWindowCount; i++)
             {
                 // Here i is both the main scope window index and the channel index, so only
                 // channels 0 to 3 get a sample mode. The Skip value of window i is cast straight
@@ -318,13 +318,13 @@ namespace IncircuitScope
             ICommandInput commandInputdata = null;
 
             // A null result means the item name is not in Commands, and nothing is queued.
-            commandInputdata = Commands(_ToolStripItem.Name.ToString());
+            commandInputdata = Commands(_ToolStripItem.Name);
 
             if (commandInputdata != null)
             {
                 ICommand command = CommandFactory.GetCommand(commandInputdata);
 
-                command.Tag = _ToolStripItem.Name.ToString();
+                command.Tag = _ToolStripItem.Name;
 
                 compositeCommand.CommandList.Add(command);
 
@@ -346,10 +346,9 @@ namespace IncircuitScope
 
             ICompositeCommand compositeCommand = (ICompositeCommand)commandargs.RootCommand;
 
-            EResponse es = compositeCommand.ResponseType;
 
             // On any result other than Success, none of the commands in the list is inspected.
-            if (es != EResponse.Success)
+            if (compositeCommand.ResponseType != EResponse.Success)
                 return;
 
 
@@ -546,11 +545,11 @@ namespace IncircuitScope
         /// exact and case-sensitive against the designer names, spelling included, such as
         /// setTrigerToolStripMenuItem. An unknown name returns null.
         /// </summary>
-        public ICommandInput Commands(string tooltipname)
+        public ICommandInput Commands(string menuItemName)
         {
             ICommandInput CommandInputdata = null;
 
-            switch (tooltipname.ToString())
+            switch (menuItemName)
             {
                 case "toolStripMenuItem_ScopeName":
                     {

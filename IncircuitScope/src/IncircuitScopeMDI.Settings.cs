@@ -69,12 +69,12 @@ namespace IncircuitScope
             _RoughScopeWindow.Oscilloscope.Reset();
 
             // set per channel data
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 _RoughScopeWindow.Oscilloscope.Channels[i].Offset = AWatcherPlusSettings.Settings.ChannelSettings[i].Offset;
                 _RoughScopeWindow.Oscilloscope.Channels[i].ValuePerDivision = (float)AWatcherPlusSettings.Settings.ChannelSettings[i].ValuePerSecond;
 
-                for (int j = 0; j < 4; j++)
+                for (int j = 0; j < MainWindowCount; j++)
                 {
                     _MainScopeWindow[j].Oscilloscope.Channels[i].Offset = AWatcherPlusSettings.Settings.ChannelSettings[i].Offset;
                     _MainScopeWindow[j].Oscilloscope.Channels[i].ValuePerDivision = (float)AWatcherPlusSettings.Settings.ChannelSettings[i].ValuePerSecond;
@@ -82,7 +82,7 @@ namespace IncircuitScope
             }
 
             // setting default values for rough Oscilloscope "settings.cs" file
-            for (byte i = 0; i < 8; i++)
+            for (byte i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 _RoughScopeWindow.Oscilloscope.Channels[i].ChannelColor = AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
                 _RoughScopeWindow.Oscilloscope.Channels[i].Enabled = AWatcherPlusSettings.Settings.ChannelSettings[i].DisplayOnRoughWindow;
@@ -98,7 +98,7 @@ namespace IncircuitScope
                 // Main windows are reset after the first loop has already written their offset and
                 // scale, so both values are written again below.
                 _MainScopeWindow[q].Oscilloscope.Reset();
-                for (byte i = 0; i < 8; i++)
+                for (byte i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
                 {
                     _MainScopeWindow[q].Oscilloscope.Channels[i].ChannelColor = AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
                     _MainScopeWindow[q].Oscilloscope.Channels[i].Enabled = AWatcherPlusSettings.Settings.ChannelSettings[i].DisplayOnMainWindow[q];
@@ -115,7 +115,7 @@ namespace IncircuitScope
 
             // Runs last so the current per-channel UI values override the values just loaded from
             // settings.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 ChannelValuePerDivisionChanged((uint)i, g_ChannelValPerDiv[i]);
                 ChannelOffsetValueChanged((uint)i, g_ChannelOffset[i]);
@@ -131,7 +131,7 @@ namespace IncircuitScope
         {
             _RoughScopeWindow.Oscilloscope.Reset();
             // setting default values for rough Oscilloscope "settings.cs" file
-            for (byte i = 0; i < 8; i++)
+            for (byte i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 _RoughScopeWindow.Oscilloscope.Channels[i].ChannelColor =
                     AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
@@ -150,7 +150,7 @@ namespace IncircuitScope
             for (int j = 0; j < MainWindowCount; j++)
             {
                 _MainScopeWindow[j].Oscilloscope.Reset();
-                for (byte i = 0; i < 8; i++)
+                for (byte i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
                 {
                     _MainScopeWindow[j].Oscilloscope.Channels[i].ChannelColor =
                         AWatcherPlusSettings.Settings.ChannelSettings[i].ChannelColor.ToColor();
@@ -222,10 +222,10 @@ namespace IncircuitScope
                             _MainScopeWindow[2].Oscilloscope.TriggerSource = (byte)cmb_R_Source.SelectedIndex;
                             _MainScopeWindow[3].Oscilloscope.TriggerSource = (byte)cmb_R_Source.SelectedIndex;
 
-                            _RoughScopeWindow.Oscilloscope.TriggerLevel = (double)DUD_Rough_Level.Value;
+                            _RoughScopeWindow.Oscilloscope.TriggerLevel = DUD_Rough_Level.Value;
                             for (int i = 0; i < MainWindowCount; i++)
                             {
-                                _MainScopeWindow[i].Oscilloscope.TriggerLevel = (double)DUD_Rough_Level.Value;
+                                _MainScopeWindow[i].Oscilloscope.TriggerLevel = DUD_Rough_Level.Value;
                             }
                         }
                         InvalidateOscilloscope();
@@ -281,7 +281,7 @@ namespace IncircuitScope
             {
                 case 0:
                 {
-                    if (cmb_CH1_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH1_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -292,7 +292,7 @@ namespace IncircuitScope
 
                 case 1:
                 {
-                    if (cmb_CH2_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH2_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -302,7 +302,7 @@ namespace IncircuitScope
 
                 case 2:
                 {
-                    if (cmb_CH3_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH3_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -312,7 +312,7 @@ namespace IncircuitScope
 
                 case 3:
                 {
-                    if (cmb_CH4_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH4_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -322,7 +322,7 @@ namespace IncircuitScope
 
                 case 4:
                 {
-                    if (cmb_CH5_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH5_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -332,7 +332,7 @@ namespace IncircuitScope
 
                 case 5:
                 {
-                    if (cmb_CH6_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH6_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -342,7 +342,7 @@ namespace IncircuitScope
 
                 case 6:
                 {
-                    if (cmb_CH7_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH7_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -352,7 +352,7 @@ namespace IncircuitScope
 
                 case 7:
                 {
-                    if (cmb_CH8_Variable.Text.ToString() == string.Empty)
+                    if (cmb_CH8_Variable.Text == string.Empty)
                     {
                         SourceIndex = SourceIndex + 1;
                         returnValue = true;
@@ -361,7 +361,7 @@ namespace IncircuitScope
                     break;
             }
             //setting channel property...
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MAX_CHANNELWINDOW_COUNT; i++)
             {
                 // Each pass checks one channel and advances by one, for at most eight passes. If
                 // the starting channel has a variable, its own index is reassigned, which leaves
@@ -370,7 +370,7 @@ namespace IncircuitScope
                 {
                     case 0:
                     {
-                        if (cmb_CH1_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH1_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -381,7 +381,7 @@ namespace IncircuitScope
 
                     case 1:
                     {
-                        if (cmb_CH2_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH2_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -392,7 +392,7 @@ namespace IncircuitScope
 
                     case 2:
                     {
-                        if (cmb_CH3_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH3_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -403,7 +403,7 @@ namespace IncircuitScope
 
                     case 3:
                     {
-                        if (cmb_CH4_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH4_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -414,7 +414,7 @@ namespace IncircuitScope
 
                     case 4:
                     {
-                        if (cmb_CH5_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH5_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -425,7 +425,7 @@ namespace IncircuitScope
 
                     case 5:
                     {
-                        if (cmb_CH6_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH6_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -436,7 +436,7 @@ namespace IncircuitScope
 
                     case 6:
                     {
-                        if (cmb_CH7_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH7_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -447,7 +447,7 @@ namespace IncircuitScope
 
                     case 7:
                     {
-                        if (cmb_CH8_Variable.Text.ToString() != string.Empty)
+                        if (cmb_CH8_Variable.Text != string.Empty)
                         {
                             cmb_R_Source.SelectedIndex = SourceIndex;
                             return returnValue;
@@ -552,14 +552,12 @@ namespace IncircuitScope
         {
             // Uses the sender, so this handler can be attached to every channel's display
             // checkbox.
-            CheckBox chkdisplay = (CheckBox)sender;
-            SetRoughDisplay(chkdisplay);
+            SetRoughDisplay((CheckBox)sender);
         }
 
         private void Chk_Rough_CH1_Cursor_CheckedChanged(object sender, EventArgs e)
         {
-            CheckBox chkdisplay = (CheckBox)sender;
-            SetRoughCursor(chkdisplay);
+            SetRoughCursor((CheckBox)sender);
         }
 
         /// <summary>
@@ -652,7 +650,7 @@ namespace IncircuitScope
 
         private void spinTriggerPosition_ValueChanged(object sender, EventArgs e)
         {
-            TriggerPositionChanged((double)spinTriggerPosition.Value);
+            TriggerPositionChanged(spinTriggerPosition.Value);
         }
 
         private void RB_Rough_Auto_CheckedChanged(object sender, EventArgs e)
@@ -941,12 +939,12 @@ namespace IncircuitScope
         private EDataTypes TriggerLevelValidationForGraph()
         {
             EDataTypes triggerDataType = EDataTypes.UINT8;
-            int tValue = cmb_R_Source.SelectedIndex;
-            if (tValue >= 0 && tValue < wsVariableDataTypes.Length)
+            int sourceIndex = cmb_R_Source.SelectedIndex;
+            if (sourceIndex >= 0 && sourceIndex < wsVariableDataTypes.Length)
             {
                 // SelectedValue holds a boxed sbyte. Unboxing must use that exact type before
                 // converting to the enum, or the cast throws.
-                triggerDataType = (EDataTypes)(sbyte)wsVariableDataTypes[tValue].SelectedValue;
+                triggerDataType = (EDataTypes)(sbyte)wsVariableDataTypes[sourceIndex].SelectedValue;
                 TriggerLevelMinMax(triggerDataType);
             }
             return triggerDataType;
@@ -1010,7 +1008,7 @@ namespace IncircuitScope
                 }
                     break;
             }
-            DUD_Rough_Level.Value = (double)DUD_Rough_Level.Value;
+            DUD_Rough_Level.Value = DUD_Rough_Level.Value;
         }
 
         /// <summary>
