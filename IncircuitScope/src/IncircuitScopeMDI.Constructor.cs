@@ -118,7 +118,7 @@ namespace IncircuitScope
 			// This is called with null arguments to apply the panel's starting check state, so the
 			// handler must accept nulls.
 			_RoughScopeWindow.oscilloscopeZoomingPanel1_CheckBoxChanged(null, null);
-			_RoughScopeWindow.LoadWdFile_Event += new EventHandler(this.RoughWindowLoadFile_Event);
+			_RoughScopeWindow.LoadCsv1File_Event += new EventHandler(this.RoughWindowLoadFile_Event);
 			_RoughScopeWindow.SaveFile_Event += new EventHandler(this.RoughWindowSaveFile_Event);
 			_RoughScopeWindow.RefreshWindow_Event += new EventHandler(this.RefreshWindow_Event);
 			_RoughScopeWindow.UpdateDataAcquisitionTakeSample += new RoughScopeWindow.TakeSample_Changed(this.UpdateDataAquisitionTakeSample);

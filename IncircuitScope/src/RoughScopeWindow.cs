@@ -320,11 +320,11 @@ namespace IncircuitScope
             }
         }
 
-        private event EventHandler _LoadWdFile_Event;
-        public EventHandler LoadWdFile_Event
+        private event EventHandler _LoadCsv1File_Event;
+        public EventHandler LoadCsv1File_Event
         {
-            get { return _LoadWdFile_Event; }
-            set { _LoadWdFile_Event = value; }
+            get { return _LoadCsv1File_Event; }
+            set { _LoadCsv1File_Event = value; }
         }
 
         public class SaveFile : EventArgs
@@ -355,7 +355,7 @@ namespace IncircuitScope
                             ResetZoomSkipControls();
 
                         ApplicationConfigurations.ReadFileForGraph(fileDialog.FileNames[0]);
-                        LoadWdFile_Event(null, new LoadFile(fileDialog.FileName));
+                        LoadCsv1File_Event(null, new LoadFile(fileDialog.FileName));
                     }
                     else
                     {
