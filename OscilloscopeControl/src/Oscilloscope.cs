@@ -890,25 +890,25 @@ namespace OscilloscopeControl
                     // 445. The product is taken in int before dividing. ActiveRecords is 0 until
                     // RecordLength is set: at least 1 is taken, as the integer division by 0
                     // throws.
-                    int y1 = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
-                    y1 = Math.Min(Math.Max(y1, OscilloscopeArea.Left), OscilloscopeArea.Right);
+                    int cursorAX = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
+                    cursorAX = Math.Min(Math.Max(cursorAX, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
-                    int y2 = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
-                    y2 = Math.Min(Math.Max(y2, OscilloscopeArea.Left), OscilloscopeArea.Right);
+                    int cursorBX = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
+                    cursorBX = Math.Min(Math.Max(cursorBX, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
                     // Inverse of the mapping in Oscilloscope_MouseMove. The full height spans 10 ×
                     // MaxValuePerDiv, from +5 × MaxValuePerDiv at Top to −5 × MaxValuePerDiv at
                     // Bottom, so a value of 0 sits on the middle line. MaxValuePerDiv is only set
                     // by MaxValDiv during Draw, so it is 0 until the first paint.
-                    int y3 = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorCRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
-                    int y4 = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorDRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
+                    int cursorCY = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorCRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
+                    int cursorDY = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorDRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
 
                     // A and B are vertical lines, so they are compared by X distance. C and D are
                     // horizontal lines, compared by Y distance. The mixed distances are all in
                     // pixels, so the nearest line of either kind wins.
-                    int[] points = new int[] { Math.Abs(y1 - e.X), Math.Abs(y2 - e.X), Math.Abs(y3 - e.Y), Math.Abs(y4 - e.Y) };
-                    int minIndex = int.MaxValue;
-                    int minValue = -1;
+                    int[] distances = new int[] { Math.Abs(cursorAX - e.X), Math.Abs(cursorBX - e.X), Math.Abs(cursorCY - e.Y), Math.Abs(cursorDY - e.Y) };
+                    int minDistance = int.MaxValue;
+                    int nearestCursor = -1;
 
                     bool[] status = new bool[]{ 
                                                 CurSorStatus.CurSorASelect,
@@ -918,18 +918,18 @@ namespace OscilloscopeControl
 
                     // Only cursors switched on in CurSorStatus take part. With the strict
                     // comparison, a tie goes to the earlier cursor in A, B, C, D order. If none is
-                    // enabled, minValue stays -1 and the loop below clears every CursorMove flag.
-                    for (int i = 0; i < points.Length; i++)
+                    // enabled, nearestCursor stays -1 and the loop below clears every CursorMove flag.
+                    for (int i = 0; i < distances.Length; i++)
                     {
-                        if (minIndex > points[i] && status[i])
+                        if (minDistance > distances[i] && status[i])
                         {
-                            minIndex = points[i];
-                            minValue = i;
+                            minDistance = distances[i];
+                            nearestCursor = i;
                         }
                     }
 
                     for (int i = 0; i < CursorMove.Length; i++)
-                        CursorMove[i] = (minValue == i);
+                        CursorMove[i] = (nearestCursor == i);
                 }
                 else if (clickedPointColor.R == 1 && clickedPointColor.G == 255 && clickedPointColor.B == 1)
                 {
@@ -1040,35 +1040,35 @@ namespace OscilloscopeControl
                 if (e.X >= OscilloscopeArea.X && e.X <= OscilloscopeArea.Right &&
                                        e.Y >= OscilloscopeArea.Y && e.Y <= OscilloscopeArea.Bottom)
                 {
-                    int y1 = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
-                    y1 = Math.Min(Math.Max(y1, OscilloscopeArea.Left), OscilloscopeArea.Right);
+                    int cursorAX = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
+                    cursorAX = Math.Min(Math.Max(cursorAX, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
-                    int y2 = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
-                    y2 = Math.Min(Math.Max(y2, OscilloscopeArea.Left), OscilloscopeArea.Right);
+                    int cursorBX = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
+                    cursorBX = Math.Min(Math.Max(cursorBX, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
-                    int y3 = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorCRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
-                    int y4 = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorDRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
+                    int cursorCY = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorCRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
+                    int cursorDY = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorDRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
 
-                    int[] points = new int[] { Math.Abs(y1 - e.X), Math.Abs(y2 - e.X), Math.Abs(y3 - e.Y), Math.Abs(y4 - e.Y) };
-                    int minIndex = int.MaxValue;
-                    int minValue = -1;
+                    int[] distances = new int[] { Math.Abs(cursorAX - e.X), Math.Abs(cursorBX - e.X), Math.Abs(cursorCY - e.Y), Math.Abs(cursorDY - e.Y) };
+                    int minDistance = int.MaxValue;
+                    int nearestCursor = -1;
 
                     bool[] status = new bool[]{ CurSorStatus.CurSorASelect,
                                             CurSorStatus.CurSorBSelect,
                                             CurSorStatus.CurSorCSelect,
                                             CurSorStatus.CurSorDSelect};
 
-                    for (int i = 0; i < points.Length; i++)
+                    for (int i = 0; i < distances.Length; i++)
                     {
-                        if (minIndex > points[i] && status[i])
+                        if (minDistance > distances[i] && status[i])
                         {
-                            minIndex = points[i];
-                            minValue = i;
+                            minDistance = distances[i];
+                            nearestCursor = i;
                         }
                     }
 
                     for (int i = 0; i < CursorMove.Length; i++)
-                        CursorMove[i] = (minValue == i);
+                        CursorMove[i] = (nearestCursor == i);
                 }
                 #endregion
             }
