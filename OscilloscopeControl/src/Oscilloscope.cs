@@ -1265,12 +1265,12 @@ namespace OscilloscopeControl
                         format.Alignment = StringAlignment.Center;
                         format.LineAlignment = StringAlignment.Center;
 
-                        string test = "→";
+                        string arrow = "→";
 
                         Brush b = new SolidBrush(Channels[i].ChannelColor);
-                        SizeF SizeOfCursorText = graphics.MeasureString(test, this.Font, OscilloscopeArea.Width);
+                        SizeF SizeOfCursorText = graphics.MeasureString(arrow, this.Font, OscilloscopeArea.Width);
                         RectangleF rectText = new RectangleF(OscilloscopeArea.X - SizeOfCursorText.Width, offset - (SizeOfCursorText.Height / 2), SizeOfCursorText.Width, this.Font.Height);
-                        graphics.DrawString(test, this.Font, b, rectText, format);
+                        graphics.DrawString(arrow, this.Font, b, rectText, format);
 
                         Pen p = new Pen(Channels[i].ChannelColor, 2f);
 
