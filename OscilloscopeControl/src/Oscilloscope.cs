@@ -1272,10 +1272,7 @@ namespace OscilloscopeControl
                         RectangleF rectText = new RectangleF(OscilloscopeArea.X - SizeOfCursorText.Width, offset - (SizeOfCursorText.Height / 2), SizeOfCursorText.Width, this.Font.Height);
                         graphics.DrawString(arrow, this.Font, b, rectText, format);
 
-                        Pen p = new Pen(Channels[i].ChannelColor, 2f);
-
                         b.Dispose();
-                        p.Dispose();
                     }
                 }
             }
@@ -2357,9 +2354,7 @@ namespace OscilloscopeControl
             graphics.DrawString(txt, textFont, b, rectText, format);
 
 
-            Pen p = new Pen(Channels[TriggerSource].ChannelColor, 1.5f);
             b.Dispose();
-            p.Dispose();
             textFont.Dispose();
         }
 
