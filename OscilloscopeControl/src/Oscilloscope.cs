@@ -1294,9 +1294,9 @@ namespace OscilloscopeControl
             // 790 gives 158 px.
             int offset = (int)((float)OscilloscopeArea.Width / 5);
 
-            SizeF SizeOfTimePerDivText = graphics.MeasureString(txtXDivs, textFont, OscilloscopeArea.Width);
+            SizeF textSize = graphics.MeasureString(txtXDivs, textFont, OscilloscopeArea.Width);
             // Centred vertically in the top margin and raised 5 px.
-            RectangleF rect1 = new RectangleF(OscilloscopeArea.X, OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (SizeOfTimePerDivText.Height / 2) - 5, SizeOfTimePerDivText.Width, textFont.Height);
+            RectangleF rect1 = new RectangleF(OscilloscopeArea.X, OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (textSize.Height / 2) - 5, textSize.Width, textFont.Height);
             Brush b = new SolidBrush(Color.Lime);
 
             graphics.DrawString(txtXDivs, textFont, b, rect1, format);
@@ -1304,8 +1304,8 @@ namespace OscilloscopeControl
             //Trigger Mode
             string txtTriggerMode = "TRG MODE:" + TriggerType;
 
-            SizeOfTimePerDivText = graphics.MeasureString(txtTriggerMode, textFont, OscilloscopeArea.Width);
-            rect1 = new RectangleF(OscilloscopeArea.X + offset, OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (SizeOfTimePerDivText.Height / 2) - 5, SizeOfTimePerDivText.Width, textFont.Height);
+            textSize = graphics.MeasureString(txtTriggerMode, textFont, OscilloscopeArea.Width);
+            rect1 = new RectangleF(OscilloscopeArea.X + offset, OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (textSize.Height / 2) - 5, textSize.Width, textFont.Height);
 
             graphics.DrawString(txtTriggerMode, textFont, b, rect1, format);
 
@@ -1339,8 +1339,8 @@ namespace OscilloscopeControl
             else
                 b = new SolidBrush(Color.White);
 
-            SizeOfTimePerDivText = graphics.MeasureString(txtTriggerSource, textFont, OscilloscopeArea.Width);
-            rect1 = new RectangleF(OscilloscopeArea.X + (offset * 2), OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (SizeOfTimePerDivText.Height / 2) - 5, SizeOfTimePerDivText.Width, textFont.Height);
+            textSize = graphics.MeasureString(txtTriggerSource, textFont, OscilloscopeArea.Width);
+            rect1 = new RectangleF(OscilloscopeArea.X + (offset * 2), OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (textSize.Height / 2) - 5, textSize.Width, textFont.Height);
 
             graphics.DrawString(txtTriggerSource, textFont, b, rect1, format);
 
@@ -1348,8 +1348,8 @@ namespace OscilloscopeControl
             string txtTriggerPosition = "TRG POS:" + TriggerPosition;
             // b still holds the trigger-source brush here, so TRG POS takes the same color as the
             // source text.
-            SizeOfTimePerDivText = graphics.MeasureString(txtTriggerPosition, textFont, OscilloscopeArea.Width);
-            rect1 = new RectangleF(OscilloscopeArea.X + (offset * 3), OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (SizeOfTimePerDivText.Height / 2) - 5, SizeOfTimePerDivText.Width, textFont.Height);
+            textSize = graphics.MeasureString(txtTriggerPosition, textFont, OscilloscopeArea.Width);
+            rect1 = new RectangleF(OscilloscopeArea.X + (offset * 3), OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (textSize.Height / 2) - 5, textSize.Width, textFont.Height);
 
             graphics.DrawString(txtTriggerPosition, textFont, b, rect1, format);
 
@@ -1363,17 +1363,17 @@ namespace OscilloscopeControl
                 // negative when B is left of A.
                 double dataDeltaTime = (CursorBRecordIndex - CursorARecordIndex) * (long)Sample * 1e-6;
                 string txtdeltaTime = "Δt: " + dataDeltaTime.ToString("N6") + " s";
-                SizeOfTimePerDivText = graphics.MeasureString(txtdeltaTime, textFont, OscilloscopeArea.Width);
-                rect1 = new RectangleF(OscilloscopeArea.X, OscilloscopeArea.Bottom + (oscilloscopeMarginBottom - textFont.Height), SizeOfTimePerDivText.Width, textFont.Height);
+                textSize = graphics.MeasureString(txtdeltaTime, textFont, OscilloscopeArea.Width);
+                rect1 = new RectangleF(OscilloscopeArea.X, OscilloscopeArea.Bottom + (oscilloscopeMarginBottom - textFont.Height), textSize.Width, textFont.Height);
                 graphics.DrawString(txtdeltaTime, textFont, b, rect1, format);
 
 
                 // With the cursors on the same record Δt is 0, and the double division shows
                 // infinity rather than throwing.
-                string txtdeltaFreka = ("Δf: " + (1 / dataDeltaTime).ToString("N6") + " Hz");
-                SizeOfTimePerDivText = graphics.MeasureString(txtdeltaFreka, textFont, OscilloscopeArea.Width);
-                rect1 = new RectangleF(OscilloscopeArea.X + offset, OscilloscopeArea.Bottom + (oscilloscopeMarginBottom - textFont.Height), SizeOfTimePerDivText.Width, textFont.Height);
-                graphics.DrawString(txtdeltaFreka, textFont, b, rect1, format);
+                string txtdeltaFrequency = ("Δf: " + (1 / dataDeltaTime).ToString("N6") + " Hz");
+                textSize = graphics.MeasureString(txtdeltaFrequency, textFont, OscilloscopeArea.Width);
+                rect1 = new RectangleF(OscilloscopeArea.X + offset, OscilloscopeArea.Bottom + (oscilloscopeMarginBottom - textFont.Height), textSize.Width, textFont.Height);
+                graphics.DrawString(txtdeltaFrequency, textFont, b, rect1, format);
             }
             textFont.Dispose();
         }
