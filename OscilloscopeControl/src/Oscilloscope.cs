@@ -1675,22 +1675,22 @@ namespace OscilloscopeControl
                 List<Point> screenPoints = new List<Point>(endPixelNumber - startPixelNumber + 1);
                 List<float> valuePoints = new List<float>(endPixelNumber - startPixelNumber + 1);
 
-                int tmpCounter = 0;
+                int xIndex = 0;
 
                 for (int i = startPixelNumber; i < endPixelNumber + 1; i++)
                 {
                     // The index is also capped at the last stored point, so a stale range after a
                     // Reset or Clear never reads past Points.
                     value = currentChannel.Points[Math.Min(i, currentChannel.Points.Count - 1)];
-                    float min = value;
+                    float scaledValue = value;
 
-                    min *= scaleValue;
+                    scaledValue *= scaleValue;
 
-                    valuePoints.Add(min);
+                    valuePoints.Add(scaledValue);
                     // X is counted from 0 at the first drawn sample, so the window's first sample
                     // always lands on the left edge.
-                    Point point = GetPixelFromValue(currentChannel, tmpCounter, min);
-                    tmpCounter++;
+                    Point point = GetPixelFromValue(currentChannel, xIndex, scaledValue);
+                    xIndex++;
                     screenPoints.Add(point);
                 }
                 double minOfChanneldata = 0;
@@ -1809,7 +1809,7 @@ namespace OscilloscopeControl
                 }
                 else
                 {
-                    int tmpCnt = 0;
+                    int pointIndex = 0;
                     if (screenPoints.Count > 0)
                     {
                         // Each sample after the first adds a corner point holding the previous Y
@@ -1818,11 +1818,11 @@ namespace OscilloscopeControl
                         lastDrawnPoints = new Point[screenPoints.Count * 2 - 1];
                         for (int i = 0; i < screenPoints.Count - 1; i++)
                         {
-                            lastDrawnPoints[tmpCnt] = screenPoints[i];
-                            lastDrawnPoints[tmpCnt + 1] = new Point(screenPoints[i + 1].X, screenPoints[i].Y);
-                            tmpCnt = tmpCnt + 2;
+                            lastDrawnPoints[pointIndex] = screenPoints[i];
+                            lastDrawnPoints[pointIndex + 1] = new Point(screenPoints[i + 1].X, screenPoints[i].Y);
+                            pointIndex = pointIndex + 2;
                         }
-                        lastDrawnPoints[tmpCnt] = screenPoints[screenPoints.Count - 1];
+                        lastDrawnPoints[pointIndex] = screenPoints[screenPoints.Count - 1];
                     }
                 }
                 #endregion Square dot line
@@ -1833,22 +1833,22 @@ namespace OscilloscopeControl
                     // Keeps every (Skip + 1)th point. Skip 0 keeps all, and Skip 2 keeps indexes
                     // 0, 3, 6, and so on. Skip must not be negative, or the capacity division or
                     // the loop step breaks.
-                    List<Point> lastDrawnPointsWESkip = new List<Point>(lastDrawnPoints.Length / (Skip + 1));
+                    List<Point> pointsAfterSkip = new List<Point>(lastDrawnPoints.Length / (Skip + 1));
                     for (int i = 0; i < lastDrawnPoints.Length; i = i + Skip + 1)
                     {
-                        lastDrawnPointsWESkip.Add(lastDrawnPoints[i]);
+                        pointsAfterSkip.Add(lastDrawnPoints[i]);
                     }
 
                     // The active channel's trace is drawn slightly thicker so it stands out.
                     if (iIndex == ActiveChannelIndex)
                     {
                         using (Pen pen = new Pen(currentChannel.ChannelColor, 1.75f))
-                            graphics.DrawLines(pen, lastDrawnPointsWESkip.ToArray());
+                            graphics.DrawLines(pen, pointsAfterSkip.ToArray());
                     }
                     else
                     {
                         using (Pen pen = new Pen(currentChannel.ChannelColor, 1.5f))
-                            graphics.DrawLines(pen, lastDrawnPointsWESkip.ToArray());
+                            graphics.DrawLines(pen, pointsAfterSkip.ToArray());
                     }
 
                 }
