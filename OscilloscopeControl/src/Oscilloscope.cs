@@ -2377,8 +2377,8 @@ namespace OscilloscopeControl
                     valuePoint = OscilloscopeArea.Right;
                     valuePointText = valuePointText + ">>>";
                 }
-                Pen CursorAfillPalet = new Pen(Color.Orange, 1.5f);
-                graphics.DrawLine(CursorAfillPalet, valuePoint, OscilloscopeArea.Top - 2, valuePoint, OscilloscopeArea.Bottom + 2);
+                Pen cursorPen = new Pen(Color.Orange, 1.5f);
+                graphics.DrawLine(cursorPen, valuePoint, OscilloscopeArea.Top - 2, valuePoint, OscilloscopeArea.Bottom + 2);
 
 
                 StringFormat format = new StringFormat();
@@ -2392,7 +2392,7 @@ namespace OscilloscopeControl
                 RectangleF rectText = new RectangleF(valuePoint - (SizeOfCursorText.Width / 2), OscilloscopeArea.Y - SizeOfCursorText.Height, SizeOfCursorText.Width, this.Font.Height);
                 graphics.DrawString(valuePointText, this.Font, b, rectText, format);
 
-                CursorAfillPalet.Dispose();
+                cursorPen.Dispose();
             }
         }
         private void DrawCursorC(Graphics graphics)
@@ -2401,7 +2401,7 @@ namespace OscilloscopeControl
             {
                 graphics.SetClip(ClientRectangle);
 
-                Pen CursorAfillPalet = new Pen(Color.Orange, 1.5f);
+                Pen cursorPen = new Pen(Color.Orange, 1.5f);
                 // Same value-to-pixel mapping as in Oscilloscope_MouseDown. 0 sits on the middle
                 // line.
                 int valuePoint = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorCRecordIndex)) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top;
@@ -2417,9 +2417,9 @@ namespace OscilloscopeControl
                 SizeF SizeOfCursorText = graphics.MeasureString(valuePointText, this.Font, OscilloscopeArea.Width);
                 RectangleF rectText = new RectangleF(OscilloscopeArea.Right, valuePoint - 8, SizeOfCursorText.Width, this.Font.Height);
                 graphics.DrawString(valuePointText, this.Font, b, rectText, format);
-                graphics.DrawLine(CursorAfillPalet, OscilloscopeArea.Left, valuePoint - SizeOfCursorText.Height / 2 + 8, OscilloscopeArea.Right, valuePoint + 8 - SizeOfCursorText.Height / 2);
+                graphics.DrawLine(cursorPen, OscilloscopeArea.Left, valuePoint - SizeOfCursorText.Height / 2 + 8, OscilloscopeArea.Right, valuePoint + 8 - SizeOfCursorText.Height / 2);
                 b.Dispose();
-                CursorAfillPalet.Dispose();
+                cursorPen.Dispose();
             }
         }
 
@@ -2429,7 +2429,7 @@ namespace OscilloscopeControl
             {
                 graphics.SetClip(ClientRectangle);
 
-                Pen CursorAfillPalet = new Pen(Color.Orange, 1.5f);
+                Pen cursorPen = new Pen(Color.Orange, 1.5f);
                 int valuePoint = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorDRecordIndex)) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top;
                 StringFormat format = new StringFormat();
                 format.Trimming = StringTrimming.Character;
@@ -2443,9 +2443,9 @@ namespace OscilloscopeControl
                 SizeF SizeOfCursorText = graphics.MeasureString(valuePointText, this.Font, OscilloscopeArea.Width);
                 RectangleF rectText = new RectangleF(OscilloscopeArea.Right, valuePoint - 8, SizeOfCursorText.Width, this.Font.Height);
                 graphics.DrawString(valuePointText, this.Font, b, rectText, format);
-                graphics.DrawLine(CursorAfillPalet, OscilloscopeArea.Left, valuePoint - SizeOfCursorText.Height / 2 + 8, OscilloscopeArea.Right, valuePoint + 8 - SizeOfCursorText.Height / 2);
+                graphics.DrawLine(cursorPen, OscilloscopeArea.Left, valuePoint - SizeOfCursorText.Height / 2 + 8, OscilloscopeArea.Right, valuePoint + 8 - SizeOfCursorText.Height / 2);
                 b.Dispose();
-                CursorAfillPalet.Dispose();
+                cursorPen.Dispose();
             }
 
         }
@@ -2455,7 +2455,7 @@ namespace OscilloscopeControl
             if (CurSorStatus.CurSorBSelect)
             {
                 graphics.SetClip(ClientRectangle);
-                Pen DrawCursorBfillPalet = new Pen(Color.Orange, 1.5f);
+                Pen cursorPen = new Pen(Color.Orange, 1.5f);
                 int valuePoint = (int)((OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left);
                 string valuePointText = "Ver-B";
                 if (valuePoint < OscilloscopeArea.Left)
@@ -2469,7 +2469,7 @@ namespace OscilloscopeControl
                     valuePointText = valuePointText + ">>>";
                 }
 
-                graphics.DrawLine(DrawCursorBfillPalet, valuePoint, OscilloscopeArea.Top - 2, valuePoint, OscilloscopeArea.Bottom + 2);
+                graphics.DrawLine(cursorPen, valuePoint, OscilloscopeArea.Top - 2, valuePoint, OscilloscopeArea.Bottom + 2);
 
                 StringFormat format = new StringFormat();
                 format.Trimming = StringTrimming.Character;
@@ -2482,7 +2482,7 @@ namespace OscilloscopeControl
                 RectangleF rectText = new RectangleF(valuePoint - SizeOfCursorBText.Width / 2, OscilloscopeArea.Y - SizeOfCursorBText.Height, SizeOfCursorBText.Width, this.Font.Height);
                 graphics.DrawString(valuePointText, this.Font, b, rectText, format);
 
-                DrawCursorBfillPalet.Dispose();
+                cursorPen.Dispose();
             }
         }
 
