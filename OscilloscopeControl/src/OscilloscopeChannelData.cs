@@ -138,11 +138,11 @@ namespace OscilloscopeControl
 
         private void UpdateChannelData()
         {
-            int curY = 21;
+            int nextLeft = 21;
             // Panels are packed left to right from x = 21, each step being panel width plus a 6 px
             // gap. With the 126 px panels that is 132, so visible panels land at 21, 153, 285 and
             // so on; hidden ones leave no gap.
-            int vWidth = this.pnlChannels[0].Size.Width + 6;
+            int step = this.pnlChannels[0].Size.Width + 6;
             for (int cnt = 0; cnt < 8; cnt++)
             {
                 // panelShown, not Visible, decides whether a panel is placed; Visible is rewritten
@@ -150,8 +150,8 @@ namespace OscilloscopeControl
                 if (this.panelShown[cnt])
                 {
                     this.pnlChannels[cnt].Visible = true;
-                    this.pnlChannels[cnt].Left = curY;
-                    curY = curY + vWidth;
+                    this.pnlChannels[cnt].Left = nextLeft;
+                    nextLeft = nextLeft + step;
                 }
                 else
                 {
