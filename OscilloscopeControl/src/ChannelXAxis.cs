@@ -42,12 +42,12 @@ namespace OscilloscopeControl
         /// </summary>
         public void Draw(Graphics graphics)
         {
-            int centerTraceRightPixel;
+            int halfHeight;
             float highLowDiff;
             int cursorOffsetPixel;
             Point cursorStartPoint, cursorEndPoint;
 
-            centerTraceRightPixel = OscilloscopeArea.Height / 2;
+            halfHeight = OscilloscopeArea.Height / 2;
             highLowDiff = channel.MaximumValue - channel.MinimumValue;
             // Converts the cursor offset from channel units to pixels using area height over
             // range. With height 400, range 200 and offset 10, this gives 20 pixels below centre.
@@ -56,7 +56,7 @@ namespace OscilloscopeControl
 
             cursorStartPoint = new Point();
             cursorStartPoint.X = OscilloscopeArea.Left;
-            cursorStartPoint.Y = OscilloscopeArea.Bottom - centerTraceRightPixel + cursorOffsetPixel;
+            cursorStartPoint.Y = OscilloscopeArea.Bottom - halfHeight + cursorOffsetPixel;
             cursorEndPoint = new Point(OscilloscopeArea.Right, cursorStartPoint.Y);
             using (Pen pen = new Pen(channel.ChannelColor))
                 graphics.DrawLine(pen, cursorStartPoint, cursorEndPoint);
