@@ -164,7 +164,7 @@ namespace IncircuitScope
             else
                 AWatcherPlusSettings.Settings.AppSettings.GraphSmoothing = false;
             // Also push the choice to the static flag that the graph control reads.
-            OscilloscopeControl.GraphSoomthing.GrapSmoothingCHK = optionsToolStripMenuItem.Checked;
+            OscilloscopeControl.GraphSmoothing.Enabled = optionsToolStripMenuItem.Checked;
         }
 
         private void TrigerlevelValueChange()

@@ -24,7 +24,7 @@ namespace IncircuitScope
             //Apply the loaded settings to the application
             tsComboSerialPorts.Text = AWatcherPlusSettings.Settings.PortSettings.PortName;
             toolStripComboBoxAutoReadInterval.Text = AWatcherPlusSettings.Settings.PortSettings.TimeInteval;
-            OscilloscopeControl.GraphSoomthing.GrapSmoothingCHK = AWatcherPlusSettings.Settings.AppSettings.GraphSmoothing;
+            OscilloscopeControl.GraphSmoothing.Enabled = AWatcherPlusSettings.Settings.AppSettings.GraphSmoothing;
             optionsToolStripMenuItem.Checked = AWatcherPlusSettings.Settings.AppSettings.GraphSmoothing;
             if (!AWatcherPlusSettings.Settings.DataAquisitionSettings.DisplayControlWindow)
             {

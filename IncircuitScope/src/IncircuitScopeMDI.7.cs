@@ -24,7 +24,7 @@ namespace IncircuitScope
             toolStripComboBoxAutoReadInterval.Text = AWatcherPlusSettings.Settings.PortSettings.TimeInteval;
             // The smoothing flag drives both the graph option and the menu tick, so the two always
             // agree after loading.
-            GraphSoomthing.GrapSmoothingCHK = AWatcherPlusSettings.Settings.AppSettings.GraphSmoothing;
+            GraphSmoothing.Enabled = AWatcherPlusSettings.Settings.AppSettings.GraphSmoothing;
             optionsToolStripMenuItem.Checked = AWatcherPlusSettings.Settings.AppSettings.GraphSmoothing;
 
             // When the saved setting hides the control window, the flag is put back to true

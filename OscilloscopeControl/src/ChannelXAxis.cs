@@ -3,13 +3,13 @@ using System.Windows.Forms.Design;
 
 namespace OscilloscopeControl
 {
-    public static class GraphSoomthing
+    public static class GraphSmoothing
     {
         /// <summary>
         /// A process-wide flag shared by every control, kept separate from the per-channel
         /// Channel.GraphSmoothing.
         /// </summary>
-        public static bool GrapSmoothingCHK { get; set; }
+        public static bool Enabled { get; set; }
     }
 
     /// <summary>

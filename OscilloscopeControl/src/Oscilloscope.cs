@@ -1796,7 +1796,7 @@ namespace OscilloscopeControl
                 Point[] lastDrawnPoints = null;
                 // Smoothing joins samples directly. Otherwise each value is held until the next
                 // sample, drawn as a staircase.
-                if (GraphSoomthing.GrapSmoothingCHK)
+                if (GraphSmoothing.Enabled)
                 {
                     if (screenPoints.Count > 0)
                     {

@@ -196,7 +196,7 @@ namespace IncircuitScope.Tests
                 Assert.False(app.Get(() => app.Field<StatusStrip>("statusStrip").Visible), "status bar");
                 bool smooth = !app.Get(() => app.Field<ToolStripMenuItem>("optionsToolStripMenuItem").Checked);
                 app.Do(() => app.Field<ToolStripMenuItem>("optionsToolStripMenuItem").PerformClick());
-                Assert.Equal(smooth, GraphSoomthing.GrapSmoothingCHK);
+                Assert.Equal(smooth, GraphSmoothing.Enabled);
                 Assert.Equal(smooth, AWatcherPlusSettings.Settings.AppSettings.GraphSmoothing);
 
                 Form control = app.Field<Form>("ControlWindowsForm");
