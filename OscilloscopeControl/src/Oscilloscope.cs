@@ -890,25 +890,25 @@ namespace OscilloscopeControl
                     // 445. The product is taken in int before dividing. ActiveRecords is 0 until
                     // RecordLength is set: at least 1 is taken, as the integer division by 0
                     // throws.
-                    int y1 = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
-                    y1 = Math.Min(Math.Max(y1, OscilloscopeArea.Left), OscilloscopeArea.Right);
+                    int cursorAX = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
+                    cursorAX = Math.Min(Math.Max(cursorAX, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
-                    int y2 = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
-                    y2 = Math.Min(Math.Max(y2, OscilloscopeArea.Left), OscilloscopeArea.Right);
+                    int cursorBX = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
+                    cursorBX = Math.Min(Math.Max(cursorBX, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
                     // Inverse of the mapping in Oscilloscope_MouseMove. The full height spans 10 ×
                     // MaxValuePerDiv, from +5 × MaxValuePerDiv at Top to −5 × MaxValuePerDiv at
                     // Bottom, so a value of 0 sits on the middle line. MaxValuePerDiv is only set
                     // by MaxValDiv during Draw, so it is 0 until the first paint.
-                    int y3 = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorCRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
-                    int y4 = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorDRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
+                    int cursorCY = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorCRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
+                    int cursorDY = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorDRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
 
                     // A and B are vertical lines, so they are compared by X distance. C and D are
                     // horizontal lines, compared by Y distance. The mixed distances are all in
                     // pixels, so the nearest line of either kind wins.
-                    int[] points = new int[] { Math.Abs(y1 - e.X), Math.Abs(y2 - e.X), Math.Abs(y3 - e.Y), Math.Abs(y4 - e.Y) };
-                    int minIndex = int.MaxValue;
-                    int minValue = -1;
+                    int[] distances = new int[] { Math.Abs(cursorAX - e.X), Math.Abs(cursorBX - e.X), Math.Abs(cursorCY - e.Y), Math.Abs(cursorDY - e.Y) };
+                    int minDistance = int.MaxValue;
+                    int nearestCursor = -1;
 
                     bool[] status = new bool[]{ 
                                                 CurSorStatus.CurSorASelect,
@@ -918,18 +918,18 @@ namespace OscilloscopeControl
 
                     // Only cursors switched on in CurSorStatus take part. With the strict
                     // comparison, a tie goes to the earlier cursor in A, B, C, D order. If none is
-                    // enabled, minValue stays -1 and the loop below clears every CursorMove flag.
-                    for (int i = 0; i < points.Length; i++)
+                    // enabled, nearestCursor stays -1 and the loop below clears every CursorMove flag.
+                    for (int i = 0; i < distances.Length; i++)
                     {
-                        if (minIndex > points[i] && status[i])
+                        if (minDistance > distances[i] && status[i])
                         {
-                            minIndex = points[i];
-                            minValue = i;
+                            minDistance = distances[i];
+                            nearestCursor = i;
                         }
                     }
 
                     for (int i = 0; i < CursorMove.Length; i++)
-                        CursorMove[i] = (minValue == i);
+                        CursorMove[i] = (nearestCursor == i);
                 }
                 else if (clickedPointColor.R == 1 && clickedPointColor.G == 255 && clickedPointColor.B == 1)
                 {
@@ -1040,35 +1040,35 @@ namespace OscilloscopeControl
                 if (e.X >= OscilloscopeArea.X && e.X <= OscilloscopeArea.Right &&
                                        e.Y >= OscilloscopeArea.Y && e.Y <= OscilloscopeArea.Bottom)
                 {
-                    int y1 = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
-                    y1 = Math.Min(Math.Max(y1, OscilloscopeArea.Left), OscilloscopeArea.Right);
+                    int cursorAX = (OscilloscopeArea.Width * (CursorARecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
+                    cursorAX = Math.Min(Math.Max(cursorAX, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
-                    int y2 = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
-                    y2 = Math.Min(Math.Max(y2, OscilloscopeArea.Left), OscilloscopeArea.Right);
+                    int cursorBX = (OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left;
+                    cursorBX = Math.Min(Math.Max(cursorBX, OscilloscopeArea.Left), OscilloscopeArea.Right);
 
-                    int y3 = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorCRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
-                    int y4 = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorDRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
+                    int cursorCY = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorCRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
+                    int cursorDY = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorDRecordIndex) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top);
 
-                    int[] points = new int[] { Math.Abs(y1 - e.X), Math.Abs(y2 - e.X), Math.Abs(y3 - e.Y), Math.Abs(y4 - e.Y) };
-                    int minIndex = int.MaxValue;
-                    int minValue = -1;
+                    int[] distances = new int[] { Math.Abs(cursorAX - e.X), Math.Abs(cursorBX - e.X), Math.Abs(cursorCY - e.Y), Math.Abs(cursorDY - e.Y) };
+                    int minDistance = int.MaxValue;
+                    int nearestCursor = -1;
 
                     bool[] status = new bool[]{ CurSorStatus.CurSorASelect,
                                             CurSorStatus.CurSorBSelect,
                                             CurSorStatus.CurSorCSelect,
                                             CurSorStatus.CurSorDSelect};
 
-                    for (int i = 0; i < points.Length; i++)
+                    for (int i = 0; i < distances.Length; i++)
                     {
-                        if (minIndex > points[i] && status[i])
+                        if (minDistance > distances[i] && status[i])
                         {
-                            minIndex = points[i];
-                            minValue = i;
+                            minDistance = distances[i];
+                            nearestCursor = i;
                         }
                     }
 
                     for (int i = 0; i < CursorMove.Length; i++)
-                        CursorMove[i] = (minValue == i);
+                        CursorMove[i] = (nearestCursor == i);
                 }
                 #endregion
             }
@@ -1265,17 +1265,14 @@ namespace OscilloscopeControl
                         format.Alignment = StringAlignment.Center;
                         format.LineAlignment = StringAlignment.Center;
 
-                        string test = "→";
+                        string arrow = "→";
 
                         Brush b = new SolidBrush(Channels[i].ChannelColor);
-                        SizeF SizeOfCursorText = graphics.MeasureString(test, this.Font, OscilloscopeArea.Width);
+                        SizeF SizeOfCursorText = graphics.MeasureString(arrow, this.Font, OscilloscopeArea.Width);
                         RectangleF rectText = new RectangleF(OscilloscopeArea.X - SizeOfCursorText.Width, offset - (SizeOfCursorText.Height / 2), SizeOfCursorText.Width, this.Font.Height);
-                        graphics.DrawString(test, this.Font, b, rectText, format);
-
-                        Pen p = new Pen(Channels[i].ChannelColor, 2f);
+                        graphics.DrawString(arrow, this.Font, b, rectText, format);
 
                         b.Dispose();
-                        p.Dispose();
                     }
                 }
             }
@@ -1297,9 +1294,9 @@ namespace OscilloscopeControl
             // 790 gives 158 px.
             int offset = (int)((float)OscilloscopeArea.Width / 5);
 
-            SizeF SizeOfTimePerDivText = graphics.MeasureString(txtXDivs, textFont, OscilloscopeArea.Width);
+            SizeF textSize = graphics.MeasureString(txtXDivs, textFont, OscilloscopeArea.Width);
             // Centred vertically in the top margin and raised 5 px.
-            RectangleF rect1 = new RectangleF(OscilloscopeArea.X, OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (SizeOfTimePerDivText.Height / 2) - 5, SizeOfTimePerDivText.Width, textFont.Height);
+            RectangleF rect1 = new RectangleF(OscilloscopeArea.X, OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (textSize.Height / 2) - 5, textSize.Width, textFont.Height);
             Brush b = new SolidBrush(Color.Lime);
 
             graphics.DrawString(txtXDivs, textFont, b, rect1, format);
@@ -1307,8 +1304,8 @@ namespace OscilloscopeControl
             //Trigger Mode
             string txtTriggerMode = "TRG MODE:" + TriggerType;
 
-            SizeOfTimePerDivText = graphics.MeasureString(txtTriggerMode, textFont, OscilloscopeArea.Width);
-            rect1 = new RectangleF(OscilloscopeArea.X + offset, OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (SizeOfTimePerDivText.Height / 2) - 5, SizeOfTimePerDivText.Width, textFont.Height);
+            textSize = graphics.MeasureString(txtTriggerMode, textFont, OscilloscopeArea.Width);
+            rect1 = new RectangleF(OscilloscopeArea.X + offset, OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (textSize.Height / 2) - 5, textSize.Width, textFont.Height);
 
             graphics.DrawString(txtTriggerMode, textFont, b, rect1, format);
 
@@ -1342,8 +1339,8 @@ namespace OscilloscopeControl
             else
                 b = new SolidBrush(Color.White);
 
-            SizeOfTimePerDivText = graphics.MeasureString(txtTriggerSource, textFont, OscilloscopeArea.Width);
-            rect1 = new RectangleF(OscilloscopeArea.X + (offset * 2), OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (SizeOfTimePerDivText.Height / 2) - 5, SizeOfTimePerDivText.Width, textFont.Height);
+            textSize = graphics.MeasureString(txtTriggerSource, textFont, OscilloscopeArea.Width);
+            rect1 = new RectangleF(OscilloscopeArea.X + (offset * 2), OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (textSize.Height / 2) - 5, textSize.Width, textFont.Height);
 
             graphics.DrawString(txtTriggerSource, textFont, b, rect1, format);
 
@@ -1351,8 +1348,8 @@ namespace OscilloscopeControl
             string txtTriggerPosition = "TRG POS:" + TriggerPosition;
             // b still holds the trigger-source brush here, so TRG POS takes the same color as the
             // source text.
-            SizeOfTimePerDivText = graphics.MeasureString(txtTriggerPosition, textFont, OscilloscopeArea.Width);
-            rect1 = new RectangleF(OscilloscopeArea.X + (offset * 3), OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (SizeOfTimePerDivText.Height / 2) - 5, SizeOfTimePerDivText.Width, textFont.Height);
+            textSize = graphics.MeasureString(txtTriggerPosition, textFont, OscilloscopeArea.Width);
+            rect1 = new RectangleF(OscilloscopeArea.X + (offset * 3), OscilloscopeArea.Y - oscilloscopeMarginTop / 2 - (textSize.Height / 2) - 5, textSize.Width, textFont.Height);
 
             graphics.DrawString(txtTriggerPosition, textFont, b, rect1, format);
 
@@ -1366,17 +1363,17 @@ namespace OscilloscopeControl
                 // negative when B is left of A.
                 double dataDeltaTime = (CursorBRecordIndex - CursorARecordIndex) * (long)Sample * 1e-6;
                 string txtdeltaTime = "Δt: " + dataDeltaTime.ToString("N6") + " s";
-                SizeOfTimePerDivText = graphics.MeasureString(txtdeltaTime, textFont, OscilloscopeArea.Width);
-                rect1 = new RectangleF(OscilloscopeArea.X, OscilloscopeArea.Bottom + (oscilloscopeMarginBottom - textFont.Height), SizeOfTimePerDivText.Width, textFont.Height);
+                textSize = graphics.MeasureString(txtdeltaTime, textFont, OscilloscopeArea.Width);
+                rect1 = new RectangleF(OscilloscopeArea.X, OscilloscopeArea.Bottom + (oscilloscopeMarginBottom - textFont.Height), textSize.Width, textFont.Height);
                 graphics.DrawString(txtdeltaTime, textFont, b, rect1, format);
 
 
                 // With the cursors on the same record Δt is 0, and the double division shows
                 // infinity rather than throwing.
-                string txtdeltaFreka = ("Δf: " + (1 / dataDeltaTime).ToString("N6") + " Hz");
-                SizeOfTimePerDivText = graphics.MeasureString(txtdeltaFreka, textFont, OscilloscopeArea.Width);
-                rect1 = new RectangleF(OscilloscopeArea.X + offset, OscilloscopeArea.Bottom + (oscilloscopeMarginBottom - textFont.Height), SizeOfTimePerDivText.Width, textFont.Height);
-                graphics.DrawString(txtdeltaFreka, textFont, b, rect1, format);
+                string txtdeltaFrequency = ("Δf: " + (1 / dataDeltaTime).ToString("N6") + " Hz");
+                textSize = graphics.MeasureString(txtdeltaFrequency, textFont, OscilloscopeArea.Width);
+                rect1 = new RectangleF(OscilloscopeArea.X + offset, OscilloscopeArea.Bottom + (oscilloscopeMarginBottom - textFont.Height), textSize.Width, textFont.Height);
+                graphics.DrawString(txtdeltaFrequency, textFont, b, rect1, format);
             }
             textFont.Dispose();
         }
@@ -1678,22 +1675,22 @@ namespace OscilloscopeControl
                 List<Point> screenPoints = new List<Point>(endPixelNumber - startPixelNumber + 1);
                 List<float> valuePoints = new List<float>(endPixelNumber - startPixelNumber + 1);
 
-                int tmpCounter = 0;
+                int xIndex = 0;
 
                 for (int i = startPixelNumber; i < endPixelNumber + 1; i++)
                 {
                     // The index is also capped at the last stored point, so a stale range after a
                     // Reset or Clear never reads past Points.
                     value = currentChannel.Points[Math.Min(i, currentChannel.Points.Count - 1)];
-                    float min = value;
+                    float scaledValue = value;
 
-                    min *= scaleValue;
+                    scaledValue *= scaleValue;
 
-                    valuePoints.Add(min);
+                    valuePoints.Add(scaledValue);
                     // X is counted from 0 at the first drawn sample, so the window's first sample
                     // always lands on the left edge.
-                    Point point = GetPixelFromValue(currentChannel, tmpCounter, min);
-                    tmpCounter++;
+                    Point point = GetPixelFromValue(currentChannel, xIndex, scaledValue);
+                    xIndex++;
                     screenPoints.Add(point);
                 }
                 double minOfChanneldata = 0;
@@ -1799,7 +1796,7 @@ namespace OscilloscopeControl
                 Point[] lastDrawnPoints = null;
                 // Smoothing joins samples directly. Otherwise each value is held until the next
                 // sample, drawn as a staircase.
-                if (GraphSoomthing.GrapSmoothingCHK)
+                if (GraphSmoothing.Enabled)
                 {
                     if (screenPoints.Count > 0)
                     {
@@ -1812,7 +1809,7 @@ namespace OscilloscopeControl
                 }
                 else
                 {
-                    int tmpCnt = 0;
+                    int pointIndex = 0;
                     if (screenPoints.Count > 0)
                     {
                         // Each sample after the first adds a corner point holding the previous Y
@@ -1821,11 +1818,11 @@ namespace OscilloscopeControl
                         lastDrawnPoints = new Point[screenPoints.Count * 2 - 1];
                         for (int i = 0; i < screenPoints.Count - 1; i++)
                         {
-                            lastDrawnPoints[tmpCnt] = screenPoints[i];
-                            lastDrawnPoints[tmpCnt + 1] = new Point(screenPoints[i + 1].X, screenPoints[i].Y);
-                            tmpCnt = tmpCnt + 2;
+                            lastDrawnPoints[pointIndex] = screenPoints[i];
+                            lastDrawnPoints[pointIndex + 1] = new Point(screenPoints[i + 1].X, screenPoints[i].Y);
+                            pointIndex = pointIndex + 2;
                         }
-                        lastDrawnPoints[tmpCnt] = screenPoints[screenPoints.Count - 1];
+                        lastDrawnPoints[pointIndex] = screenPoints[screenPoints.Count - 1];
                     }
                 }
                 #endregion Square dot line
@@ -1836,22 +1833,22 @@ namespace OscilloscopeControl
                     // Keeps every (Skip + 1)th point. Skip 0 keeps all, and Skip 2 keeps indexes
                     // 0, 3, 6, and so on. Skip must not be negative, or the capacity division or
                     // the loop step breaks.
-                    List<Point> lastDrawnPointsWESkip = new List<Point>(lastDrawnPoints.Length / (Skip + 1));
+                    List<Point> pointsAfterSkip = new List<Point>(lastDrawnPoints.Length / (Skip + 1));
                     for (int i = 0; i < lastDrawnPoints.Length; i = i + Skip + 1)
                     {
-                        lastDrawnPointsWESkip.Add(lastDrawnPoints[i]);
+                        pointsAfterSkip.Add(lastDrawnPoints[i]);
                     }
 
                     // The active channel's trace is drawn slightly thicker so it stands out.
                     if (iIndex == ActiveChannelIndex)
                     {
                         using (Pen pen = new Pen(currentChannel.ChannelColor, 1.75f))
-                            graphics.DrawLines(pen, lastDrawnPointsWESkip.ToArray());
+                            graphics.DrawLines(pen, pointsAfterSkip.ToArray());
                     }
                     else
                     {
                         using (Pen pen = new Pen(currentChannel.ChannelColor, 1.5f))
-                            graphics.DrawLines(pen, lastDrawnPointsWESkip.ToArray());
+                            graphics.DrawLines(pen, pointsAfterSkip.ToArray());
                     }
 
                 }
@@ -2357,9 +2354,7 @@ namespace OscilloscopeControl
             graphics.DrawString(txt, textFont, b, rectText, format);
 
 
-            Pen p = new Pen(Channels[TriggerSource].ChannelColor, 1.5f);
             b.Dispose();
-            p.Dispose();
             textFont.Dispose();
         }
 
@@ -2382,8 +2377,8 @@ namespace OscilloscopeControl
                     valuePoint = OscilloscopeArea.Right;
                     valuePointText = valuePointText + ">>>";
                 }
-                Pen CursorAfillPalet = new Pen(Color.Orange, 1.5f);
-                graphics.DrawLine(CursorAfillPalet, valuePoint, OscilloscopeArea.Top - 2, valuePoint, OscilloscopeArea.Bottom + 2);
+                Pen cursorPen = new Pen(Color.Orange, 1.5f);
+                graphics.DrawLine(cursorPen, valuePoint, OscilloscopeArea.Top - 2, valuePoint, OscilloscopeArea.Bottom + 2);
 
 
                 StringFormat format = new StringFormat();
@@ -2397,7 +2392,7 @@ namespace OscilloscopeControl
                 RectangleF rectText = new RectangleF(valuePoint - (SizeOfCursorText.Width / 2), OscilloscopeArea.Y - SizeOfCursorText.Height, SizeOfCursorText.Width, this.Font.Height);
                 graphics.DrawString(valuePointText, this.Font, b, rectText, format);
 
-                CursorAfillPalet.Dispose();
+                cursorPen.Dispose();
             }
         }
         private void DrawCursorC(Graphics graphics)
@@ -2406,7 +2401,7 @@ namespace OscilloscopeControl
             {
                 graphics.SetClip(ClientRectangle);
 
-                Pen CursorAfillPalet = new Pen(Color.Orange, 1.5f);
+                Pen cursorPen = new Pen(Color.Orange, 1.5f);
                 // Same value-to-pixel mapping as in Oscilloscope_MouseDown. 0 sits on the middle
                 // line.
                 int valuePoint = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorCRecordIndex)) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top;
@@ -2422,9 +2417,9 @@ namespace OscilloscopeControl
                 SizeF SizeOfCursorText = graphics.MeasureString(valuePointText, this.Font, OscilloscopeArea.Width);
                 RectangleF rectText = new RectangleF(OscilloscopeArea.Right, valuePoint - 8, SizeOfCursorText.Width, this.Font.Height);
                 graphics.DrawString(valuePointText, this.Font, b, rectText, format);
-                graphics.DrawLine(CursorAfillPalet, OscilloscopeArea.Left, valuePoint - SizeOfCursorText.Height / 2 + 8, OscilloscopeArea.Right, valuePoint + 8 - SizeOfCursorText.Height / 2);
+                graphics.DrawLine(cursorPen, OscilloscopeArea.Left, valuePoint - SizeOfCursorText.Height / 2 + 8, OscilloscopeArea.Right, valuePoint + 8 - SizeOfCursorText.Height / 2);
                 b.Dispose();
-                CursorAfillPalet.Dispose();
+                cursorPen.Dispose();
             }
         }
 
@@ -2434,7 +2429,7 @@ namespace OscilloscopeControl
             {
                 graphics.SetClip(ClientRectangle);
 
-                Pen CursorAfillPalet = new Pen(Color.Orange, 1.5f);
+                Pen cursorPen = new Pen(Color.Orange, 1.5f);
                 int valuePoint = (int)((OscilloscopeArea.Height * ((MaxValuePerDiv * 5) - CursorDRecordIndex)) / (MaxValuePerDiv * 10)) + OscilloscopeArea.Top;
                 StringFormat format = new StringFormat();
                 format.Trimming = StringTrimming.Character;
@@ -2448,9 +2443,9 @@ namespace OscilloscopeControl
                 SizeF SizeOfCursorText = graphics.MeasureString(valuePointText, this.Font, OscilloscopeArea.Width);
                 RectangleF rectText = new RectangleF(OscilloscopeArea.Right, valuePoint - 8, SizeOfCursorText.Width, this.Font.Height);
                 graphics.DrawString(valuePointText, this.Font, b, rectText, format);
-                graphics.DrawLine(CursorAfillPalet, OscilloscopeArea.Left, valuePoint - SizeOfCursorText.Height / 2 + 8, OscilloscopeArea.Right, valuePoint + 8 - SizeOfCursorText.Height / 2);
+                graphics.DrawLine(cursorPen, OscilloscopeArea.Left, valuePoint - SizeOfCursorText.Height / 2 + 8, OscilloscopeArea.Right, valuePoint + 8 - SizeOfCursorText.Height / 2);
                 b.Dispose();
-                CursorAfillPalet.Dispose();
+                cursorPen.Dispose();
             }
 
         }
@@ -2460,7 +2455,7 @@ namespace OscilloscopeControl
             if (CurSorStatus.CurSorBSelect)
             {
                 graphics.SetClip(ClientRectangle);
-                Pen DrawCursorBfillPalet = new Pen(Color.Orange, 1.5f);
+                Pen cursorPen = new Pen(Color.Orange, 1.5f);
                 int valuePoint = (int)((OscilloscopeArea.Width * (CursorBRecordIndex - (int)Position) / Math.Max((int)ActiveRecords, 1)) + OscilloscopeArea.Left);
                 string valuePointText = "Ver-B";
                 if (valuePoint < OscilloscopeArea.Left)
@@ -2474,7 +2469,7 @@ namespace OscilloscopeControl
                     valuePointText = valuePointText + ">>>";
                 }
 
-                graphics.DrawLine(DrawCursorBfillPalet, valuePoint, OscilloscopeArea.Top - 2, valuePoint, OscilloscopeArea.Bottom + 2);
+                graphics.DrawLine(cursorPen, valuePoint, OscilloscopeArea.Top - 2, valuePoint, OscilloscopeArea.Bottom + 2);
 
                 StringFormat format = new StringFormat();
                 format.Trimming = StringTrimming.Character;
@@ -2487,7 +2482,7 @@ namespace OscilloscopeControl
                 RectangleF rectText = new RectangleF(valuePoint - SizeOfCursorBText.Width / 2, OscilloscopeArea.Y - SizeOfCursorBText.Height, SizeOfCursorBText.Width, this.Font.Height);
                 graphics.DrawString(valuePointText, this.Font, b, rectText, format);
 
-                DrawCursorBfillPalet.Dispose();
+                cursorPen.Dispose();
             }
         }
 
