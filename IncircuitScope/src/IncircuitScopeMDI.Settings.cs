@@ -1008,6 +1008,8 @@ namespace IncircuitScope
                 }
                     break;
             }
+            // Set again, so the setter clamps the level into the bounds just set (they apply only
+            // from the next Value set).
             DUD_Rough_Level.Value = DUD_Rough_Level.Value;
         }
 
